@@ -1,0 +1,24 @@
+using System.Resources;
+using Siemens.Automation.CommonServices.Rtf.FieldInfo;
+
+namespace Siemens.Welrator.Hmi.Utah.Alarm
+{
+    /// <summary>
+    /// A class which encapsulates list of items required to build a reference link for the field type.
+    /// </summary>
+    public class ParameterReferenceLinkList : ReferenceLinkListBase
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ParameterReferenceLinkList"/> class.
+        /// </summary>
+        public ParameterReferenceLinkList()
+        {
+        }
+
+        /// <inheritdoc/>
+        public override void Initialize()
+        {
+            Add(-1, string.Empty, "ProcessValueTagName", null, ".Tag.HmiTag");
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using Siemens.Automation.ObjectFrame;
+using Siemens.Welrator.Hmi.Utah.Common.Base;
+using CoreObject=Siemens.Automation.ObjectFrame.CoreObject;
+using BLModificationsList=Siemens.Welrator.Hmi.Utah.Common.Base.BusinessLogicManaged.BLModificationsList;
+using Siemens.Automation.Basics;
+using Siemens.Welrator.Hmi.Utah.Common.Base.BusinessLogicManaged;
+
+namespace Siemens.Welrator.Hmi.Utah.Alarm
+{
+    [UtahLocal]
+    [UtahManager]
+    public class UserEventManager : HmiOnlyAlarmManager
+    {
+        #region Registration
+
+        public UserEventManager()
+            : base(typeof(HmiUserEvent))
+        { }
+
+        #endregion
+
+        protected override HmiObject CreateBusinessLogic(ICoreObject data, IHmiObject device)
+        {
+            return HmiUserEvent.CreateHmiUserEvent();
+        }
+    }
+}

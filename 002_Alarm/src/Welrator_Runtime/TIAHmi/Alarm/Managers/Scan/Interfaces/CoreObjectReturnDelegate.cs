@@ -1,0 +1,6 @@
+using Siemens.Automation.ObjectFrame;
+
+namespace Siemens.Welrator.Hmi.Utah.Alarm
+{
+    internal delegate ICoreObject CoreObjectReturnDelegate();
+}

@@ -1,0 +1,9 @@
+namespace Siemens.Welrator.SystemDiagnosis.Sdal.SdalPE
+{
+    internal enum BracketState
+    {
+        Open,
+
+        Closed   
+    }
+}
