@@ -10,6 +10,7 @@ namespace Example
     public static partial class Program
     {
         /// <summary>check-input &lt;pattern&gt; &lt;error resource id&gt; &lt;input&gt; [max length]</summary>
+        [Verb("check-input")]
         public static int CheckInput(string[] args)
         {
             if (args.Length < 3)

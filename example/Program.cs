@@ -34,9 +34,27 @@ namespace Example
             }
         }
 
+        /// <summary>Each job's file marks its verb methods with [Verb("name")].</summary>
         private static void RegisterVerbs()
         {
-            s_Verbs["check-input"] = CheckInput;
+            foreach (System.Reflection.MethodInfo method in typeof(Program).GetMethods(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+            {
+                foreach (VerbAttribute verb in method.GetCustomAttributes(typeof(VerbAttribute), false))
+                {
+                    s_Verbs[verb.Name] = (Verb)Delegate.CreateDelegate(typeof(Verb), method);
+                }
+            }
         }
+    }
+
+    [AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
+    public sealed class VerbAttribute : Attribute
+    {
+        public VerbAttribute(string name)
+        {
+            Name = name;
+        }
+
+        public string Name { get; private set; }
     }
 }

@@ -15,7 +15,7 @@ namespace Siemens.Automation.Basics
     }
 
     /// <summary>A dynamically loaded component of the platform.</summary>
-    public interface IDlc
+    public partial interface IDlc
     {
         IWorkingContext WorkingContext { get; }
         IDlc Clone(IWorkingContext workingContext);
@@ -26,21 +26,21 @@ namespace Siemens.Automation.Basics
         void Detach();
     }
 
-    public interface IDlcManager
+    public partial interface IDlcManager
     {
         IDlc Load(string dlcName);
         IDlc Load(string dlcName, bool createIfMissing);
         void Unload(IDlc dlc);
     }
 
-    public interface IWorkingContext : IServiceProvider
+    public partial interface IWorkingContext : IServiceProvider
     {
         IDlcManager DlcManager { get; }
         void AddService(Type serviceType, object service);
     }
 
     /// <summary>Holds the services of one open project and its DLCs.</summary>
-    public class WorkingContext : IWorkingContext
+    public partial class WorkingContext : IWorkingContext
     {
         private readonly Dictionary<Type, object> m_Services = new Dictionary<Type, object>();
         private readonly DlcManager m_DlcManager;
@@ -76,7 +76,7 @@ namespace Siemens.Automation.Basics
     }
 
     /// <summary>Creates a DLC from the class of that full name in the loaded assemblies and attaches it once per context.</summary>
-    public class DlcManager : IDlcManager
+    public partial class DlcManager : IDlcManager
     {
         private readonly IWorkingContext m_Context;
         private readonly Dictionary<string, IDlc> m_Loaded = new Dictionary<string, IDlc>();
@@ -150,7 +150,7 @@ namespace Siemens.Automation.Basics
     }
 
     /// <summary>A text, given as it is or as a resource key of a type's resources.</summary>
-    public class MultiLanguageString
+    public partial class MultiLanguageString
     {
         private readonly string m_Text;
         private readonly string m_ResourceId;

@@ -9,7 +9,7 @@ namespace Siemens.Automation.ObjectFrame
     using System.Xml.Linq;
 
     /// <summary>The identity of a core object in its project.</summary>
-    public struct ObjectId : IEquatable<ObjectId>
+    public partial struct ObjectId : IEquatable<ObjectId>
     {
         public static readonly ObjectId Empty = new ObjectId();
 
@@ -49,7 +49,7 @@ namespace Siemens.Automation.ObjectFrame
     }
 
     /// <summary>An object of the project's object store.</summary>
-    public interface ICoreObject
+    public partial interface ICoreObject
     {
         ObjectId Id { get; }
         string TypeName { get; }
@@ -65,7 +65,7 @@ namespace Siemens.Automation.ObjectFrame
     }
 
     /// <summary>A core object held in memory.</summary>
-    public class CoreObject : ICoreObject
+    public partial class CoreObject : ICoreObject
     {
         private readonly Dictionary<string, object> m_Attributes = new Dictionary<string, object>(StringComparer.Ordinal);
         private readonly Dictionary<string, List<ICoreObject>> m_Relations = new Dictionary<string, List<ICoreObject>>(StringComparer.Ordinal);
@@ -143,7 +143,7 @@ namespace Siemens.Automation.ObjectFrame
     ///   &lt;Attribute name="..." value="..."/&gt; &lt;Relation name="..." target="id"/&gt; &lt;Object .../&gt; (children)
     /// &lt;/Object&gt; &lt;/Project&gt;
     /// </summary>
-    public class ProjectStore
+    public partial class ProjectStore
     {
         private readonly List<ICoreObject> m_Roots = new List<ICoreObject>();
         private readonly Dictionary<ObjectId, ICoreObject> m_ById = new Dictionary<ObjectId, ICoreObject>();

@@ -5,17 +5,17 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
     using Siemens.Automation.Basics;
 
     /// <summary>A business object of the HMI object model.</summary>
-    public interface IHmiObject
+    public partial interface IHmiObject
     {
     }
 
     /// <summary>A business object whose values the framework may cache.</summary>
-    public interface ICachedObject
+    public partial interface ICachedObject
     {
     }
 
     /// <summary>A reference to an HMI object, by the id of its core object.</summary>
-    public struct HmiObjectHandle : IEquatable<HmiObjectHandle>
+    public partial struct HmiObjectHandle : IEquatable<HmiObjectHandle>
     {
         public static readonly HmiObjectHandle Empty = new HmiObjectHandle();
 
@@ -67,7 +67,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
     }
 
     /// <summary>A limit given as a constant or as a tag.</summary>
-    public class Limit
+    public partial class Limit
     {
         public LimitType Type { get; set; }
         public double Constant { get; set; }
@@ -75,7 +75,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
     }
 
     /// <summary>Checks a text that a user types into a property.</summary>
-    public interface IUserInputConstraints
+    public partial interface IUserInputConstraints
     {
         int MaxLength { get; }
         bool MatchConstraints(string prevValue, string newValue, out MultiLanguageString userMessage);
@@ -85,7 +85,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
     /// Input check of the property grid: characters that are not allowed, the maximum length,
     /// then the advanced check of a derived class.
     /// </summary>
-    public class BasicUserInputConstraints : IUserInputConstraints
+    public partial class BasicUserInputConstraints : IUserInputConstraints
     {
         private readonly char[] m_InvalidChars;
 
@@ -134,7 +134,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base.Collections
     using System.Collections;
 
     /// <summary>A collection of HMI objects that a business object hands out.</summary>
-    public interface IGetHmiCollection : IEnumerable
+    public partial interface IGetHmiCollection : IEnumerable
     {
         int Count { get; }
     }

@@ -9,7 +9,7 @@ namespace Siemens.Welrator.Hmi.Utah.Framework
     using Siemens.Automation.Basics;
     using Siemens.Welrator.Hmi.Utah.Common.Base;
 
-    public class UtahFramework
+    public partial class UtahFramework
     {
         private readonly List<object> m_Managers = new List<object>();
         private readonly List<object> m_SnapIns = new List<object>();
