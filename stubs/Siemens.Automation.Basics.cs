@@ -11,6 +11,9 @@ namespace Siemens.Automation.Basics
     {
         Ok = 0,
         CanBeUnloaded = 0,
+        CanUnload = 0,
+        CanUnloadCurrently = 0,
+        CanDetach = 0,
         CannotBeUnloaded = 1
     }
 

@@ -20,6 +20,7 @@ namespace Siemens.Automation.CompareService.CompareEditor
     using Siemens.Automation.UI.Controls;
     using Siemens.Automation.UI.Controls.Grid;
     using Siemens.Automation.OnlineHelp;
+    using ToolTip = Siemens.Automation.UI.Controls.ToolTip;
 
     public sealed class CompareEditorView : Siemens.Automation.UI.Controls.UserControl, IView, IServiceProvider, IDlc
     {

@@ -100,13 +100,13 @@ namespace Siemens.Automation.CompareService.CompareEditor
                 ICoreObject coreObject = null;
                 if (selectedNode.OnlineObject != null)
                 {
-                    if (selectedNode.OnlineObject.Left != null)
+                    if (((IProvideCompareObjects)selectedNode.OnlineObject).Left != null)
                     {
-                        coreObject = selectedNode.OnlineObject.Left as ICoreObject;
+                        coreObject = ((IProvideCompareObjects)selectedNode.OnlineObject).Left as ICoreObject;
                     }
                     else
                     {
-                        coreObject = selectedNode.OnlineObject.Right as ICoreObject;
+                        coreObject = ((IProvideCompareObjects)selectedNode.OnlineObject).Right as ICoreObject;
                     }
                 }
                 if (coreObject != null)

@@ -11,6 +11,7 @@ using Siemens.Automation.UI.Controls.Grid;
 using Siemens.Automation.CommonTrace.IntegrationDotNet;
 using Siemens.Automation.CommonTrace.Global;
 using Siemens.Automation.CompareService.CompareResultStructure;
+using Siemens.Automation.ObjectFrame;
 
 namespace Siemens.Automation.CompareService.CompareEditor
 {
@@ -510,9 +511,9 @@ namespace Siemens.Automation.CompareService.CompareEditor
                     }
                 }
                 m_EditorView = m_ViewFrame.View as CompareEditorView;
-                if (m_EditorView.GetActiveGrid() == null)
+                if (m_EditorView != null && m_EditorView.GetActiveGrid() == null)
                 {
-                    Siemens.Automation.UI.Controls.ContentPresentor ctp = m_EditorView.Control;
+                    System.Windows.Forms.Control ctp = m_EditorView.Control;
                 }
                 if (m_EditorView != null)
                 {
