@@ -292,7 +292,7 @@ namespace Siemens.Automation.CompareService.CompareEditor
 		{
 			IProxyNode objectForRowId = rowId==null?null:rowId.Tag as IProxyNode;
 			ActionFlag curAction = (ActionFlag)m_EnumActionHash[curIndex];
-			ActionFlag nextAction = curAction;
+			ActionFlag nextAction = (ActionFlag)Enum.Parse(typeof(ActionFlag), objectForRowId.PossibleActions.ToString().Split(',')[0]);
 
 			ActionFlag rowIdentAction = objectForRowId.PossibleActions;
 			string[] arr = rowIdentAction.ToString().Split(new char[]{','});
@@ -708,7 +708,7 @@ namespace Siemens.Automation.CompareService.CompareEditor
 					else
 						currentBrowsable = collectionItem.Current as IProxyNode;
 
-					string identName = (rowIdentifier as RowIdentifier).RowIdentifierData + m_CurrentRow.ToString(CultureInfo.InvariantCulture);
+					string identName = (rowIdentifier as RowIdentifier).RowIdentifierData + "." + m_CurrentRow.ToString(CultureInfo.InvariantCulture);
 					RowIdentifier newRowIdentifier = new RowIdentifier(identName);
 					newRowIdentifier.Tag = currentBrowsable;
 					newRowIdentifier.ParentIdentifier = rowIdentifier as RowIdentifier;
@@ -720,8 +720,8 @@ namespace Siemens.Automation.CompareService.CompareEditor
 						{
 							prevIdentifier = newRowIdentifier;
 						}
-						collectionItem.MoveNext();
 					}
+					collectionItem.MoveNext();
 
 				}
 				if(childObjectColl != null)
@@ -1199,14 +1199,14 @@ namespace Siemens.Automation.CompareService.CompareEditor
 			
 			if(parentIdentifier.ChildList == null || parentIdentifier.ChildList.Count == 0)
 			{
-				data = parentIdentifier.RowIdentifierData + "0";
+				data = parentIdentifier.RowIdentifierData + ".0";
 			}
 			else
 			{
 				RowIdentifier[] arrayData = new RowIdentifier[parentIdentifier.ChildList.Count];
 				parentIdentifier.ChildList.CopyTo(arrayData, 0);
 				Array.Sort(arrayData, CompareRowIdentifier);
-				data = parentIdentifier.RowIdentifierData + (Convert.ToInt32(arrayData[arrayData.Length - 1].ToString().Substring(3)) + 1).ToString(CultureInfo.InvariantCulture);
+				data = parentIdentifier.RowIdentifierData + "." + (Convert.ToInt32(arrayData[arrayData.Length - 1].ToString().Substring(arrayData[arrayData.Length - 1].ToString().LastIndexOf('.') + 1)) + 1).ToString(CultureInfo.InvariantCulture);
 				arrayData = null;
 
 			}
@@ -1693,18 +1693,12 @@ namespace Siemens.Automation.CompareService.CompareEditor
 		private int CompareRowIdentifier(RowIdentifier ident1, RowIdentifier ident2)
 		{
 			int result = 0;
-			int i1 = Convert.ToInt32(ident1.ToString().Substring(3));
-			int i2 = Convert.ToInt32(ident2.ToString().Substring(3));
-			if (i1 < i2)
-				result = -1;
-			else if (i1 > i2)
-				result = 1;
-			else if(ident1.ToString().Substring(3).Length < ident2.ToString().Substring(3).Length)               
-				result = -1;                    
-			else if(ident1.ToString().Substring(3).Length > ident2.ToString().Substring(3).Length)
-				result = 1;
-			else
-				result = 0;
+			string[] i1 = ident1.ToString().Substring(3).Split('.');
+			string[] i2 = ident2.ToString().Substring(3).Split('.');
+			for (int k = 0; result == 0 && k < i1.Length && k < i2.Length; k++)
+				result = Convert.ToInt32(i1[k]).CompareTo(Convert.ToInt32(i2[k]));
+			if (result == 0)
+				result = i1.Length.CompareTo(i2.Length);
 			return result;
 		}
 

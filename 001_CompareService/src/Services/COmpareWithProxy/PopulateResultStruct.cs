@@ -235,6 +235,7 @@ namespace Siemens.Automation.CompareService
                 {
                     objToBeAdded = new ProxyNode(curObjects, null);
                     this.SetActions(objToBeAdded);
+                    objToBeAdded.Status = StatusEnum.LeftOnly;
                 
                     objToBeAdded.WorkingContext = m_ProxyWorkingContext;
                     parentObject.Nodes.Add(objToBeAdded);
@@ -250,6 +251,7 @@ namespace Siemens.Automation.CompareService
                 {
                     objToBeAdded = new ProxyNode(null, sourceObjects);
                     this.SetActions(objToBeAdded);
+                    objToBeAdded.Status = StatusEnum.RightOnly;
                     objToBeAdded.WorkingContext = m_ProxyWorkingContext;
                     parentObject.Nodes.Add(objToBeAdded);
                 }
@@ -258,21 +260,51 @@ namespace Siemens.Automation.CompareService
 
             
             ProxyNode proxyNode;
+            System.Collections.Generic.List<IBrowsable> matchedObjects = new System.Collections.Generic.List<IBrowsable>();
             if (colImportedSourceObj != null)
             {
                 foreach (IBrowsable objectInImportedLevel in colImportedSourceObj)
                 {
+                    proxyNode = null;
                     foreach (IBrowsable objectCurLevel in colSourceObj)
                     {
                         proxyNode = CompareObject(parentObject, objectCurLevel, objectInImportedLevel);
                         if (proxyNode != null)
                         {
+                            matchedObjects.Add(objectCurLevel);
                             BrowseImportTree(proxyNode, objectCurLevel, objectInImportedLevel);
                             break;
                         }
                     }                    
+                    if (proxyNode == null && !m_SkipNewObjects)
+                    {
+                        AddOneSidedNode(parentObject, null, objectInImportedLevel, StatusEnum.RightOnly);
+                    }
                 }
             }
+            foreach (IBrowsable objectCurLevel in (System.Collections.IEnumerable)colSourceObj ?? matchedObjects)
+            {
+                if (!matchedObjects.Contains(objectCurLevel))
+                {
+                    AddOneSidedNode(parentObject, objectCurLevel, null, StatusEnum.LeftOnly);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Adds the proxy node of an object that stands in one project only.
+        /// </summary>
+        /// <param name="parentObject">Node the new proxy node is added to.</param>
+        /// <param name="objectCurLevel">Object of the current project, or null.</param>
+        /// <param name="curImportObject">Object of the import project, or null.</param>
+        /// <param name="status">LeftOnly or RightOnly.</param>
+        private void AddOneSidedNode(ProxyNode parentObject, IBrowsable objectCurLevel, IBrowsable curImportObject, StatusEnum status)
+        {
+            ProxyNode objToBeAdded = new ProxyNode(objectCurLevel, curImportObject);
+            this.SetActions(objToBeAdded);
+            objToBeAdded.Status = status;
+            objToBeAdded.WorkingContext = m_ProxyWorkingContext;
+            parentObject.Nodes.Add(objToBeAdded);
         }
 
         /// <summary>

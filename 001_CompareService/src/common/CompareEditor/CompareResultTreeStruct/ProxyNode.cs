@@ -802,7 +802,7 @@ namespace Siemens.Automation.CompareService.CompareResultStructure
                 case ActionFlag.Delete:
                     return ActionFlag.DeleteObject;
                 default: 
-                    return "";
+                    return value;
             }            
 
         }

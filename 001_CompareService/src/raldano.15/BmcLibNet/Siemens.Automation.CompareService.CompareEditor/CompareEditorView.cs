@@ -946,7 +946,7 @@ namespace Siemens.Automation.CompareService.CompareEditor
                 case ActionFlag.UnreferencedOrphanedObjectDeleted:
                     return ActionFlag.ObjectDeleted;
                 default:
-                    return "";
+                    return value;
             }
         }
         private string GetCommandContextMenuItem(string resourceId)

@@ -191,7 +191,7 @@ namespace Siemens.Automation.CompareService.CompareResultStructure
         /// <returns>service interface.</returns>
         public object GetService( Type serviceType )
         {
-            IServiceProvider thisFace = ( IServiceProvider )this;
+            IServiceProvider thisFace = ( IServiceProvider )m_Owner;
             return thisFace.GetService( serviceType );
         }
 

@@ -53,8 +53,8 @@ namespace Siemens.Automation.CompareService.CompareResultStructure
         {
             //copy action images
             s_AllAtionList.Add(ActionFlag.CopyActionNo, new ImageResource( m_Assembly, m_ResourceTypeName, "ICO_PE_CompareOffUnEqualActionNo"));
-            s_AllAtionList.Add(ActionFlag.CopyAction1w, new ImageResource( m_Assembly, m_ResourceTypeName, "ICO_PE_CompareOffUnEqualAction2w"));
-            s_AllAtionList.Add(ActionFlag.CopyAction2w, new ImageResource( m_Assembly, m_ResourceTypeName, "ICO_PE_CompareOffUnEqualActionCopy"));
+            s_AllAtionList.Add(ActionFlag.CopyAction1w, new ImageResource( m_Assembly, m_ResourceTypeName, "ICO_PE_CompareOffUnEqualAction1w"));
+            s_AllAtionList.Add(ActionFlag.CopyAction2w, new ImageResource( m_Assembly, m_ResourceTypeName, "ICO_PE_CompareOffUnEqualAction2w"));
 
             //merge action copy to left images
             s_AllAtionList.Add(ActionFlag.MergeActionCopyToLeftActionNo, new ImageResource( m_Assembly, m_ResourceTypeName, "ICO_PE_CompareOnUnEqualActionNo"));
@@ -70,6 +70,15 @@ namespace Siemens.Automation.CompareService.CompareResultStructure
             s_AllAtionList.Add(ActionFlag.MergeActionCopyToLeftOnlyRightAction1w, new ImageResource( m_Assembly, m_ResourceTypeName, "ICO_PE_CompareOnOnly2Action1w"));
             s_AllAtionList.Add(ActionFlag.MergeActionCopyToLeftOnlyRightActionNo, new ImageResource( m_Assembly, m_ResourceTypeName, "ICO_PE_CompareOnOnly2ActionNo"));
             s_AllAtionList.Add(ActionFlag.MergeActionCopyToLeftOnlyRightAction2w, new ImageResource( m_Assembly, m_ResourceTypeName, "ICO_PE_CompareOnOnly2Action2w"));
+
+            //actions of the compare results
+            s_AllAtionList.Add(ActionFlag.NoAction, new ImageResource(m_Assembly, m_ResourceTypeName, "ICO_PE_CompareActionNoAction"));
+            s_AllAtionList.Add(ActionFlag.UseOffline, new ImageResource(m_Assembly, m_ResourceTypeName, "ICO_PE_CompareActionUseOffline"));
+            s_AllAtionList.Add(ActionFlag.Merge, new ImageResource(m_Assembly, m_ResourceTypeName, "ICO_PE_CompareActionMerge"));
+            s_AllAtionList.Add(ActionFlag.RetainOnline, new ImageResource(m_Assembly, m_ResourceTypeName, "ICO_PE_CompareActionRetainOnline"));
+            s_AllAtionList.Add(ActionFlag.DifferentOnly, new ImageResource(m_Assembly, m_ResourceTypeName, "ICO_PE_CompareActionDifferentOnly"));
+            s_AllAtionList.Add(ActionFlag.ReplaceOnline, new ImageResource(m_Assembly, m_ResourceTypeName, "ICO_PE_CompareActionReplaceOnline"));
+            s_AllAtionList.Add(ActionFlag.RemoveOnline, new ImageResource(m_Assembly, m_ResourceTypeName, "ICO_PE_CompareActionRemoveOnline"));
 
         }
 
@@ -87,6 +96,10 @@ namespace Siemens.Automation.CompareService.CompareResultStructure
             s_AllStatusList.Add(StatusEnum.Only1, new ImageResource(m_Assembly, m_ResourceTypeName, "ICO_PE_CompareOnOnly1"));            
             s_AllStatusList.Add(StatusEnum.Only2, new ImageResource(m_Assembly, m_ResourceTypeName, "ICO_PE_CompareOnOnly2"));            
             s_AllStatusList.Add(StatusEnum.NotCompared, new ImageResource(m_Assembly, m_ResourceTypeName, "ICO_PE_CompareOnNotCompared"));            
+            s_AllStatusList.Add(StatusEnum.Identical, new ImageResource(m_Assembly, m_ResourceTypeName, "ICO_PE_CompareOnEqual"));
+            s_AllStatusList.Add(StatusEnum.Same, new ImageResource(m_Assembly, m_ResourceTypeName, "ICO_PE_CompareOnEqual"));
+            s_AllStatusList.Add(StatusEnum.LeftOnly, new ImageResource(m_Assembly, m_ResourceTypeName, "ICO_PE_CompareOnOnly1"));
+            s_AllStatusList.Add(StatusEnum.RightOnly, new ImageResource(m_Assembly, m_ResourceTypeName, "ICO_PE_CompareOnOnly2"));
         }
     }
 }

@@ -170,9 +170,9 @@ namespace Siemens.Automation.CompareService.CompareResultStructure
         {
             if (array != null)
             {
-                if (array.Length >= index)
+                if (array.Length - index >= m_CollectionList.Count)
                 {
-                    m_CollectionList.Add((ProxyNode)array.GetValue(index));
+                    ((System.Collections.ICollection)m_CollectionList).CopyTo(array, index);
                 }
             }
         }

@@ -230,7 +230,7 @@ namespace Siemens.Automation.CompareService
             }
             if (!m_ReleaseRoot)
             {
-                StartComparison(ComparisonType, m_CurrentProject, m_ImportProject, m_DefaultAction, m_CompareUsingMasterId, m_SkipNewObjects);
+                StartComparison(ComparisonType, m_CurrentProject, m_ImportProject, m_DefaultAction, m_SkipNewObjects, m_CompareUsingMasterId);
                 FireRootObjectChanging(m_PnvRoot, m_PnvRoot);
             }
             else
@@ -241,7 +241,7 @@ namespace Siemens.Automation.CompareService
                 {
                     tmpTree.Release(true);
                 }
-                StartComparison(ComparisonType, m_CurrentProject, m_ImportProject, m_DefaultAction, m_CompareUsingMasterId, m_SkipNewObjects);
+                StartComparison(ComparisonType, m_CurrentProject, m_ImportProject, m_DefaultAction, m_SkipNewObjects, m_CompareUsingMasterId);
             }  
             ChangeRootObject(m_PnvRoot, m_PnvRoot);
             return new CommandResult(theCommandReturnCodes);

@@ -147,6 +147,7 @@ namespace Siemens.Automation.CompareService.CompareEditor
                                 else
                                 {
                                     proxyNode = command.Arguments["RootObject"] as ProxyNode;
+                                    CompareEditorViewData.OnlineCompare = false;
                                 }
                             }
                             else
@@ -458,6 +459,7 @@ namespace Siemens.Automation.CompareService.CompareEditor
                     case "CompareService.LaunchEditor":
                     case "CompareService.Filter":
                     case "CompareService.Detailed":
+                    case "CompareService.Options":
                     case "CompareService.Refresh":
                     case "CompareService.Sync":
                         {
@@ -544,10 +546,10 @@ namespace Siemens.Automation.CompareService.CompareEditor
                         CompareEditorViewData.FilterEnabled = true;
                         m_EnableGridFilter = true;
                     }
-                    if (editorView != null)
-                    {
-                        editorView.DomainLogic.LoadViewData();
-                    }
+                }
+                if (editorView != null)
+                {
+                    editorView.DomainLogic.LoadViewData();
                 }
                 m_ViewFrame.Activate(true);
             }
