@@ -803,6 +803,13 @@ namespace Siemens.Automation.UI.Controls.Grid
                 }
                 m_View.Rows.Add(cells);
             }
+            for (int column = 0; column < m_Columns.Count; column++)
+            {
+                if (m_Columns[column].Width <= 0)
+                {
+                    m_View.AutoResizeColumn(column);
+                }
+            }
         }
 
         /// <summary>The text the grid shows in a cell (an image cell shows the name of its image).</summary>

@@ -9,7 +9,10 @@ namespace Tests
     using Siemens.Automation.CommonServices;
     using Siemens.Automation.CompareService.CompareEditor;
     using Siemens.Automation.DomainServices.UI;
+    using System.Windows.Forms;
     using Siemens.Automation.FrameApplication;
+    using Siemens.Automation.UI.Controls;
+    using Siemens.Automation.UI.Controls.Grid;
     using Xunit;
 
     /// <summary>The compare service through the start: the DLC by name, commands through the command processor, the editor's window.</summary>
@@ -208,6 +211,27 @@ namespace Tests
                     Assert.Equal(actions.Last() != "CompareActionNoAction", frame.Button("CompareService.Sync").Enabled);
                 }
                 Assert.Equal(new[] { "CompareActionNoAction", "CompareActionUseOffline", "CompareActionMerge", "CompareActionNoAction" }, actions);
+            }
+            finally
+            {
+                frame.Close();
+            }
+        }
+
+        [Fact]
+        public void TheActionCellsContextMenuOffersThePossibleActions()
+        {
+            ViewFrame frame = Compare(Program.CreateCompareContext(), "open.xml", "imported.xml");
+            try
+            {
+                Grid grid = ((CompareEditorView)frame.View).GetActiveGrid().Body;
+                grid.ClickCell("Action", Names(frame).IndexOf("HMI_1"), MouseButtons.Right);
+                List<DefaultActionItem> items = grid.ContextMenuItems().Select(item => (DefaultActionItem)item.ActionItem).ToList();
+                Assert.Equal(new[] { "No action", "Use offline", "Merge" }, items.Select(item => item.Text));
+
+                items[2].PerformClick();
+
+                Assert.Equal(new[] { "CompareActionMerge", "Merge the objects" }, Row(frame, "HMI_1").Skip(2));
             }
             finally
             {
