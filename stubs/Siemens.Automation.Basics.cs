@@ -11,6 +11,8 @@ namespace Siemens.Automation.Basics
     {
         Ok = 0,
         CanBeUnloaded = 0,
+        Unloadable = 0,
+        Success = 0,
         CannotBeUnloaded = 1
     }
 

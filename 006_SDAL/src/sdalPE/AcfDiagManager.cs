@@ -488,7 +488,7 @@ namespace Siemens.Welrator.SystemDiagnosis.Sdal.SdalPE
                         }
                         else
                         {
-                            if (AttributeHelper.OperatingStatePriority(tempState) > AttributeHelper.OperatingStatePriority((Siemens.Welrator.HwConfiguration.Diagnostic.Online.OperatingState)value))
+                            if (AttributeHelper.OperatingStatePriority(tempState) > AttributeHelper.OperatingStatePriority((OperatingState)value))
                             {
                                 value = tempState;
                             }

@@ -518,7 +518,7 @@ namespace Siemens.Welrator.SystemDiagnosis.Sdal.SdalPE
           Lookup.GetIdsFromOnlineObject(
             onlineCoreObj, out hwcnId, out hwcnDnnId);
           ObjectId parsedId = default(ObjectId);
-          if (hwcnId != null && ObjectId.TryParse(hwcnId, ref parsedId))
+          if (hwcnId != null && ObjectId.TryParse(hwcnId, out parsedId))
           {
             ICoreObject co = onlineCoreObj.Context.LookupInstance( parsedId );
             if (co != null)

@@ -261,7 +261,7 @@ namespace Siemens.Welrator.SystemDiagnosis.Sdal.SdalPE
            
            if (!string.IsNullOrEmpty( hostId))
            {  
-               if (ObjectId.TryParse( hostId, ref objectId))
+               if (ObjectId.TryParse( hostId, out objectId))
                {
                    ICoreObject onlineHost = CoreContext.LookupInstance( objectId);
                    if (onlineHost != null)
