@@ -8,7 +8,7 @@ namespace Siemens.Automation.Basics
         /// <summary>"Project" for a project's context, "LifeList" for the accessible devices' context.</summary>
         string Scope { get; }
 
-        /// <summary>The DLC loaded under that name; null if none is.</summary>
+        /// <summary>The service (DLC) of that name, loaded if it is not yet; null if there is none.</summary>
         object GetService(string serviceName);
     }
 
@@ -24,7 +24,7 @@ namespace Siemens.Automation.Basics
 
         public object GetService(string serviceName)
         {
-            return m_DlcManager.Load(serviceName, false);
+            return m_DlcManager.Load(serviceName, true);
         }
     }
 

@@ -359,6 +359,9 @@ namespace Siemens.Welrator.SystemDiagnosis.Sdal.SdalPE
                 case OwnState.ErrorActive:
                     ownState = OnlineDiagnosticState.FaultyPlug;
                     break;
+                case OwnState.NoModule:
+                    ownState = OnlineDiagnosticState.NoModule;
+                    break;
             }
             return ownState;
         }

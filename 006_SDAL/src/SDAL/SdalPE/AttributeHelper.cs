@@ -106,6 +106,9 @@ namespace Siemens.Welrator.SystemDiagnosis.Sdal.SdalPE
                     return 4;
                 case OwnState.Error:
                     return 5;
+                case OwnState.NotAnalysed:
+                case OwnState.NoModule:
+                    return 6;
                 default:
                     string message = "not supported by attribute SummaryState.";
                     throw new System.ArgumentException(message, "state");

@@ -408,7 +408,6 @@ namespace Siemens.Welrator.SystemDiagnosis.Sdal.SdalPE
             acfOnlineAccessCookie.AttributeEventHandler =
                 delegate(object sender, AcfOnlineAccessEventArgsBase eventArgs)
                 {
-                    if (eventArgs.ErrorResult.ResultCode != OnlineErrorState.Succeeded)
                     {
                         if (fired == false)
                         {
@@ -446,19 +445,21 @@ namespace Siemens.Welrator.SystemDiagnosis.Sdal.SdalPE
                 TargetOnlineState state = this.RequestManager.GetOnlineState(myTarget);
                 if (state == TargetOnlineState.Offline)
                 {
-                    foreach (OnlineCookie acfOnlineAccessCookie in m_RegisteredOnlineCookies)
+                    foreach (OnlineCookie acfOnlineAccessCookie in m_RegisteredOnlineCookies.ToArray())
                     {
                         if (myTarget == this.RequestManager.GetOnlineTarget(acfOnlineAccessCookie.CoreObject))
                         {
-                            this.RequestManager.EndGetAttributeObserved(acfOnlineAccessCookie);
                             AcfOnlineAccessEventArgs eventArgs = new AcfOnlineAccessEventArgs(
                                 acfOnlineAccessCookie.AttributeName,
                                 acfOnlineAccessCookie.ClientEventData,
-                                default(OnlineAccessResult),
+                                new OnlineAccessResult { ResultCode = OnlineErrorState.Disabled, ErrorServiceID = SdalErrorServiceID.Sdal, ErrorCode = SdalErrorCode.ErrAccessingDevice },
                                 this.RequestManager.IncrementEventCounter(),
                                 null,
                                 DateTime.UtcNow);
-                            acfOnlineAccessCookie.AttributeEventHandler(sender, eventArgs);
+                            if (acfOnlineAccessCookie.DatasetEventHandler != null)
+                                acfOnlineAccessCookie.DatasetEventHandler(sender, new AcfOnlineDatasetAccessEventArgs(acfOnlineAccessCookie.DataRecordId, acfOnlineAccessCookie.ClientEventData, eventArgs.ErrorResult, eventArgs.EventCounter, null, eventArgs.Timestamp));
+                            else
+                                acfOnlineAccessCookie.AttributeEventHandler(sender, eventArgs);
                         }
                     }
                     m_RegisteredOnlineCookies.RemoveAll
@@ -714,7 +715,6 @@ namespace Siemens.Welrator.SystemDiagnosis.Sdal.SdalPE
             acfOnlineAccessCookie.DatasetEventHandler =
                 delegate(object sender, AcfOnlineDatasetAccessEventArgsBase eventArgs)
                 {
-                    if (eventArgs.ErrorResult.ResultCode != OnlineErrorState.Succeeded)
                     {
                         if (fired == false)
                         {

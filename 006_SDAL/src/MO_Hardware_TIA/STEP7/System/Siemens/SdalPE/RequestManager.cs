@@ -1222,13 +1222,13 @@ namespace Siemens.Welrator.SystemDiagnosis.Sdal.SdalPE
       else
       {
         EventCounterManager.IncrementEventCounter(ref m_EventCounter);
-        AcfOnlineAccessEventArgs acfOnlineAccessEventArgs
-          = new AcfOnlineAccessEventArgs(
-            acfOnlineAccessCookie.AttributeName,
+        AcfOnlineDatasetAccessEventArgs acfOnlineAccessEventArgs
+          = new AcfOnlineDatasetAccessEventArgs(
+            acfOnlineAccessCookie.DataRecordId,
             acfOnlineAccessCookie.ClientEventData,
             oar, m_EventCounter, null, DateTime.UtcNow);
 
-        acfOnlineAccessCookie.AttributeEventHandler.Invoke(
+        acfOnlineAccessCookie.DatasetEventHandler.Invoke(
           this, acfOnlineAccessEventArgs);
       }
     }

@@ -336,7 +336,7 @@ namespace Siemens.Welrator.SystemDiagnosis.Sdal.SdalPE
                     if (p.Length > 3)
                         sslId = "" + p[3];
 
-                    if (p.Length > 3)
+                    if (p.Length > 4)
                         index = "" + p[4];
                 }
 
@@ -580,6 +580,10 @@ namespace Siemens.Welrator.SystemDiagnosis.Sdal.SdalPE
             if (!combineIsRequired)
             {
                 destination.Method = Delegate.Combine(existingMethodList, newMethod);
+            }
+            else
+            {
+                destination.Method = existingMethodList;
             }
 
         }
