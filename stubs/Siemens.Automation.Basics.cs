@@ -14,6 +14,8 @@ namespace Siemens.Automation.Basics
         CanUnload = 0,
         CanUnloadCurrently = 0,
         CanDetach = 0,
+        Unloadable = 0,
+        Success = 0,
         CannotBeUnloaded = 1
     }
 

@@ -304,7 +304,14 @@ namespace Siemens.Automation.CommonServices
     {
         private readonly CoreContextHandler m_Handler = new CoreContextHandler();
 
-        public CoreContextHandler CurrentCoreContextHandler { get { return CurrentProject == null ? null : m_Handler; } }
+        public CoreContextHandler CurrentCoreContextHandler
+        {
+            get
+            {
+                m_Handler.CoreContext = CurrentProject;
+                return CurrentProject == null ? null : m_Handler;
+            }
+        }
 
         public ICoreContext CurrentProject { get; set; }
     }
