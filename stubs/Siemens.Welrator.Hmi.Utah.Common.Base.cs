@@ -15,9 +15,9 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
     }
 
     /// <summary>A reference to an HMI object, by the id of its core object.</summary>
-    public partial struct HmiObjectHandle : IEquatable<HmiObjectHandle>
+    public partial class HmiObjectHandle : IEquatable<HmiObjectHandle>
     {
-        public static readonly HmiObjectHandle Empty = new HmiObjectHandle();
+        public static readonly HmiObjectHandle Empty = new HmiObjectHandle((string)null);
 
         public HmiObjectHandle(string id)
         {
@@ -30,7 +30,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
 
         public bool Equals(HmiObjectHandle other)
         {
-            return string.Equals(Id ?? string.Empty, other.Id ?? string.Empty);
+            return !ReferenceEquals(other, null) && string.Equals(Id ?? string.Empty, other.Id ?? string.Empty);
         }
 
         public override bool Equals(object obj)
@@ -45,12 +45,12 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
 
         public static bool operator ==(HmiObjectHandle left, HmiObjectHandle right)
         {
-            return left.Equals(right);
+            return ReferenceEquals(left, null) ? ReferenceEquals(right, null) : left.Equals(right);
         }
 
         public static bool operator !=(HmiObjectHandle left, HmiObjectHandle right)
         {
-            return !left.Equals(right);
+            return !(left == right);
         }
 
         public override string ToString()

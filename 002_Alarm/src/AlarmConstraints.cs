@@ -1,5 +1,3 @@
-using Siemens.Welrator.Hmi.GraphX.GraphXManagers.Scan;
-using Siemens.Welrator.Hmi.CrossReference.Interfaces;
 
 namespace Siemens.Welrator.Hmi.Utah.Alarm
 {

@@ -3,18 +3,9 @@ using System.Drawing;
 using Siemens.Automation.ObjectFrame;
 using Siemens.Automation.ObjectFrame.Meta;
 using Siemens.Automation.ObjectFrame.Events;
-using Siemens.Automation.ObjectFrame.Extensions.Drawing;
 using Siemens.Welrator.Hmi.Utah.Common;
 using Siemens.Welrator.Hmi.Utah.Common.Base;
-using Siemens.Welrator.Hmi.Utah.Common.Base.Event;
-using Siemens.Welrator.Hmi.Utah.GraphX.Helper;
 using Siemens.Welrator.Hmi.Utah.GraphX;
-using Siemens.Welrator.Hmi.Utah.GraphX.ColorPicker;
-using Siemens.Welrator.Hmi.Utah.GraphX.Event;
-using Siemens.Welrator.Hmi.Utah.GraphX.Helper.Base;
-using Siemens.Welrator.Hmi.Utah.GraphX.Helper.Event;
-using Siemens.Welrator.Hmi.Utah.GraphX.ImageSelector;
-using Siemens.Welrator.Hmi.Utah.GraphX.MethodExecuter;
 
 namespace Siemens.Welrator.Hmi.Utah.Alarm
 {

@@ -8,16 +8,9 @@ using Siemens.Welrator.Hmi.Utah.Common.Localize;
 using Siemens.Welrator.Hmi.Utah.Globalization;
 using Siemens.Welrator.Hmi.Utah.Tag;
 using Siemens.Automation.ObjectFrame;
-using Siemens.Welrator.Hmi.Utah.Common.Implementation;
-using Siemens.Welrator.Hmi.Utah.Common.Base.Localization;
-using Siemens.Welrator.Hmi.Utah.Resources;
-using Siemens.Welrator.Hmi.Device;
-using Siemens.Automation.Basics.CoreToolkit;
 using System.ComponentModel;
 using System.Drawing.Design;
-using Siemens.Welrator.Hmi.Utah.Common.Utils.Preload;
 using Siemens.Welrator.Hmi.Utah.Scripting;
-using Siemens.Welrator.Hmi.Utah.Common.Utils.Localization;
 
 namespace Siemens.Welrator.Hmi.Utah.Alarm
 {

@@ -11,26 +11,16 @@ using Siemens.Automation.ObjectFrame;
 using Siemens.Automation.ObjectFrame.Meta;
 using Siemens.Automation.ObjectFrame.Events;
 using Siemens.Welrator.Hmi.Utah.CrossReference;
-using Siemens.Welrator.Hmi.Utah.Mms.Profiles;
 
 using Siemens.Welrator.Hmi.Utah.Tag;
 using Siemens.Welrator.Hmi.Utah.Common.Base;
-using Siemens.Welrator.Hmi.Utah.Common.Utils.Globalization;
 using Siemens.Welrator.Hmi.Utah.Common.Localize;
 using Siemens.Welrator.AlarmServices.ObjectFrame;
 using Siemens.Welrator.Hmi.Utah.Scripting;
 using Siemens.Welrator.Hmi.Utah.Device;
 using Siemens.Welrator.Hmi.Utah.Globalization;
 using Siemens.Welrator.Hmi.Utah.Globalization.FormattedText;
-using Siemens.PE.Hmi.CrossReference.Interfaces;
-using Siemens.Welrator.Hmi.CrossReference.Interfaces.SizeFinders;
-using Siemens.Welrator.Hmi.CrossReference.Interfaces.References;
-using Siemens.Automation.DomainServices.Interfaces.Validation;
-using Siemens.Welrator.Hmi.CrossReference.Interfaces.DeltaOnlineDownload;
-using Siemens.Automation.DomainServices.Interfaces.Migration;
-using Siemens.Automation.DomainServices.Interfaces.NameService;
-using Siemens.Automation.ObjectFrame.NameService;
-using PENameService = Siemens.Automation.ObjectFrame.NameService.NameService;
+using ObjectChangedEventArgs = Siemens.Automation.ObjectFrame.Events.ObjectChangedEventArgs;
 
 namespace Siemens.Welrator.Hmi.Utah.Alarm
 {

@@ -7,7 +7,6 @@ using Siemens.Automation.ObjectFrame.Filter;
 using Siemens.Automation.ObjectFrame.Events;
 using Siemens.Welrator.AlarmServices.ObjectFrame;
 using System.Text;
-using Siemens.Welrator.Device;
 using Siemens.Welrator.Hmi.Utah.Common;
 using Siemens.Welrator.Hmi.Utah.Device;
 using System.Globalization;

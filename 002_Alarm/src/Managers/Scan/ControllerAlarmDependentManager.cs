@@ -5,12 +5,6 @@ using Siemens.Welrator.Hmi.Utah.Common.Base;
 using Siemens.Automation.ObjectFrame;
 using Siemens.Automation.ObjectFrame.Meta;
 using Siemens.Automation.ObjectFrame.Events;
-using Siemens.Welrator.Diagnostics;
-using Siemens.Welrator.Hwcn;
-using Siemens.Welrator.HwStructure;
-using Siemens.Engineering;
-using Siemens.Welrator.Hmi.Utah.Common.ObjectFrameExtension;
-using WelratorML = Siemens.Welrator.Hmi.Utah.Common.WelratorML;
 using ObjectChangedEventArgs = Siemens.Automation.ObjectFrame.Events.ObjectChangedEventArgs;
 
 namespace Siemens.Welrator.Hmi.Utah.Alarm // don't change namespace

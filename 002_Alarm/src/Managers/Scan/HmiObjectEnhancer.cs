@@ -11,7 +11,6 @@ using Siemens.Automation.ObjectFrame.Filter;
 using Siemens.Welrator.AlarmServices.ObjectFrame;
 using Siemens.Welrator.Hmi.Utah.Common;
 using Siemens.Welrator.Hmi.Utah.Common.Base;
-using Siemens.Welrator.Hmi.Utah.Common.ObjectFrameExtension;
 using UtahObject = Siemens.Welrator.Hmi.Utah.Common.Base.HmiObject;
 using ObjectChangedEventArgs = Siemens.Welrator.Hmi.Utah.Common.Base.ObjectChangedEventArgs;
 

@@ -6,6 +6,7 @@ using Siemens.Automation.ObjectFrame.Events;
 
 using Siemens.Welrator.Hmi.Utah.Common.Base;
 using Siemens.Welrator.Hmi.Utah.Tag;
+using ObjectChangedEventArgs = Siemens.Automation.ObjectFrame.Events.ObjectChangedEventArgs;
 
 namespace Siemens.Welrator.Hmi.Utah.Alarm
 {

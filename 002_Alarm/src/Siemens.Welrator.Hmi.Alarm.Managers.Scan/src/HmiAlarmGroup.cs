@@ -5,26 +5,15 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm {
     using Siemens.Automation.ObjectFrame;
     using Siemens.Welrator.Hmi.Utah.Common.Base;
     using Siemens.Welrator.Hmi.Utah.Common.Localize;
-    using Siemens.Welrator.Hmi.Utah.Common.Base.Localization.Internal;
-    using Siemens.Welrator.Hmi.Utah.Graphics.GraphicsExport;
     using Siemens.Welrator.Hmi.Utah.Device;
-    using Siemens.Welrator.Hmi.Utah.Device.Migration.Internal;
     using Siemens.Welrator.Hmi.Utah.Tag;
-    using Siemens.Welrator.Hmi.Utah.Plugin.Scripting;
     using Siemens.Welrator.Hmi.Utah.Common;
-    using Siemens.Welrator.Hmi.Global.Dynamic.Internal;
     using Siemens.Automation.Basics;
     using Siemens.Automation.ObjectFrame.Events;
     using System.Drawing.Design;
-    using Siemens.Automation.Basics.Storage;
     using System.Linq;
-    using Siemens.Automation.Basics.Diagnostics;
     using Siemens.Welrator.Hmi.Utah.CrossReference;
-    using Siemens.Automation.CommonServices.Import.Data;
-    using Siemens.Automation.ObjectFrame.NameService;
     using System.Collections;
-    using Siemens.Welrator.Hmi.Utah.Tag.Internal;
-    using Siemens.Welrator.Hmi.Utah.Plugin.Scripting.Dynamization;
 
     [Device.DeltaOnlineLoadRelevant]
     [TypeConverter(typeof(LocalizableTypeConverter))]

@@ -7,8 +7,6 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
     using Siemens.Automation.ObjectFrame.Meta;
     using Siemens.Welrator.Hmi.Utah.Common.Base;
     using Siemens.Welrator.Hmi.Utah.Common.Localize;
-    using Siemens.Welrator.Hmi.Utah.Common.Utils;
-    using Siemens.Welrator.Hmi.Utah.Common.Utils.Globalization;
     using Siemens.Welrator.Hmi.Utah.Communication;
     using Siemens.Welrator.Hmi.Utah.Tag;
     using System;

@@ -2,7 +2,6 @@ using System;
 
 using Siemens.Automation.Basics;
 using Siemens.Automation.CommonServices;
-using Siemens.Automation.CommonServices.Diagnostics;
 using Siemens.Automation.ObjectFrame;
 using Siemens.Welrator.AlarmServices;
 using Siemens.Welrator.AlarmServices.ObjectFrame;

@@ -3,7 +3,6 @@ using System;
 using Siemens.Automation.Basics;
 using Siemens.Automation.Basics.Browsing;
 using Siemens.Automation.CommonServices;
-using Siemens.Automation.CommonServices.Diagnostics;
 using Siemens.Automation.DomainServices.FolderService;
 using Siemens.Automation.DomainServices.FolderService.Meta;
 using Siemens.Automation.ObjectFrame;

@@ -16,7 +16,6 @@ using Siemens.Welrator.Hmi.Utah.Device;
 using Siemens.Welrator.Hmi.Utah.Alarm;
 
 using Siemens.Welrator.Hmi.Utah.Common.Base;
-using Siemens.Welrator.Hmi.Utah.Common.Communication;
 using Siemens.Welrator.Hmi.Utah.Common.Localize;
 using Siemens.Welrator.Hmi.Utah.Globalization;
 

@@ -3,7 +3,6 @@ using System;
 using System.Drawing.Design;
 using System.ComponentModel;
 using System.Resources;
-using Siemens.Automation.Scripting.Interfaces;
 using Siemens.Welrator.Hmi.Utah.Common.Base; 
 
 namespace Siemens.Welrator.Hmi.Utah.Alarm.XmlConfig {

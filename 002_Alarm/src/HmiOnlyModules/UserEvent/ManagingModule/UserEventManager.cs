@@ -1,9 +1,7 @@
 using Siemens.Automation.ObjectFrame;
 using Siemens.Welrator.Hmi.Utah.Common.Base;
 using CoreObject=Siemens.Automation.ObjectFrame.CoreObject;
-using BLModificationsList=Siemens.Welrator.Hmi.Utah.Common.Base.BusinessLogicManaged.BLModificationsList;
 using Siemens.Automation.Basics;
-using Siemens.Welrator.Hmi.Utah.Common.Base.BusinessLogicManaged;
 
 namespace Siemens.Welrator.Hmi.Utah.Alarm
 {

@@ -8,10 +8,10 @@ using ValidationScenario=Siemens.Welrator.Hmi.Utah.Common.Base.ValidationScenari
 using NonLocalizedCategoryAttribute = Siemens.Welrator.Hmi.Utah.Common.Base.NonLocalizedCategoryAttribute;
 using MultiLanguageString=Siemens.Automation.Basics.MultiLanguageString;
 using TextCategoryAttribute = Siemens.Welrator.Hmi.Utah.Common.Base.TextCategoryAttribute;
-using PropertyMappingName = Siemens.Welrator.Hmi.Utah.Common.Base.PropertyMappingName;
-using ApplicableType = Siemens.Welrator.Hmi.Utah.Common.Base.ApplicableType;
+using PropertyMappingName = Siemens.Welrator.Hmi.Utah.Common.Base.PropertyMappingNameAttribute;
+using ApplicableType = Siemens.Welrator.Hmi.Utah.Common.Base.ApplicableTypeAttribute;
 using PropertyAdapterAttribute = Siemens.Welrator.Hmi.Utah.Common.Base.PropertyAdapterAttribute;
-using HmiObjectEnhancer = Siemens.Welrator.Hmi.Utah.Common.Base.HmiObjectEnhancer;
+using HmiObjectEnhancer = Siemens.Welrator.Hmi.Utah.Alarm.HmiObjectEnhancer;
 using Siemens.Automation.Basics;
 using TypeResolver = Siemens.Welrator.Hmi.Utah.Common.Base.TypeResolver;
 using HmiObjectHandle = Siemens.Welrator.Hmi.Utah.Common.Base.HmiObjectHandle;

@@ -4,14 +4,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 
 using Siemens.Welrator.HwConfiguration.Hmi.Model;
-using Siemens.Welrator.HwConfiguration.Hmi.Model.PersistentModel;
-using Siemens.Welrator.HwConfiguration.Hmi.Model.ExchangeModel;
 
 using Siemens.Automation.ObjectFrame;
 using Siemens.Automation.ObjectFrame.Meta;
-using Siemens.Automation.Basics.Extensions;
 using Siemens.Automation.Basics.Browsing;
-using Siemens.Automation.Basics.Logging;
 using Siemens.Automation.Basics;
 
 using Siemens.Welrator.Hmi.Utah.Common;
@@ -19,18 +15,13 @@ using Siemens.Welrator.Hmi.Utah.Common.Base;
 using Siemens.Welrator.Hmi.Utah.Common.Localize;
 
 using Siemens.Welrator.Hmi.Utah.Device;
-using Siemens.Welrator.Hmi.Utah.Screen;
 
 using Siemens.Welrator.Hmi.Utah.Alarm;
 
-using Siemens.Welrator.Hmi.Alarm.BusinessLogic;
-using Siemens.Welrator.Hmi.Globalization.BusinessLogic;
 
 using Siemens.Automation.ObjectFrame.Events;
 
-using Siemens.Welrator.Hmi.Utah.Common.Base.MetaDataModel;
-using Siemens.Automation.CommonServices.Validation;
-using Siemens.Automation.CommonServices.Services;
+using ObjectChangedEventArgs = Siemens.Automation.ObjectFrame.Events.ObjectChangedEventArgs;
 
 
 namespace Siemens.Welrator.Hmi.Utah.Alarm

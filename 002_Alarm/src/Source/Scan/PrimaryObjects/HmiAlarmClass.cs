@@ -11,21 +11,14 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
     using System.Drawing.Design;
 
     using DomCore = Siemens.Automation.ObjectFrame;
-    using Monitoring = Siemens.Automation.ObjectFrame.Monitoring;
     using Filter = Siemens.Automation.ObjectFrame.Filter;
-    using Runtime = Siemens.Automation.ObjectFrame.Runtime;
 
-    using Siemens.Automation.CommonServices.Diagnostics;
     using Siemens.Welrator.Hmi.Utah.Common.Base;
     using Siemens.Welrator.Hmi.Utah.Device;
     using Siemens.Welrator.Hmi.Utah.Common.Localize;
-    using Siemens.Welrator.Hmi.SystemData.Alarm;
     using Siemens.Welrator.Hmi.Utah.Common.Base.Collections;
-    using Siemens.Welrator.Hmi.SystemData;
-    using Siemens.Welrator.Hmi.Utah.Common.Utils.Globalization;
     using Siemens.Welrator.Hmi.Utah.Tag;
     using Siemens.Automation.ObjectFrame;
-    using Siemens.Automation.CommonServices.MultiLanguage.ValidationReason;
     using Siemens.Automation.ObjectFrame.Events;
     using Siemens.Welrator.Hmi.Utah.Logging;
     using System.Drawing;
@@ -35,9 +28,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
     using Siemens.Automation.Basics;
     using Siemens.Welrator.HwConfiguration.Hmi.Base.CharacterRestriction;
     using Siemens.Welrator.Hmi.Utah.Globalization;
-    using Siemens.Welrator.Hmi.Communication;
-    using Siemens.Welrator.Hmi.Utah.Management;
-    using Siemens.Welrator.Hmi.Utah.Alarm.ObjectFrame;
+using ObjectChangedEventArgs = Siemens.Automation.ObjectFrame.Events.ObjectChangedEventArgs;
 
     /// <summary>
     /// Represents the Alarm class in the generic device editor.

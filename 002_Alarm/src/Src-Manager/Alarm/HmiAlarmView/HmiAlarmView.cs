@@ -10,23 +10,13 @@ using System.Windows.Forms;
 using Siemens.Automation.Basics;
 using Siemens.Automation.Basics.Browsing;
 using Siemens.Automation.Basics.DataBinding;
-using Siemens.Automation.Basics.Diagnostics;
 using Siemens.Automation.ObjectFrame;
-using Siemens.Automation.ObjectFrame.Data;
-using Siemens.Welrator.AlarmServices.CoreObjects.ART;
-using Siemens.Welrator.Hmi.Utah.Alarm.Properties;
 using Siemens.Welrator.Hmi.Utah.Common.Base;
 using Siemens.Welrator.Hmi.Utah.Communication;
 using Siemens.Welrator.Hmi.Utah.GraphX;
-using Siemens.Welrator.Hmi.Utah.GraphX.CategoryNameProperty;
-using Siemens.Welrator.Hmi.Utah.Security;
 using Siemens.Welrator.Hmi.Utah.Tag;
-using Siemens.Welrator.Hmi.Utah.GraphX.Properties;
 using Siemens.Welrator.Hmi.Utah.Globalization;
-using Siemens.Welrator.Hmi.Globalization.Core;
-using Siemens.Welrator.Hmi.Globalization;
 using Siemens.Automation.ObjectFrame.Meta;
-using ParameterType = Siemens.Automation.ObjectFrame.Meta.ParameterType;
 
 namespace Siemens.Welrator.Hmi.Utah.Alarm
 {

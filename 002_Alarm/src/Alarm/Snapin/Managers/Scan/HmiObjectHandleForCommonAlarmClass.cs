@@ -1,7 +1,6 @@
 using System;
 using Siemens.Welrator.Hmi.Utah.Common.Base;
 using Siemens.Automation.ObjectFrame;
-using Siemens.Automation.Scripting.Hmi;
 
 namespace Siemens.Welrator.Hmi.Utah.Alarm
 {

@@ -6,7 +6,6 @@ using System.Xml;
 using Siemens.Automation.Basics;
 using Siemens.Automation.CommonServices.Rtf.FieldInfo;
 
-using Common_Res = Siemens.Welrator.Hmi.Utah.Common.Base.Properties.Resources;
 
 namespace Siemens.Welrator.Hmi.Utah.Alarm
 {    

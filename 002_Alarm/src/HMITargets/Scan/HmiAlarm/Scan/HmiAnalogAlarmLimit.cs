@@ -1,11 +1,11 @@
 using Siemens.Automation.ObjectFrame;
-using Siemens.Welrator.Hmi.Utah.Alarm.UIConverters;
 using Siemens.Welrator.Hmi.Utah.Common.Base;
 using Siemens.Welrator.Hmi.Utah.Device;
 using System.Collections.Generic;
 using Siemens.Welrator.Hmi.Utah.Tag;
 using System;
 using System.ComponentModel;
+using MultiLanguageString = Siemens.Automation.Basics.MultiLanguageString;
 
 namespace Siemens.Welrator.Hmi.Utah.Alarm
 {

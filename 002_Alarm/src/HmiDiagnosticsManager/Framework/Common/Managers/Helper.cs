@@ -8,32 +8,24 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
     using System.Drawing;
     using System.Globalization;
     using System.Text;
-    using Siemens.Automation.BusinessLogicCommon;
     using Siemens.Automation.CommonServices;
     using Siemens.Automation.CommonServices.SettingsService;
     using Siemens.Automation.CommonServices.Text;
     using Siemens.Automation.DomainModel;
     using Siemens.Automation.ObjectFrame;
-    using Siemens.Automation.ObjectFrame.BusinessLogic;
     using Siemens.Automation.ObjectFrame.Events;
     using Siemens.Automation.ObjectFrame.Filter;
     using Siemens.Automation.ObjectFrame.Meta;
     using Siemens.Welrator.AlarmServices;
     using Siemens.Welrator.AlarmServices.Interfaces;
     using Siemens.Welrator.AlarmServices.Interfaces.AlarmClasses;
-    using Siemens.Welrator.HwConfiguration.Controller.Model;
-    using Siemens.Welrator.HwConfiguration.Object;
-    using Siemens.Welrator.HwConfiguration.Services.RuntimeService;
     using Siemens.Welrator.Hmi.Utah.Common.Base;
     using Siemens.Welrator.Hmi.Utah.Common.Services;
-    using Siemens.Welrator.Hmi.Utah.Common.Utils;
-    using Siemens.Welrator.Hmi.Utah.Common.Utils.Globalization;
     using Siemens.Welrator.Hmi.Utah.Communication;
     using Siemens.Welrator.Hmi.Utah.Device;
-    using Siemens.Welrator.Hmi.Utah.Extender;
     using Siemens.Welrator.Hmi.Utah.Globalization;
-    using Siemens.Welrator.Hmi.Utah.Package;
     using Siemens.Welrator.Hmi.Utah.Tag;
+using ObjectChangedEventArgs = Siemens.Automation.ObjectFrame.Events.ObjectChangedEventArgs;
 
     /// <summary>
     /// Provides various helper and utility methods to deal with Hmi alarm related information.

@@ -3,7 +3,6 @@ using System.Collections;
 using Siemens.Automation.ObjectFrame;
 using Siemens.Welrator.Hmi.Utah.Common.Base;
 using Siemens.Welrator.Hmi.Utah.Common.Base.Collections;
-using Siemens.Welrator.Hmi.Utah.Common.Base.Context;
 using Siemens.Welrator.Hmi.Utah.Device;
 
 namespace Siemens.Welrator.Hmi.Utah.Alarm

@@ -2,7 +2,6 @@ using System;
 using Siemens.Automation.ObjectFrame;
 using Siemens.Welrator.Hmi.Utah.Common.Base;
 using Siemens.Welrator.Hmi.Utah.Device;
-using Siemens.Welrator.Hmi.Utah.Screen;
 
 
 namespace Siemens.Welrator.Hmi.Utah.Alarm

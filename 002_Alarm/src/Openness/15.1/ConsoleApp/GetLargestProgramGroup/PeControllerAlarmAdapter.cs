@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using Siemens.Automation.ObjectFrame;
-using Siemens.Automation.ObjectFrame.BusinessLogic;
 using Siemens.Automation.ObjectFrame.Events;
 using Siemens.Automation.ObjectFrame.Meta;
 using Siemens.Welrator.AlarmServices;
@@ -10,8 +9,8 @@ using Siemens.Welrator.AlarmServices.Interfaces.Alarms;
 using Siemens.Welrator.AlarmServices.ObjectFrame;
 using Siemens.Welrator.Hmi.Utah.Common.Base;
 using Siemens.Welrator.Hmi.Utah.Common.Base.Collections;
-using Siemens.Welrator.Hmi.Utah.Common.Base.Context;
 using Siemens.Welrator.AlarmServices.EventArgs;
+using ObjectChangedEventArgs = Siemens.Automation.ObjectFrame.Events.ObjectChangedEventArgs;
 
 namespace Siemens.Welrator.Hmi.Utah.Alarm
 {

@@ -3,10 +3,8 @@ using System.Collections;
 using System.ComponentModel;
 using Siemens.Automation.Basics;
 using Siemens.Automation.Basics.Browsing;
-using Siemens.Automation.CommonServices.Reference;
 using Siemens.Automation.ObjectFrame;
 using Siemens.Automation.ObjectFrame.Meta;
-using Siemens.Welrator.Hmi.CrossReference.Interfaces;
 using Siemens.Welrator.Hmi.Utah.Common.Base;
 using Siemens.Welrator.Hmi.Utah.Device;
 

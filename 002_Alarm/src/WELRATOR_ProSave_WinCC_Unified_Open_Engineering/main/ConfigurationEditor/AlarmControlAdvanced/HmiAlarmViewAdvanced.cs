@@ -10,7 +10,7 @@ using Siemens.Welrator.Hmi.Utah.Common.Base;
 using Siemens.Welrator.Hmi.Utah.Device;
 using Siemens.Welrator.Hmi.Utah.GraphX;
 using Siemens.Welrator.Hmi.Utah.Scripting;
-using Siemens.Welrator.Hmi.Utah.Scripting.Hosting;
+using MultiLanguageString = Siemens.Automation.Basics.MultiLanguageString;
 
 
 namespace Siemens.Welrator.Hmi.Utah.Alarm

@@ -7,14 +7,11 @@ using System.Drawing.Design;
 using System.Globalization;
 using System.Resources;
 
-using Siemens.Automation.CommonServices.Serialization;
 using Siemens.Automation.Basics;
 using Siemens.Automation.ObjectFrame;
 using Siemens.Welrator.AlarmServices;
 using Siemens.Welrator.AlarmServices.ObjectFrame;
-using Siemens.Welrator.Hmi.Global;
 using Siemens.Welrator.Hmi.Utah.Common.Base;
-using Siemens.Welrator.Hmi.Utah.Common.Command;
 using Siemens.Welrator.Hmi.Utah.Common.Localize;
 
 

@@ -13,9 +13,7 @@ using Siemens.Automation.ObjectFrame;
 using Siemens.Welrator.AlarmServices.ObjectFrame;
 using Siemens.Welrator.AlarmServices;
 
-using Siemens.Welrator.Hmi.Global;
 using Siemens.Welrator.Hmi.Utah.Common.Base;
-using Siemens.Welrator.Hmi.Utah.Common.Command;
 using Siemens.Welrator.Hmi.Utah.Common.Localize;
 
 

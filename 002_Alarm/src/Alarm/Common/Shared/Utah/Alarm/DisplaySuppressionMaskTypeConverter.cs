@@ -7,7 +7,6 @@ using System.Globalization;
 using System.Resources;
 
 using Siemens.Automation.Basics;
-using Siemens.Automation.CommonServices.Utilities;
 
 namespace Siemens.Welrator.Hmi.Utah.Alarm
 {

@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Globalization;
 
-using Siemens.Welrator.Hmi.Global;
 using Siemens.Welrator.Hmi.Utah.Common.Base;
-using Siemens.Welrator.Hmi.Utah.Common.Command;
 
 
 namespace Siemens.Welrator.Hmi.Utah.Alarm

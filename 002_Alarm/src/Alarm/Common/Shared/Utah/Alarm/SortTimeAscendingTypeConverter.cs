@@ -4,8 +4,6 @@ using System.Globalization;
 
 using FWMSGVIEWLib;
 
-using Siemens.Welrator.Hmi.Global;
-using Siemens.Welrator.Hmi.Utah.Common.Command;
 using Siemens.Welrator.Hmi.Utah.Common.Base;
 
 

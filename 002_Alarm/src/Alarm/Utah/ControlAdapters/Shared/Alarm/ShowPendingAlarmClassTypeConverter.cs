@@ -1,5 +1,4 @@
 using System;
-using Siemens.Welrator.Hmi.Global;
 using System.ComponentModel;
 
 namespace Siemens.Welrator.Hmi.Utah.Alarm

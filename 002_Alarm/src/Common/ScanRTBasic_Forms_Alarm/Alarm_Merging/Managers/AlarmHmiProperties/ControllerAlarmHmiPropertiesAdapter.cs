@@ -8,9 +8,8 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
     using Siemens.Automation.ObjectFrame.Events;
     using Siemens.Welrator.Hmi.Utah.Common;
     using Siemens.Welrator.Hmi.Utah.Common.Base;
-    using Siemens.Welrator.Hmi.Utah.Common.UidServices;
     using Siemens.Automation.ObjectFrame.Meta;
-    using Siemens.Welrator.Hwcn;
+using ObjectChangedEventArgs = Siemens.Automation.ObjectFrame.Events.ObjectChangedEventArgs;
 
     /// <summary>
     /// This class declares and stores values of all attributes

@@ -5,10 +5,7 @@ using System.Drawing.Design;
 using System.Collections.Specialized;
 using Siemens.Automation.Basics;
 using Siemens.Welrator.Hmi.Utah.Common.Base;
-using Siemens.Welrator.Hmi.Utah.Common.Utils.Error;
-using Siemens.Welrator.Hmi.Utah.Common.Utils.Reflection;
 using Siemens.Automation.ObjectFrame;
-using Siemens.Welrator.Hmi.Utah.Common.Utils.Globalization;
 
 namespace Siemens.Welrator.Hmi.Utah.Alarm.XmlConfig
 {

@@ -16,10 +16,10 @@ using Siemens.Welrator.Hmi.Utah.Common.Base;
 using Siemens.Welrator.Hmi.Utah.Common.Base.Collections;
 using Siemens.Welrator.Hmi.Utah.Device;
 using Siemens.Welrator.Hmi.Utah.Dynamics;
-using Siemens.Welrator.Hmi.Utah.Alarm.BrowsableTypeInfos;
 
 using simAlarmServices = Siemens.Welrator.AlarmServices.ObjectFrame;
 using Siemens.Welrator.Hmi.Utah.Communication;
+using ObjectChangedEventArgs = Siemens.Automation.ObjectFrame.Events.ObjectChangedEventArgs;
 
 namespace Siemens.Welrator.Hmi.Utah.Alarm
 {

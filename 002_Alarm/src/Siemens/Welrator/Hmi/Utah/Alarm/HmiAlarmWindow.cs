@@ -7,11 +7,7 @@ using Siemens.Automation.ObjectFrame;
 using Siemens.Automation.ObjectFrame.Events;
 using Siemens.Automation.ObjectFrame.Meta;
 using Siemens.Welrator.Hmi.Utah.Common.Base;
-using Siemens.Welrator.Hmi.Utah.Common.Interfaces;
 using Siemens.Welrator.Hmi.Utah.GraphX;
-using Siemens.Welrator.Hmi.Utah.GraphX.ScreenItemProperties;
-using Siemens.Welrator.Hmi.Utah.PropertyHandling;
-using Siemens.Welrator.Hmi.Utah.Scripting.ManagedInterfaces;
 
 namespace Siemens.Welrator.Hmi.Utah.Alarm
 {

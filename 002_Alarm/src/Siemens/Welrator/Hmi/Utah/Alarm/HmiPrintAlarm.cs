@@ -9,18 +9,12 @@ using System.Text;
 
 using Siemens.Automation.Basics;
 using Siemens.Automation.Basics.Browsing;
-using Siemens.Automation.Basics.CommonServices;
 using Siemens.Automation.Basics.DataBinding;
 using Siemens.Automation.ObjectFrame;
 using Siemens.Automation.ObjectFrame.Events;
-using Siemens.Automation.ObjectFrame.Interfaces;
 using Siemens.Automation.ObjectFrame.Meta;
-using Siemens.Automation.ObjectFrame.Meta.Reflection;
 using Siemens.Welrator.Hmi.Utah.Common.Base;
-using Siemens.Welrator.Hmi.Utah.Common.Interfaces;
 using Siemens.Welrator.Hmi.Utah.GraphX;
-using Siemens.Welrator.Hmi.Utah.GraphX.ScreenItemProperties;
-using Siemens.Welrator.Hmi.Utah.PropertyHandling;
 using Siemens.Welrator.Hmi.Utah.ProjectDocumentation;
 using Siemens.Welrator.Hmi.Utah.Tag;
 
@@ -49,7 +43,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
 
 		#region Copy/Paste
 
-		protected override void DoCopy(Action action, ICoreObject sourceObject, ICoreObject targetObject, ICopyContext copyContext)
+		protected override void DoCopy(Siemens.Automation.ObjectFrame.Meta.Action action, ICoreObject sourceObject, ICoreObject targetObject, ICopyContext copyContext)
 		{
 			base.DoCopy(action, sourceObject, targetObject, copyContext);
 			this.AdaptItemToContainer(false);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using Siemens.Welrator.Hmi.Utah.Alarm;
+using Siemens.Welrator.Hmi.Utah.Common.Base;
 using System.Runtime.CompilerServices;
 using System.Xml;
 using System.Data;

@@ -2,7 +2,6 @@ using System;
 using System.Drawing.Design;
 using System.ComponentModel;
 using Siemens.Welrator.Hmi.Utah.Common.Base;
-using Siemens.Welrator.Hmi.Utah.Common.Base.Scanning;
 using Siemens.Welrator.Hmi.Utah.Alarm;
 using Siemens.Automation.Basics;
 

@@ -1,12 +1,7 @@
 using Siemens.Welrator.Hmi.Utah.Common.Base;
 using Siemens.Welrator.Hmi.Utah.Device;
 using System;
-using Siemens.Welrator.Hmi.Extenders;
 using Siemens.Automation.Basics.DataBinding;
-using Siemens.Automation.Basics.Expressions;
-using Siemens.Engineering.Hmi;
-using Siemens.Welrator.Hmi.Utah.Utility;
-using Siemens.Welrator.Hmi.Dynamics.Contract;
 
 namespace Siemens.Welrator.Hmi.Utah.Alarm
 {

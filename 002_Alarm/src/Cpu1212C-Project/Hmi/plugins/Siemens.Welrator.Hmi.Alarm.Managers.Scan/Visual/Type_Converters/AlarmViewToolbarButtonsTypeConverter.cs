@@ -8,7 +8,6 @@ using Siemens.Welrator.Hmi.Utah.Common;
 using Siemens.Welrator.Hmi.Utah.Common.Base;
 using Siemens.Welrator.Hmi.Utah.Device;
 using Siemens.Welrator.Hmi.Utah.GraphX;
-using Siemens.Welrator.Hmi.Utah.GraphX.Controls;
 
 namespace Siemens.Welrator.Hmi.Utah.Alarm
 {

@@ -1,5 +1,6 @@
 namespace Siemens.Welrator.Hmi.Utah.Alarm
 {
+    using System;
     using Siemens.Automation.ObjectFrame.Events;
 
     public abstract class HookObjectChangedEventsBase

@@ -3,13 +3,13 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
     using System;
     using Siemens.Automation.DomainModel;
     using Siemens.Automation.ObjectFrame;
-    using Siemens.Automation.ObjectFrame.BusinessLogic;
     using Siemens.Automation.ObjectFrame.Events;
     using Siemens.Automation.ObjectFrame.Meta;
     using Siemens.Welrator.AlarmServices.Interfaces;
     using Siemens.Welrator.AlarmServices.Interfaces.AlarmClasses;
     using Siemens.Welrator.AlarmServices.ObjectFrame;
     using Siemens.Welrator.Hmi.Utah.Common.Base;
+using ObjectChangedEventArgs = Siemens.Automation.ObjectFrame.Events.ObjectChangedEventArgs;
 
     internal class PeAlarmClassObjectAdapter : HookObjectChangedEventsBase, IPeAlarmClassObjectAdapter
     {

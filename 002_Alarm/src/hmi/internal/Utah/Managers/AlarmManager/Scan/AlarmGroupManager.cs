@@ -6,6 +6,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
     using Siemens.Automation.ObjectFrame.Events;
     using Siemens.Automation.ObjectFrame.Meta;
     using Siemens.Welrator.Hmi.Utah.Common.Base;
+using ObjectChangedEventArgs = Siemens.Automation.ObjectFrame.Events.ObjectChangedEventArgs;
 
     //-----------------------------------------------------------------------------
     /// <summary>

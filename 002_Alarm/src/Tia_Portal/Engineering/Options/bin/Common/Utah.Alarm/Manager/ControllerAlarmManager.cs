@@ -9,7 +9,6 @@ using Siemens.Automation.ObjectFrame.Events;
 using Siemens.Automation.ObjectFrame.Meta;
 using Siemens.Automation.DomainModel;
 using Siemens.Automation.Basics.Browsing;
-using Siemens.Automation.ObjectFrame.BusinessLogic;
 using Siemens.Welrator.Hmi.Utah.Common.Base;
 using Siemens.Welrator.Hmi.Utah.Communication;
 using Siemens.Welrator.Hmi.Utah.Device;

@@ -11,16 +11,11 @@ using Siemens.Welrator.Hmi.Utah.CrossReference;
 using Siemens.Automation.ObjectFrame;
 using Siemens.Welrator.Hmi.Utah.Device;
 using Siemens.Welrator.Hmi.Utah.Tag;
-using Siemens.Welrator.Hmi.Utah.Hwcn;
-using Siemens.Welrator.Hmi.Utah.Device.Proxy;
 
 using Siemens.Welrator.Hmi.Utah.GraphX;
 using Siemens.Welrator.Hmi.Utah.Dynamics;
-using Siemens.Welrator.Hmi.Utah.Dynamics.InstanceModel.RTBrowseObjects;
 using Siemens.Automation.ObjectFrame.Events;
 using Siemens.Welrator.Hmi.Utah.Communication;
-using Siemens.Welrator.Hmi.Utah.Communication.Connection;
-using Siemens.Welrator.Hmi.Utah.Common.Runtime;
 
 namespace Siemens.Welrator.Hmi.Utah.Alarm
 {

@@ -1,0 +1,58 @@
+namespace Siemens.Welrator.Hmi.Utah.Alarm
+{
+    using System;
+
+    /// <summary>The blocks (columns) of an alarm line in an alarm view or hit list.</summary>
+    public enum AlarmBlockID
+    {
+        None = 0,
+        AlarmNumber,
+        MessageNumber,
+        DateInA,
+        TimeInA,
+        TimeInDaylightSaving,
+        EventTime,
+        Duration,
+        AlarmClass,
+        AlarmCategory,
+        AlarmPriority,
+        AlarmState,
+        AcknowledgeStatus,
+        State,
+        Source,
+        PlcNumber,
+        InfoText,
+        AlarmComment,
+        AlarmComments,
+        AlarmLockText,
+        AlarmSuppressionText,
+        ComingGoingText,
+        LoopInAlarm,
+        ZoneDescription,
+        ZoneId,
+        TextBlock1,
+        TextBlock2,
+        TextBlock3,
+        TextBlock4,
+        TextBlock5,
+        TextBlock6,
+        TextBlock7,
+        TextBlock8,
+        TextBlock9,
+        TextBlock10,
+        ProcessValue1,
+        ProcessValue2,
+        ProcessValue3,
+        ProcessValue4,
+        ProcessValue5,
+        ProcessValue6,
+        ProcessValue7,
+        ProcessValue8,
+        ProcessValue9,
+        ProcessValue10,
+        BlockId_Date = 1001,
+        BlockId_StateChanged = 1002,
+        BlockId_AlarmClass = 1003,
+        BlockId_EventState = 1004
+    }
+}

@@ -1,0 +1,63 @@
+namespace Siemens.Welrator.Hmi.Utah.Alarm
+{
+    using System;
+
+    /// <summary>The toolbar buttons of an alarm view.</summary>
+    [Flags]
+    public enum AlarmViewButtons : long
+    {
+        None = 0,
+        AcknowledgeButton = 1 << 0,
+        AcknowledgeAllButton = 1 << 1,
+        EditRowButton = 1 << 2,
+        ViewMessageWindowButton = 1 << 3,
+        ViewSingleAcknowledgeWindowButton = 1 << 4,
+        ViewColumnTextConfigWindowButton = 1 << 5,
+        EditColumnsButton = 1 << 6,
+        FilterAlarmClassesButton = 1 << 7,
+        FilterByDateButton = 1 << 8,
+        FirstAlarmButton = 1 << 9,
+        PreviousAlarmButton = 1 << 10,
+        NextAlarmButton = 1 << 11,
+        ReloadAlarmsButton = 1 << 12,
+        SaveConfigButton = 1 << 13,
+        ShowHideAcknowledgedAlarmsButton = 1 << 14,
+        HideDeactivatedAlarmButton = 1 << 15,
+        HitListButton = 1 << 16,
+        DockBottomButton = 1 << 17,
+        DockRightButton = 1 << 18,
+        DockOffButton = 1 << 19,
+        CopyToClipboardButton = 1 << 20,
+        CutToClipboardButton = 1 << 21,
+        PasteFromClipboardButton = 1 << 22,
+        SuppressButton = 1 << 23,
+        CustomButton = 1 << 24,
+        CustomButton4 = 1 << 25,
+        CompactView = 1 << 26,
+        ChangeView = 1 << 27,
+        ChangePageFirst = 1 << 28,
+        ChangePageUp = 1 << 29,
+        ChangePageDown = 1 << 30,
+        ChangePageLast = 1L << 31,
+        ChangeSortingUp = 1L << 32,
+        ChangeSortingDown = 1L << 33,
+        ChangeOperatorAlarmBack = 1L << 34,
+        ChangeOperatorAlarmNext = 1L << 35,
+        ChangeOperatorAlarmLastResult = 1L << 36,
+        CacheSwitch = 1L << 37,
+        DisableDynamicsSettings = 1L << 38,
+        DisableEnableVisibility = 1L << 39,
+        DisplayHitListContent = 1L << 40,
+        EnableSingleAck = 1L << 41,
+        EnableStatics = 1L << 42,
+        Reset = 1L << 43,
+        ResetAllViewProperties = 1L << 44,
+        ToggleVisSingleNonAck = 1L << 45,
+        ViewAsUnmarked = 1L << 46,
+        ViewAssignedBlock = 1L << 47,
+        ViewMarkedAlarms = 1L << 48,
+        ViewUnmarkedAlarms = 1L << 49,
+        Ack = AcknowledgeButton,
+        AckAll = AcknowledgeAllButton
+    }
+}

@@ -1,0 +1,7 @@
+namespace Siemens.Welrator.Hmi.Utah.Alarm
+{
+    /// <summary>A screen item that shows alarms.</summary>
+    public interface IAlarmView
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Siemens.Welrator.Hmi.Utah.Alarm
+{
+    /// <summary>The attributes that all alarms keep in their core object.</summary>
+    public interface IHmiAlarmAttributes
+    {
+    }
+}

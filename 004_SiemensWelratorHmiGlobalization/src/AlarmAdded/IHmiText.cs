@@ -1,0 +1,12 @@
+namespace Siemens.Welrator.Hmi.Utah.Globalization
+{
+    using System.Globalization;
+    using Siemens.Welrator.Hmi.Utah.Common.Base;
+
+    /// <summary>A text of the HMI in the project's languages (a formatted text that may hold fields).</summary>
+    public interface IHmiText : IHmiObject
+    {
+        /// <summary>The text in a language.</summary>
+        string this[CultureInfo culture] { get; set; }
+    }
+}

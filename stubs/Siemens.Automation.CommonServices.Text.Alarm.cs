@@ -1,0 +1,23 @@
+// Stand-in for the engineering platform (Siemens.Automation.CommonServices.Text): not part of this product.
+namespace Siemens.Automation.CommonServices.Text
+{
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Globalization;
+
+    using Siemens.Automation.ObjectFrame.Events;
+
+    /// <summary>A change of a text (a core text object).</summary>
+    public partial class CoreTextChangedEventArgs : CoreObjectEventArgs
+    {
+        public CoreTextChangedEventArgs(ObjectChangedEventArgs e)
+            : base(e.Object)
+        {
+            ChangedArgs = e;
+        }
+
+        public ObjectChangedEventArgs ChangedArgs { get; private set; }
+    }
+}

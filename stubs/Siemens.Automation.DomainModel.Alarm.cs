@@ -1,0 +1,17 @@
+// Stand-in for the engineering platform (Siemens.Automation.DomainModel): not part of this product.
+namespace Siemens.Automation.DomainModel
+{
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Globalization;
+
+    using Siemens.Automation.ObjectFrame;
+
+    /// <summary>The display name of an object (a text in several languages).</summary>
+    public partial interface IDisplayNaming
+    {
+        ICoreText DisplayName { get; set; }
+    }
+}

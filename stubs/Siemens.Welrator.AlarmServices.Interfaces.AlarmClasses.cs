@@ -1,0 +1,15 @@
+// Stand-in for the engineering platform (Siemens.Welrator.AlarmServices.Interfaces.AlarmClasses): not part of this product.
+// The PLC's alarm classes.
+namespace Siemens.Welrator.AlarmServices.Interfaces.AlarmClasses
+{
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Globalization;
+
+    /// <summary>An alarm class of the PLC.</summary>
+    public partial interface IAlarmClass
+    {
+    }
+}

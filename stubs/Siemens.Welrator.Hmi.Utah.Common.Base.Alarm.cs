@@ -1,0 +1,1642 @@
+// Stand-in for the engineering platform (Utah HMI object framework, Common.Base): not part of this product.
+// The business-object framework: HmiObject (a business object over a core object, reading and writing its
+// attributes), HmiObjectManager (creates the business object of a core object), handles, member selectors,
+// the property-grid attributes and the type converter bases.
+namespace Siemens.Welrator.Hmi.Utah.Common.Base
+{
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Globalization;
+    using Siemens.Automation.Basics;
+    using Siemens.Automation.Basics.Browsing;
+    using Siemens.Automation.ObjectFrame;
+    using Siemens.Automation.ObjectFrame.Events;
+    using Siemens.Welrator.Hmi.Utah.Common.Base.Collections;
+
+    [Flags]
+    public enum AffectedCategories
+    {
+        None = 0,
+        SimpleProperty = 1 << 0,
+        AlarmText = 1 << 1,
+        Attributes = 1 << 2,
+        DeleteContext = 1 << 3,
+        MBrowsable = 1 << 4,
+        MValidity = 1 << 5,
+        ObjectValue = 1 << 6,
+        PropertyChange = 1 << 7,
+        ScreenItem = 1 << 8,
+        Settings = 1 << 9
+    }
+
+    [Flags]
+    public enum ValidationScenario
+    {
+        None = 0,
+        Begin = 1 << 0,
+        CoreFail = 1 << 1,
+        Creation = 1 << 2,
+        DesignTime = 1 << 3,
+        Finish = 1 << 4,
+        ForceValidation = 1 << 5,
+        PassingInvalidReasonRequired = 1 << 6,
+        StructureAssignment = 1 << 7,
+        UiLogicValueSetting = 1 << 8,
+        ValueChange = 1 << 9
+    }
+
+    [Flags]
+    public enum ValidationStyle
+    {
+        None = 0,
+        Always = 1 << 0,
+        Attribute = 1 << 1,
+        BitNumberRelevant = 1 << 2,
+        Delayed = 1 << 3,
+        GraphicalAndTextual = 1 << 4,
+        Immediate = 1 << 5,
+        Own = 1 << 6,
+        Partner = 1 << 7,
+        Referenced = 1 << 8,
+        ValidateLocalObject = 1 << 9,
+        ValidateObject = 1 << 10
+    }
+
+    [Flags]
+    public enum ObjectPickerInfo
+    {
+        None = 0,
+        Custom = 1 << 0,
+        IsPickableAtDesign = 1 << 1,
+        SelectableHmiObject = 1 << 2,
+        ShowFB = 1 << 3,
+        ShowSFC = 1 << 4,
+        Target = 1 << 5,
+        UtahSystemDataResourceOnly = 1 << 6
+    }
+
+    public enum PropertyResults
+    {
+        OK = 0,
+        InvalidPropertyName = 1,
+        ReadOnly = 2,
+        InvalidValue = 3
+    }
+
+    public partial interface IHmiObject : IServiceProvider
+    {
+        ICoreObject CoreObject { get; }
+        HmiObjectHandle Handle { get; }
+        IHmiObject BaseHmiObject { get; }
+        IHmiObject Device { get; }
+        IHmiObjects Manager { get; }
+        IContext Context { get; }
+        string Name { get; set; }
+        object Proxy { get; }
+        bool IsDeleted { get; }
+        ICoreObject Target { get; }
+        IManagerHost ManagerHost { get; }
+    }
+
+    public partial interface ICachedObject
+    {
+        ICoreObject CoreObject { get; }
+    }
+
+    /// <summary>Raises the object-changed events of a business object.</summary>
+    public partial interface IHmiObjectEvents
+    {
+        event ObjectChangedEventHandler ObjectChangedEvent;
+    }
+
+    /// <summary>Reads and writes a business object's properties by name.</summary>
+    public partial interface IPropertyAccess
+    {
+        object GetProperty(string propertyName, out PropertyResults result);
+        PropertyResults SetProperty(string propertyName, object value);
+    }
+
+    /// <summary>The context of the Utah framework for one project.</summary>
+    public partial interface IContext : IExtendedServiceProvider
+    {
+        ICoreContext PeCoreContext { get; }
+        IWorkingContext PeWorkingContext { get; }
+        bool IsImportActive { get; }
+        bool IsMigrationActive { get; }
+        IDlc LoadDlc(string dlcName);
+    }
+
+    /// <summary>The Utah context of one project: its core context, working context and the managers.</summary>
+    public partial class HmiContext : IContext
+    {
+        private readonly List<HmiObjectManager> m_Managers = new List<HmiObjectManager>();
+        private readonly Dictionary<ICoreObject, HmiObject> m_Objects = new Dictionary<ICoreObject, HmiObject>();
+
+        public HmiContext(ProjectStore store, IWorkingContext workingContext)
+        {
+            Store = store;
+            PeWorkingContext = workingContext;
+            store.ObjectChanged += OnStoreObjectChanged;
+        }
+
+        public ProjectStore Store { get; private set; }
+        public ICoreContext PeCoreContext { get { return Store.Context; } }
+        public IWorkingContext PeWorkingContext { get; private set; }
+        public bool IsImportActive { get; set; }
+        public bool IsMigrationActive { get; set; }
+        public IList<HmiObjectManager> Managers { get { return m_Managers; } }
+
+        public IDlc LoadDlc(string dlcName)
+        {
+            return PeWorkingContext.DlcManager.Load(dlcName);
+        }
+
+        public object GetService(Type serviceType)
+        {
+            return PeWorkingContext.GetService(serviceType) ?? PeCoreContext.GetService(serviceType);
+        }
+
+        public T GetService<T>() where T : class
+        {
+            return GetService(typeof(T)) as T;
+        }
+
+        public IManagerHost ManagerHost { get { return new ManagerHostOfContext(this); } }
+
+        /// <summary>The managers of this context by their business type, their class or their business type's name.</summary>
+        private sealed class ManagerHostOfContext : IManagerHost
+        {
+            private readonly HmiContext m_Context;
+
+            public ManagerHostOfContext(HmiContext context)
+            {
+                m_Context = context;
+            }
+
+            public object this[Type businessLogicType]
+            {
+                get
+                {
+                    foreach (HmiObjectManager manager in m_Context.m_Managers)
+                    {
+                        if (manager.BusinessLogicType == businessLogicType || manager.GetType() == businessLogicType)
+                        {
+                            return manager;
+                        }
+                    }
+                    return null;
+                }
+            }
+
+            public object this[string managerName]
+            {
+                get
+                {
+                    foreach (HmiObjectManager manager in m_Context.m_Managers)
+                    {
+                        if (manager.GetType().FullName == managerName || manager.GetType().Name == managerName
+                            || manager.BusinessLogicType.FullName == managerName || manager.BusinessLogicType.Name == managerName)
+                        {
+                            return manager;
+                        }
+                    }
+                    return null;
+                }
+            }
+        }
+
+        /// <summary>The manager of the core object's type: the one whose business type name plus "Data" is the object's type (or a base of it).</summary>
+        public HmiObjectManager GetManager(ICoreObject coreObject)
+        {
+            foreach (HmiObjectManager manager in m_Managers)
+            {
+                if (manager.IsResponsibleFor(coreObject))
+                {
+                    return manager;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>The business object of a core object (created once by its manager).</summary>
+        public HmiObject GetHmiObject(ICoreObject coreObject)
+        {
+            if (coreObject == null)
+            {
+                return null;
+            }
+            HmiObject hmiObject;
+            if (m_Objects.TryGetValue(coreObject, out hmiObject))
+            {
+                return hmiObject;
+            }
+            HmiObjectManager manager = GetManager(coreObject);
+            if (manager == null)
+            {
+                return null;
+            }
+            hmiObject = manager.CreateHmiObject(coreObject, GetDevice(coreObject));
+            if (hmiObject != null)
+            {
+                m_Objects[coreObject] = hmiObject;
+            }
+            return hmiObject;
+        }
+
+        /// <summary>The device of a core object: the nearest parent that has the device's type (or a business object that is a device).</summary>
+        public IHmiObject GetDevice(ICoreObject coreObject)
+        {
+            for (ICoreObject obj = coreObject; obj != null; obj = obj.Parent)
+            {
+                if (obj.IsTypeOf("Siemens.Welrator.Hmi.Utah.Device.HmiDeviceData"))
+                {
+                    return ReferenceEquals(obj, coreObject) ? null : GetHmiObject(obj);
+                }
+            }
+            return null;
+        }
+
+        private void OnStoreObjectChanged(object sender, CoreObjectChangedEventArgs e)
+        {
+            HmiObject hmiObject;
+            if (e.Object != null && m_Objects.TryGetValue(e.Object, out hmiObject))
+            {
+                hmiObject.RaiseCoreChanged(e.MemberName);
+            }
+        }
+    }
+
+    /// <summary>
+    /// A business object of the HMI object model over a core object. Its properties read and write the core
+    /// object's attributes (through attribute sets); the property grid asks it whether a value is valid or read-only.
+    /// </summary>
+    public abstract partial class HmiObject : IHmiObject, ICachedObject, IHmiObjectEvents, IPropertyAccess, ICustomTypeDescriptor, IPropertyDescriptor
+    {
+        private readonly Dictionary<string, object> m_InitData = new Dictionary<string, object>();
+
+        protected HmiObject()
+        {
+        }
+
+        public ICoreObject CoreObject { get; private set; }
+        private IHmiObject m_Device;
+        public virtual IHmiObject Device { get { return m_Device; } }
+        public IHmiObjects Manager { get; private set; }
+        public IContext Context { get { return Manager != null ? Manager.Context : null; } }
+        public HmiObjectHandle Handle { get { return new HmiObjectHandle(CoreObject); } }
+        public IHmiObject BaseHmiObject { get { return this; } }
+        public object Proxy { get; set; }
+        public virtual ICoreObject Target { get { return Device != null ? Device.CoreObject : CoreObject; } }
+        public IManagerHost ManagerHost { get { return Context != null ? Context.ManagerHost : null; } }
+        public virtual bool IsDeleted { get { return CoreObject == null || CoreObject.IsDeleted; } }
+        public virtual bool IsPrototype { get { return false; } }
+        public virtual bool IsUndeletable { get { return false; } set { } }
+        public virtual DateTime CreationTime { get { return DateTime.MinValue; } }
+        public virtual DateTime ModifiedTime { get { return DateTime.MinValue; } }
+
+        /// <summary>The parent business object (the core object's parent).</summary>
+        public virtual HmiObjectHandle Parent
+        {
+            get { return CoreObject != null && CoreObject.Parent != null ? new HmiObjectHandle(CoreObject.Parent) : HmiObjectHandle.Empty; }
+            set { CoreObject.Store.Move(CoreObject, HmiObjectHandle.IsNullOrEmpty(value) ? null : value.CoreObject); }
+        }
+
+        public virtual IGenericAttributeSet DynamicAttributes { get { return null; } }
+        public virtual IGenericAttributeSet DynamicLinkAttributes { get { return null; } }
+
+        protected virtual void AttachCoreObject(ICoreObject coreObject)
+        {
+        }
+
+        protected virtual void DoInitializePrototype(IDictionary initData)
+        {
+        }
+
+        protected virtual void DoCopy(Siemens.Automation.ObjectFrame.Meta.Action action, ICoreObject sourceObject, ICoreObject targetObject, ICopyContext copyContext)
+        {
+        }
+
+        protected virtual void DoInitialize(ICoreObject createdObject, IInitializeParams initParams)
+        {
+        }
+
+        protected virtual string DoGetTextCategoryName(string propertyName)
+        {
+            return null;
+        }
+
+        protected virtual void DoOnChildObjectChanged(object child, ObjectChangedEventArgs args)
+        {
+        }
+
+        protected virtual void DoObjectChanged(ICoreObject changedObject, Siemens.Automation.ObjectFrame.Events.ObjectChangedEventArgs[] eventArgs)
+        {
+        }
+
+        protected virtual bool DoIsValid(string propertyName, bool raw, bool bReasonRequested, out MultiLanguageString invalidReason)
+        {
+            invalidReason = null;
+            return true;
+        }
+
+        protected virtual bool ShowInvalidEnumValues(string propertyName)
+        {
+            return false;
+        }
+
+        /// <summary>A short text about the object (for tooltips).</summary>
+        public virtual string GetInfoText()
+        {
+            return Name;
+        }
+
+        public virtual EventDescriptorCollection EventFilter(Attribute[] attributes, EventDescriptorCollection proxyEvents)
+        {
+            return proxyEvents;
+        }
+
+        public virtual IList BuildNamespaceBoundaries(string propertyName)
+        {
+            return null;
+        }
+
+        public virtual string Name
+        {
+            get { return CoreObject != null ? CoreObject.Name : null; }
+            set { CoreObject.Name = value; }
+        }
+
+        public event ObjectChangedEventHandler ObjectChangedEvent;
+
+        /// <summary>Binds the business object to its core object, manager and device (done by the manager).</summary>
+        internal void SetupBusinessLogic(ICoreObject coreObject, IHmiObjects manager, IHmiObject device)
+        {
+            CoreObject = coreObject;
+            Manager = manager;
+            m_Device = device;
+            AttachCoreObject(coreObject);
+            DoSetupBusinessLogic(coreObject, manager, device);
+        }
+
+        protected virtual void DoSetupBusinessLogic(ICoreObject coreObject, IHmiObjects manager, IHmiObject device)
+        {
+        }
+
+        public virtual void Initialize()
+        {
+        }
+
+        public virtual void ObjectLoaded(bool firstTime)
+        {
+        }
+
+        public virtual void ObjectCreated()
+        {
+        }
+
+        public virtual void OnChangedEventListenerStateChanged(bool hooked)
+        {
+        }
+
+        public virtual IHmiObject GetHmiObject()
+        {
+            return this;
+        }
+
+        public virtual IHmiObject GetHmiBaseObject()
+        {
+            return this;
+        }
+
+        // ---- validity and read-only state, asked by the property grid
+        public bool IsReadonly(string propertyName)
+        {
+            return DoIsReadonly(propertyName);
+        }
+
+        protected virtual bool DoIsReadonly(string propertyName)
+        {
+            return false;
+        }
+
+        public bool IsValid(string propertyName, object valueToValidate, out MultiLanguageString invalidReason)
+        {
+            return DoIsValid(propertyName, valueToValidate, out invalidReason, ValidationScenario.UiLogicValueSetting);
+        }
+
+        protected virtual bool DoIsValid(string propertyName, object valueToValidate, out MultiLanguageString invalidReason, ValidationScenario reason)
+        {
+            invalidReason = null;
+            return true;
+        }
+
+        protected virtual bool DoCanWriteInvalidValue(string propertyName)
+        {
+            return false;
+        }
+
+        protected virtual bool DoValidateReadOnlyProperty(string propertyName)
+        {
+            return false;
+        }
+
+        protected virtual IUserInputConstraints DoGetUserInputConstraints(string propertyName)
+        {
+            return null;
+        }
+
+        public IUserInputConstraints GetUserInputConstraints(string propertyName)
+        {
+            return DoGetUserInputConstraints(propertyName);
+        }
+
+        protected virtual IHmiObjectMemberSelector DoAdditionalFilterEx(string propertyName, Type applicableType)
+        {
+            return null;
+        }
+
+        public IHmiObjectMemberSelector AdditionalFilterEx(string propertyName, Type applicableType)
+        {
+            return DoAdditionalFilterEx(propertyName, applicableType);
+        }
+
+        // ---- services
+        public object GetService(Type serviceType)
+        {
+            return DoGetService(serviceType);
+        }
+
+        protected virtual object DoGetService(Type serviceType)
+        {
+            if (serviceType.IsInstanceOfType(this))
+            {
+                return this;
+            }
+            return Context != null ? Context.GetService(serviceType) : null;
+        }
+
+        // ---- attribute sets and creation
+        protected virtual void DoClearAllAttributeSets()
+        {
+        }
+
+        public void ClearAllAttributeSets()
+        {
+            DoClearAllAttributeSets();
+        }
+
+        protected virtual void DoInitializeForCreateOnly(IInitializeParams initParams)
+        {
+        }
+
+        public void InitializeForCreate(IInitializeParams initParams)
+        {
+            DoInitializeForCreateOnly(initParams);
+        }
+
+        protected virtual void DoDeleting(ICoreObject deletedObject, IDeleteContext deleteContext)
+        {
+        }
+
+        protected virtual IBrowsableCollection DoGetRelatedObjects(string relationName, IBrowsingFilter filter, IBrowsingSorter sorter, string[] preloadAttributes, BrowsableCollectionBehavior collectionBehavior)
+        {
+            return null;
+        }
+
+        public IBrowsableCollection GetRelatedObjects(string relationName)
+        {
+            return DoGetRelatedObjects(relationName, null, null, null, BrowsableCollectionBehavior.None);
+        }
+
+        protected virtual IDictionary DoInitData(Type typeToCreate, string propertyName, string filter)
+        {
+            return null;
+        }
+
+        // ---- change notification
+        internal void RaiseCoreChanged(string memberName)
+        {
+            DoClearAllAttributeSets();
+            OnObjectChanged(AffectedCategories.SimpleProperty, memberName, null, new CoreObjectEventArgs(CoreObject));
+        }
+
+        protected virtual void OnObjectChanged(AffectedCategories affectedCategory, string propertyName, object oldValue, CoreObjectEventArgs coreArgs)
+        {
+            ObjectChangedEventHandler handler = ObjectChangedEvent;
+            if (handler != null)
+            {
+                handler(this, new ObjectChangedEventArgs(CoreObject, propertyName, oldValue));
+            }
+        }
+
+        protected void OnObjectChanged(AffectedCategories affectedCategory, string propertyName, object oldValue)
+        {
+            OnObjectChanged(affectedCategory, propertyName, oldValue, null);
+        }
+
+        protected void OnObjectChanged(string propertyName, object oldValue)
+        {
+            OnObjectChanged(AffectedCategories.SimpleProperty, propertyName, oldValue, null);
+        }
+
+        // ---- properties by name
+        object IPropertyAccess.GetProperty(string propertyName, out PropertyResults result)
+        {
+            System.Reflection.PropertyInfo property = GetType().GetProperty(propertyName);
+            if (property == null || !property.CanRead)
+            {
+                result = PropertyResults.InvalidPropertyName;
+                return null;
+            }
+            result = PropertyResults.OK;
+            return property.GetValue(this, null);
+        }
+
+        PropertyResults IPropertyAccess.SetProperty(string propertyName, object value)
+        {
+            System.Reflection.PropertyInfo property = GetType().GetProperty(propertyName);
+            if (property == null)
+            {
+                return PropertyResults.InvalidPropertyName;
+            }
+            if (!property.CanWrite || IsReadonly(propertyName))
+            {
+                return PropertyResults.ReadOnly;
+            }
+            MultiLanguageString reason;
+            if (!IsValid(propertyName, value, out reason) && !DoCanWriteInvalidValue(propertyName))
+            {
+                return PropertyResults.InvalidValue;
+            }
+            property.SetValue(this, value, null);
+            return PropertyResults.OK;
+        }
+
+        // ---- the properties a property grid shows (through the device proxy where the object has one)
+        public PropertyDescriptorScenario PropertyDescriptorScenario { get; set; }
+
+        public virtual string GetPropertyUserKey(Attribute[] attributes, PropertyDescriptorCollection proxyProperties)
+        {
+            return GetType().FullName;
+        }
+
+        /// <summary>Lets the object (and its manager) change the properties that a property grid shows.</summary>
+        public virtual PropertyDescriptorCollection ModifyProperties(Attribute[] attributes, PropertyDescriptorCollection proxyProperties)
+        {
+            HmiObjectManager manager = Manager as HmiObjectManager;
+            return manager != null ? manager.ModifyProperties(new PropertyDescriptorParameterObject(proxyProperties, this)) : proxyProperties;
+        }
+
+        AttributeCollection ICustomTypeDescriptor.GetAttributes() { return TypeDescriptor.GetAttributes(this, true); }
+        string ICustomTypeDescriptor.GetClassName() { return TypeDescriptor.GetClassName(this, true); }
+        string ICustomTypeDescriptor.GetComponentName() { return Name; }
+        TypeConverter ICustomTypeDescriptor.GetConverter() { return TypeDescriptor.GetConverter(this, true); }
+        EventDescriptor ICustomTypeDescriptor.GetDefaultEvent() { return null; }
+        PropertyDescriptor ICustomTypeDescriptor.GetDefaultProperty() { return null; }
+        object ICustomTypeDescriptor.GetEditor(Type editorBaseType) { return null; }
+        EventDescriptorCollection ICustomTypeDescriptor.GetEvents() { return EventDescriptorCollection.Empty; }
+        EventDescriptorCollection ICustomTypeDescriptor.GetEvents(Attribute[] attributes) { return EventDescriptorCollection.Empty; }
+        PropertyDescriptorCollection ICustomTypeDescriptor.GetProperties() { return ((ICustomTypeDescriptor)this).GetProperties(null); }
+        object ICustomTypeDescriptor.GetPropertyOwner(PropertyDescriptor pd) { return Proxy ?? this; }
+
+        /// <summary>The browsable properties of the object (of its device proxy where it has one), as the object modifies them.</summary>
+        PropertyDescriptorCollection ICustomTypeDescriptor.GetProperties(Attribute[] attributes)
+        {
+            PropertyDescriptorCollection properties = Proxy != null ? TypeDescriptor.GetProperties(Proxy, attributes) : TypeDescriptor.GetProperties(this, attributes, true);
+            return ((IPropertyDescriptor)this).ModifyProperties(attributes, properties);
+        }
+
+        public override string ToString()
+        {
+            return Name;
+        }
+    }
+
+    /// <summary>The manager of one kind of business object (one per kind, created by the Utah framework).</summary>
+    public partial interface IHmiObjects
+    {
+        IContext Context { get; }
+        Type BusinessLogicType { get; }
+        IHmiObject GetHmiObject(ICoreObject coreObject);
+        IHmiObjectCollection GetHmiObjectCollection(IHmiObjectMemberSelector memberSelector);
+    }
+
+    public abstract partial class HmiObjectManager : IHmiObjects
+    {
+        protected HmiObjectManager(Type businessLogicType)
+        {
+            BusinessLogicType = businessLogicType;
+        }
+
+        public Type BusinessLogicType { get; private set; }
+        public IContext Context { get; private set; }
+
+        /// <summary>Hands the manager its project context (done by the Utah framework when a project opens).</summary>
+        public void Attach(IContext context)
+        {
+            Context = context;
+            HmiContext hmiContext = context as HmiContext;
+            if (hmiContext != null && !hmiContext.Managers.Contains(this))
+            {
+                hmiContext.Managers.Add(this);
+            }
+            OnAttached();
+        }
+
+        protected virtual void OnAttached()
+        {
+        }
+
+        /// <summary>The core data type name of this manager's objects: the business type's name plus "Data".</summary>
+        public virtual string DataTypeName
+        {
+            get { return BusinessLogicType.FullName + "Data"; }
+        }
+
+        public virtual bool IsResponsibleFor(ICoreObject coreObject)
+        {
+            return coreObject.TypeName == DataTypeName || coreObject.TypeName == BusinessLogicType.Name + "Data"
+                || (coreObject.TypeName != null && coreObject.TypeName.EndsWith("." + BusinessLogicType.Name + "Data", StringComparison.Ordinal));
+        }
+
+        protected abstract HmiObject CreateBusinessLogic(ICoreObject data, IHmiObject device);
+
+        /// <summary>Lets a manager give the business object of another core object than the one asked for (or null).</summary>
+        protected virtual HmiObject PreCreateBusinessLogic(ref ICoreObject data, ref IHmiObject device)
+        {
+            return null;
+        }
+
+        protected virtual ICreateParams DoConvertToCreateParams(HmiObjectHandle parent, CreateHmiObjectParameterObject parameters)
+        {
+            CreateParams createParams = new CreateParams();
+            foreach (DictionaryEntry entry in parameters.InitData)
+            {
+                createParams[entry.Key] = entry.Value;
+            }
+            return createParams;
+        }
+
+        protected virtual bool SupportsDynamics(IHmiObject hmiObject)
+        {
+            return false;
+        }
+
+        protected virtual void HandleCoreObjectCreated(object sender, CoreObjectEventArgs e)
+        {
+        }
+
+        protected virtual void RemoveObjectFromRegistry(ICoreObject o)
+        {
+        }
+
+        public virtual Siemens.Automation.ObjectFrame.Meta.IAttributeSetInfo[] GetDefaultPreloadAttributeSets()
+        {
+            return new Siemens.Automation.ObjectFrame.Meta.IAttributeSetInfo[0];
+        }
+
+        public virtual IHmiObjectEvents GetObjectEvents(HmiObjectHandle handle)
+        {
+            return HmiObjectHandle.IsNullOrEmpty(handle) ? null : handle.GetHmiObject() as IHmiObjectEvents;
+        }
+
+        public virtual void ObjectEventsChanged(HmiObject o, ObjectEvents events)
+        {
+        }
+
+        /// <summary>Creates and binds the business object of a core object.</summary>
+        public HmiObject CreateHmiObject(ICoreObject data, IHmiObject device)
+        {
+            HmiObject hmiObject = PreCreateBusinessLogic(ref data, ref device) ?? CreateBusinessLogic(data, device);
+            if (hmiObject != null)
+            {
+                hmiObject.SetupBusinessLogic(data, this, device);
+                hmiObject.Initialize();
+            }
+            return hmiObject;
+        }
+
+        public IHmiObject GetHmiObject(ICoreObject coreObject)
+        {
+            HmiContext context = Context as HmiContext;
+            return context != null ? context.GetHmiObject(coreObject) : CreateHmiObject(coreObject, null);
+        }
+
+        /// <summary>The business objects of this manager's type in the project, filtered by the member selector.</summary>
+        public virtual IHmiObjectCollection GetHmiObjectCollection(IHmiObjectMemberSelector memberSelector)
+        {
+            List<ICoreObject> objects = new List<ICoreObject>();
+            HmiContext context = Context as HmiContext;
+            if (context != null)
+            {
+                foreach (ICoreObject obj in context.Store.AllObjects())
+                {
+                    if (IsResponsibleFor(obj) && (memberSelector == null || memberSelector.IsMember(obj)))
+                    {
+                        objects.Add(obj);
+                    }
+                }
+            }
+            return new HmiObjectCollection(objects, this);
+        }
+
+        public virtual PropertyDescriptorCollection ModifyProperties(PropertyDescriptorParameterObject parameter)
+        {
+            return parameter.Properties;
+        }
+    }
+
+    /// <summary>Business objects handed out together, with their core objects.</summary>
+    public partial interface IHmiObjectCollection : IGetHmiCollection
+    {
+        IHmiObject this[int index] { get; }
+        ICoreObjectCollection CoreCollection { get; }
+    }
+
+    public partial class HmiObjectCollection : IHmiObjectCollection
+    {
+        private readonly List<ICoreObject> m_CoreObjects;
+        private readonly IHmiObjects m_Manager;
+
+        public HmiObjectCollection(IEnumerable<ICoreObject> coreObjects, IHmiObjects manager)
+        {
+            m_CoreObjects = new List<ICoreObject>(coreObjects);
+            m_Manager = manager;
+        }
+
+        public int Count { get { return m_CoreObjects.Count; } }
+
+        public IHmiObject this[int index]
+        {
+            get { return m_Manager != null ? m_Manager.GetHmiObject(m_CoreObjects[index]) : HmiObjectConstants.GetHmiBaseObjectFromCoreObject(m_CoreObjects[index]); }
+        }
+
+        public ICoreObjectCollection CoreCollection { get { return new CoreObjectCollection(m_CoreObjects); } }
+
+        public IEnumerator GetEnumerator()
+        {
+            for (int i = 0; i < m_CoreObjects.Count; i++)
+            {
+                yield return this[i];
+            }
+        }
+    }
+
+    /// <summary>Chooses the core objects that belong to a collection (the filters of a property's object picker).</summary>
+    public partial interface IHmiObjectMemberSelector
+    {
+        void AddFilter(IMemberSelectorFilter filter);
+        bool IsMember(ICoreObject coreObject);
+    }
+
+    public partial interface IMemberSelectorFilter
+    {
+        bool IsMember(ICoreObject coreObject);
+    }
+
+    public partial class MemberSelector : IHmiObjectMemberSelector
+    {
+        private readonly List<IMemberSelectorFilter> m_Filters = new List<IMemberSelectorFilter>();
+
+        public void AddFilter(IMemberSelectorFilter filter)
+        {
+            m_Filters.Add(filter);
+        }
+
+        public IList<IMemberSelectorFilter> Filters { get { return m_Filters; } }
+
+        public bool IsMember(ICoreObject coreObject)
+        {
+            foreach (IMemberSelectorFilter filter in m_Filters)
+            {
+                if (!filter.IsMember(coreObject))
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+    }
+
+    /// <summary>Keeps the objects whose attribute (of the attribute set) has one of the allowed values.</summary>
+    public partial class AttributeInFilter : IMemberSelectorFilter
+    {
+        public AttributeInFilter(IList allowedValues, string attributeName, Type attributeSetType)
+        {
+            AllowedValues = allowedValues;
+            AttributeName = attributeName;
+            AttributeSetType = attributeSetType;
+        }
+
+        public IList AllowedValues { get; private set; }
+        public string AttributeName { get; private set; }
+        public Type AttributeSetType { get; private set; }
+
+        public bool IsMember(ICoreObject coreObject)
+        {
+            object set = coreObject.GetAttributeSet(AttributeSetType);
+            System.Reflection.PropertyInfo property = AttributeSetType.GetProperty(AttributeName);
+            object value = property != null ? property.GetValue(set, null) : coreObject.GetAttributeValue(AttributeName);
+            foreach (object allowed in AllowedValues)
+            {
+                if (Equals(allowed, value) || (allowed != null && value != null && Convert.ToInt64(allowed, CultureInfo.InvariantCulture) == Convert.ToInt64(value, CultureInfo.InvariantCulture)))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+    }
+
+    public partial class HmiObjectHandle : IComparable
+    {
+        public int CompareTo(object obj)
+        {
+            HmiObjectHandle other = obj as HmiObjectHandle;
+            return string.CompareOrdinal(Id ?? string.Empty, other == null ? string.Empty : other.Id ?? string.Empty);
+        }
+
+        public HmiObjectHandle(ICoreObject coreObject)
+        {
+            CoreObject = coreObject;
+            Id = coreObject != null ? coreObject.Id.Value : null;
+        }
+
+        /// <summary>The core object of the handle (looked up by the id when the handle was made from an id).</summary>
+        public ICoreObject CoreObject { get; private set; }
+
+        public static bool IsNullOrEmpty(HmiObjectHandle handle)
+        {
+            return ReferenceEquals(handle, null) || (handle.CoreObject == null && handle.IsEmpty);
+        }
+
+        public virtual IHmiObject GetHmiObject()
+        {
+            return HmiObjectConstants.GetHmiBaseObjectFromCoreObject(GetCoreObject());
+        }
+
+        public virtual IHmiObject GetHmiBaseObject()
+        {
+            return GetHmiObject();
+        }
+
+        /// <summary>The core object of the handle (a derived handle may find it otherwise).</summary>
+        public ICoreObject GetCoreObject()
+        {
+            return DoGetCoreObject();
+        }
+
+        protected virtual ICoreObject DoGetCoreObject()
+        {
+            return CoreObject;
+        }
+
+        /// <summary>True when the handle points to an HMI business object.</summary>
+        public virtual bool IsHmiObject
+        {
+            get { return GetHmiObject() != null; }
+        }
+
+        /// <summary>The business type of the object the handle points to.</summary>
+        public virtual Type HmiType
+        {
+            get
+            {
+                IHmiObject hmiObject = GetHmiObject();
+                return hmiObject != null ? hmiObject.GetType() : null;
+            }
+        }
+
+        protected virtual string InternalGetHmiTypeFullName()
+        {
+            Type type = HmiType;
+            return type != null ? type.FullName : null;
+        }
+    }
+
+    /// <summary>The framework's helpers between core objects, handles and business objects.</summary>
+    public static partial class HmiObjectConstants
+    {
+        private static readonly List<HmiContext> s_Contexts = new List<HmiContext>();
+
+        /// <summary>Makes the business objects of a project reachable from its core objects.</summary>
+        public static void Register(HmiContext context)
+        {
+            s_Contexts.Add(context);
+        }
+
+        public static void Unregister(HmiContext context)
+        {
+            s_Contexts.Remove(context);
+        }
+
+        private static HmiContext ContextOf(ICoreObject coreObject)
+        {
+            foreach (HmiContext context in s_Contexts)
+            {
+                if (ReferenceEquals(context.Store, coreObject.Store))
+                {
+                    return context;
+                }
+            }
+            return null;
+        }
+
+        public static HmiObjectHandle GetHandleFromCoreObject(ICoreObject coreObject)
+        {
+            return coreObject == null ? HmiObjectHandle.Empty : new HmiObjectHandle(coreObject);
+        }
+
+        public static IHmiObject GetHmiBaseObjectFromCoreObject(ICoreObject coreObject)
+        {
+            if (coreObject == null)
+            {
+                return null;
+            }
+            HmiContext context = ContextOf(coreObject);
+            return context != null ? context.GetHmiObject(coreObject) : null;
+        }
+
+        public static IHmiObject GetHmiObjectFromCoreObject(ICoreObject coreObject)
+        {
+            return GetHmiBaseObjectFromCoreObject(coreObject);
+        }
+
+        public static ICoreObject GetCoreObjectFromObject(object value, bool allowNull)
+        {
+            HmiObjectHandle handle = value as HmiObjectHandle;
+            if (handle != null)
+            {
+                return handle.CoreObject;
+            }
+            ICachedObject cached = value as ICachedObject;
+            if (cached != null)
+            {
+                return cached.CoreObject;
+            }
+            ICoreObject coreObject = value as ICoreObject;
+            if (coreObject == null && !allowNull)
+            {
+                throw new ArgumentException("The value is no HMI object.");
+            }
+            return coreObject;
+        }
+
+        public static HmiObjectHandle GetHmiObjectHandleFromObject(object value)
+        {
+            return GetHandleFromCoreObject(GetCoreObjectFromObject(value, true));
+        }
+
+        public static IHmiObject GetHmiDeviceFromCoreObject(ICoreObject coreObject)
+        {
+            HmiContext context = coreObject != null ? ContextOf(coreObject) : null;
+            return context != null ? context.GetDevice(coreObject) : null;
+        }
+
+        public static IHmiObject GetHmiDeviceFromHandle(HmiObjectHandle handle)
+        {
+            return HmiObjectHandle.IsNullOrEmpty(handle) ? null : GetHmiDeviceFromCoreObject(handle.CoreObject);
+        }
+    }
+
+    /// <summary>Lower and upper limit of a numeric property (for the spin editor of the property grid).</summary>
+    public partial struct Limits
+    {
+        public static readonly Limits Empty = new Limits();
+
+        public Limits(object lower, object upper)
+            : this()
+        {
+            Lower = lower;
+            Upper = upper;
+        }
+
+        public object Lower { get; private set; }
+        public object Upper { get; private set; }
+
+        public override string ToString()
+        {
+            return Lower + ".." + Upper;
+        }
+    }
+
+    /// <summary>Gives the limits of a property (asked by the property grid's spin editor).</summary>
+    public partial interface IHmiLimitsService
+    {
+        Limits this[PropertyDescriptor pd] { get; }
+        int Increment { get; set; }
+        int Maximum { get; set; }
+        int Minimum { get; set; }
+    }
+
+    /// <summary>The properties of an object as a property grid gets them, for a manager to change.</summary>
+    public partial class PropertyDescriptorParameterObject
+    {
+        public PropertyDescriptorParameterObject(PropertyDescriptorCollection properties, object component)
+        {
+            Properties = properties;
+            Component = component;
+        }
+
+        public PropertyDescriptorCollection Properties { get; private set; }
+        public object Component { get; private set; }
+    }
+
+    // ---- attributes that describe properties for the property grid and the framework
+
+    /// <summary>The types a property's handle may point to, with their editor and type converter.</summary>
+    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field, AllowMultiple = true)]
+    public partial class ApplicableTypeAttribute : Attribute
+    {
+        public ApplicableTypeAttribute(string typeName)
+        {
+            TypeName = typeName;
+        }
+
+        public string TypeName { get; private set; }
+        public string EditorName { get; set; }
+        public string TypeConverter { get; set; }
+        public ValidationStyle ValidationStyle { get; set; }
+        public ObjectPickerInfo ObjectPickerInfo { get; set; }
+        public bool IsDefault { get; set; }
+        public int OrderIndex { get; set; }
+        public string SpecialRepresentation { get; set; }
+    }
+
+    /// <summary>The adapter class that maps a property to the core object.</summary>
+    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Class, AllowMultiple = true)]
+    public partial class PropertyAdapterAttribute : Attribute
+    {
+        public PropertyAdapterAttribute(string adapterName)
+        {
+            AdapterName = adapterName;
+        }
+
+        public string AdapterName { get; private set; }
+    }
+
+    /// <summary>The text category of a text property (for the translation editor).</summary>
+    [AttributeUsage(AttributeTargets.Property)]
+    public partial class TextCategoryAttribute : Attribute
+    {
+        public string CategoryName { get; set; }
+    }
+
+    /// <summary>A category name of the property grid that is not translated.</summary>
+    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Class)]
+    public partial class NonLocalizedCategoryAttribute : CategoryAttribute
+    {
+        public NonLocalizedCategoryAttribute(string category)
+            : base(category)
+        {
+        }
+    }
+
+    /// <summary>The name under which a property is mapped to the device (runtime).</summary>
+    [AttributeUsage(AttributeTargets.Property)]
+    public partial class PropertyMappingNameAttribute : Attribute
+    {
+        public PropertyMappingNameAttribute(string mappingName)
+        {
+            MappingName = mappingName;
+        }
+
+        public string MappingName { get; private set; }
+    }
+
+    /// <summary>The property is not scanned by the framework (not shown, not compared).</summary>
+    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Method | AttributeTargets.Class | AttributeTargets.Field)]
+    public partial class NotScanAttribute : Attribute
+    {
+    }
+
+    /// <summary>The property depends on another property.</summary>
+    [AttributeUsage(AttributeTargets.Property, AllowMultiple = true)]
+    public partial class DependsOnAttribute : Attribute
+    {
+        public DependsOnAttribute(params string[] propertyNames)
+        {
+            PropertyNames = propertyNames;
+        }
+
+        public string[] PropertyNames { get; private set; }
+    }
+
+    /// <summary>The value of a type converter's string may be localized.</summary>
+    public partial interface ISupportLocalizedPropertyValues
+    {
+    }
+
+    /// <summary>Creates the HMI objects of a project (the platform's object factory, loaded as a DLC).</summary>
+    public partial class HmiObjectFactory : IDlc
+    {
+        public IWorkingContext WorkingContext { get; private set; }
+        public IDlc Clone(IWorkingContext workingContext) { return new HmiObjectFactory(); }
+        public bool Attach(IWorkingContext workingContext) { WorkingContext = workingContext; return true; }
+        public void PostAttach() { }
+        public PreDetachResults CanUnload { get { return PreDetachResults.Ok; } }
+        public void PreDetach() { }
+        public void Detach() { }
+
+        public IHmiObject GetHmiObject(ICoreObject coreObject)
+        {
+            return HmiObjectConstants.GetHmiBaseObjectFromCoreObject(coreObject);
+        }
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Base.Collections
+{
+    public partial interface IGetHmiCollection
+    {
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Base
+{
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Globalization;
+    using Siemens.Automation.Basics;
+    using Siemens.Automation.Basics.Browsing;
+    using Siemens.Automation.ObjectFrame;
+    using Siemens.Automation.ObjectFrame.Events;
+
+    /// <summary>The business types of the Utah framework, resolved by their names in the loaded assemblies.</summary>
+    public static partial class TypeResolver
+    {
+        public static Type AlarmClass { get { return Resolve("Siemens.Welrator.Hmi.Utah.Alarm.HmiAlarmClass"); } }
+        public static Type AlarmGroup { get { return Resolve("Siemens.Welrator.Hmi.Utah.Alarm.HmiAlarmGroup"); } }
+        public static Type AlarmLog { get { return Resolve("Siemens.Welrator.Hmi.Utah.Logging.HmiAlarmLog"); } }
+        public static Type AlarmTextBlock { get { return Resolve("Siemens.Welrator.Hmi.Utah.Alarm.HmiAlarmTextBlock"); } }
+        public static Type ProcessValue { get { return Resolve("Siemens.Welrator.Hmi.Utah.Alarm.HmiProcessValue"); } }
+        public static Type Connection { get { return Resolve("Siemens.Welrator.Hmi.Utah.Communication.HmiConnection"); } }
+        public static Type Tag { get { return Resolve("Siemens.Welrator.Hmi.Utah.Tag.HmiTag"); } }
+        public static Type TextList { get { return Resolve("Siemens.Welrator.Hmi.Utah.TextAndGraphicLists.HmiTextList"); } }
+        public static Type TextObject { get { return Resolve("Siemens.Welrator.Hmi.Utah.Globalization.HmiText"); } }
+
+        /// <summary>The type of that full name, or a type that stands for the missing one (never equal to another).</summary>
+        public static Type Resolve(string fullName)
+        {
+            return CoreTypes.Resolve(fullName);
+        }
+    }
+
+    /// <summary>Converts an integer property for the property grid.</summary>
+    public partial class IntegerTypeConverter : Int32Converter
+    {
+    }
+
+    /// <summary>Converts an unsigned integer property for the property grid.</summary>
+    public partial class UintTypeConverter : UInt32Converter
+    {
+    }
+
+    /// <summary>Converts a boolean property for the property grid.</summary>
+    public partial class BooleanTypeConverter : BooleanConverter
+    {
+    }
+
+    /// <summary>Converts an enum property for the property grid (the member names).</summary>
+    public partial class UIEnumTypeConverter : EnumConverter
+    {
+        public UIEnumTypeConverter()
+            : base(typeof(ValidationStyle))
+        {
+        }
+
+        public UIEnumTypeConverter(Type type)
+            : base(type)
+        {
+        }
+    }
+
+    /// <summary>Converts a handle of an HMI object to its name and a name back to the handle (among the objects of the type).</summary>
+    public partial class HmiObjectHandleTypeConverter : TypeConverter
+    {
+        public HmiObjectHandleTypeConverter()
+        {
+        }
+
+        public HmiObjectHandleTypeConverter(Type hmiType)
+        {
+            HmiType = hmiType;
+        }
+
+        public Type HmiType { get; private set; }
+
+        public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+        {
+            return destinationType == typeof(string) || base.CanConvertTo(context, destinationType);
+        }
+
+        public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
+        {
+            HmiObjectHandle handle = value as HmiObjectHandle;
+            if (destinationType == typeof(string) && handle != null)
+            {
+                return HmiObjectHandle.IsNullOrEmpty(handle) || handle.CoreObject == null ? string.Empty : handle.CoreObject.Name;
+            }
+            return base.ConvertTo(context, culture, value, destinationType);
+        }
+    }
+
+    /// <summary>Converts handles of other kinds (e.g. of the PLC) for a handle type converter.</summary>
+    public partial interface IHmiObjectHandleTypeConverterPlugin
+    {
+        bool IsResponsibleForConvertFrom(ITypeDescriptorContext context, object value, out HmiObjectHandle convertedHandle);
+        bool ConvertFrom(ITypeDescriptorContext context, object value, out HmiObjectHandle handle);
+        bool ConvertTo(ITypeDescriptorContext context, out object value, HmiObjectHandle handle, Type destinationType);
+    }
+
+    /// <summary>Receives the platform's events that a manager registered for.</summary>
+    public partial interface IRealListener
+    {
+        void HandleEvent(string eventId, object sender, EventArgs args);
+    }
+
+    public partial interface ITypeConverterParams
+    {
+    }
+
+    public enum PropertyDescriptorScenario
+    {
+        Default = 0,
+        PropertyGrid = 1,
+        Documentation = 2
+    }
+
+    /// <summary>Lets a business object change the properties that a property grid shows.</summary>
+    public partial interface IPropertyDescriptor
+    {
+        string GetPropertyUserKey(Attribute[] attributes, PropertyDescriptorCollection proxyProperties);
+        PropertyDescriptorCollection ModifyProperties(Attribute[] attributes, PropertyDescriptorCollection proxyProperties);
+        PropertyDescriptorScenario PropertyDescriptorScenario { get; set; }
+    }
+
+    /// <summary>An object whose links (relations) a browser can add and remove.</summary>
+    public partial interface ISupportIBrowsableLinks
+    {
+    }
+
+    /// <summary>An object that knows the culture (LCID) its texts are in.</summary>
+    public partial interface ISupportLCID
+    {
+        int LCID { get; set; }
+    }
+
+    /// <summary>An object that runs its changes in its own transactions.</summary>
+    public partial interface ICustomTransactionHandling
+    {
+    }
+
+    /// <summary>An object that validates the values of its properties.</summary>
+    public partial interface IPropertyValid
+    {
+        IUserInputConstraints GetUserInputConstraints(string propertyName);
+        bool IsValid(string propertyName, object valueToValidate, out MultiLanguageString invalidReason, ValidationScenario reason);
+    }
+
+    public partial interface IAdaptToContainer
+    {
+    }
+
+    public partial interface IResizable
+    {
+    }
+
+    public partial interface ISupportPasteNonReusable
+    {
+    }
+
+    public partial interface ISupportStringList
+    {
+    }
+
+    /// <summary>A business object over an object of another plug-in (e.g. the PLC).</summary>
+    public partial interface IAlienBusinessLogicObject
+    {
+    }
+
+    /// <summary>A manager that fixes references after its objects were copied.</summary>
+    public partial interface IReferenceCopied
+    {
+    }
+
+    public partial interface ISupportLocalizedPropertyNames
+    {
+    }
+
+    /// <summary>A business object that has no manager of its own kind.</summary>
+    public abstract partial class HmiUnknown : HmiObject
+    {
+    }
+
+    /// <summary>A handle of an object of another plug-in.</summary>
+    public abstract partial class HmiAlienHandle : HmiObjectHandle
+    {
+        protected HmiAlienHandle(ICoreObject coreObject)
+            : base(coreObject)
+        {
+        }
+    }
+
+    /// <summary>The values an HMI object is created with.</summary>
+    public partial class CreateHmiObjectParameterObject
+    {
+        private readonly Hashtable m_InitData = new Hashtable();
+
+        public IDictionary InitData { get { return m_InitData; } }
+    }
+
+    /// <summary>An object of a business object's list (e.g. a column of a view) that the framework manages.</summary>
+    public partial interface IBusinessLogicManagedObject
+    {
+        short BlmoTypeId { get; }
+        object Parent { get; }
+    }
+
+    public abstract partial class BusinessLogicManagedObject : IBusinessLogicManagedObject
+    {
+        protected BusinessLogicManagedObject(short blmoTypeId, object parent)
+        {
+            BlmoTypeId = blmoTypeId;
+            Parent = parent;
+        }
+
+        public short BlmoTypeId { get; private set; }
+        public object Parent { get; private set; }
+
+        public virtual IBrowsableCollection GetRelatedObjects(string[] relationNames, IBrowsingFilter filter, IBrowsingSorter sorter, string[] preloadAttributes, BrowsableCollectionBehavior collectionBehavior)
+        {
+            return null;
+        }
+    }
+
+    /// <summary>The event arguments of a business object's event (the core object's event and the device).</summary>
+    public partial class HmiObjectEventArgs : EventArgs
+    {
+        public HmiObjectEventArgs(CoreObjectEventArgs coreArgs, IHmiObject device)
+        {
+            CoreArgs = coreArgs;
+            Device = device;
+        }
+
+        public CoreObjectEventArgs CoreArgs { get; private set; }
+        public IHmiObject Device { get; private set; }
+    }
+
+    [Flags]
+    public enum ObjectEvents
+    {
+        None = 0,
+        Changed = 1,
+        Created = 2,
+        Deleted = 4
+    }
+
+    /// <summary>The property holds XML.</summary>
+    [AttributeUsage(AttributeTargets.Property)]
+    public partial class IsXmlAttribute : Attribute
+    {
+    }
+
+    /// <summary>The property is not copied when its object is cloned.</summary>
+    [AttributeUsage(AttributeTargets.Property)]
+    public partial class NotClonedAttribute : Attribute
+    {
+    }
+
+    /// <summary>A script event of a screen item (by its index).</summary>
+    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Event | AttributeTargets.Field, AllowMultiple = true)]
+    public partial class ScriptEventAttribute : Attribute
+    {
+        public ScriptEventAttribute(int index)
+        {
+            Index = index;
+        }
+
+        public int Index { get; private set; }
+    }
+
+    public delegate void ObjectChangedEventHandler(object sender, ObjectChangedEventArgs e);
+
+    /// <summary>A change of a business object (the change of its core object as the Utah framework reports it).</summary>
+    public partial class ObjectChangedEventArgs : Siemens.Automation.ObjectFrame.Events.ObjectChangedEventArgs
+    {
+        public ObjectChangedEventArgs(ICoreObject obj, string propertyName, object oldValue)
+            : base(obj, null, propertyName, oldValue)
+        {
+        }
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Base.Collections
+{
+    using System.Collections;
+
+    /// <summary>Handles of HMI objects that can be enumerated.</summary>
+    public partial interface IHmiObjectHandleEnumerable : IEnumerable
+    {
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Base
+{
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Globalization;
+
+    using Siemens.Automation.ObjectFrame;
+    using Siemens.Automation.ObjectFrame.Events;
+
+    /// <summary>Converts a tag handle (the tag's name) for the property grid.</summary>
+    public partial class AdvancedTagTypeConverter : HmiObjectHandleTypeConverter
+    {
+    }
+
+    /// <summary>A service provider that also hands out the managers of the Utah framework.</summary>
+    public partial interface IExtendedServiceProvider : IServiceProvider
+    {
+        IManagerHost ManagerHost { get; }
+    }
+
+    /// <summary>The managers of a project, by business-object type or by name.</summary>
+    public partial interface IManagerHost
+    {
+        object this[Type businessLogicType] { get; }
+        object this[string managerName] { get; }
+    }
+
+    /// <summary>The property's text is checked against the device's character restriction.</summary>
+    [AttributeUsage(AttributeTargets.Property)]
+    public partial class CharacterRestrictionAttribute : Attribute
+    {
+    }
+
+    /// <summary>The range of a property on a device type.</summary>
+    public partial interface IRangeAttribute
+    {
+        object MinValue { get; }
+        object MaxValue { get; }
+    }
+
+    public partial class RangeAttribute : Attribute, IRangeAttribute
+    {
+        public static readonly RangeAttribute Empty = new RangeAttribute(null, null);
+
+        public RangeAttribute(object minValue, object maxValue)
+        {
+            MinValue = minValue;
+            MaxValue = maxValue;
+        }
+
+        public object MinValue { get; private set; }
+        public object MaxValue { get; private set; }
+    }
+
+    /// <summary>A dictionary of keys and values.</summary>
+    public partial interface ISimpleDictionary
+    {
+    }
+
+    /// <summary>A change of a record of a collection.</summary>
+    public partial class RecordEventArgs : EventArgs
+    {
+    }
+
+    /// <summary>A change of the member selector of a collection.</summary>
+    public partial class MemberSelectorChangedEventArgs : EventArgs
+    {
+    }
+
+    /// <summary>A change of a collection of core objects.</summary>
+    public partial class CoreObjectCollectionChangedEventArgs : EventArgs
+    {
+    }
+
+    /// <summary>A collection of business objects over a collection of core objects.</summary>
+    public abstract partial class CoreCollectionWrapper : IDisposable, IEnumerable
+    {
+        public ICoreObjectCollection CoreCollection { get; protected set; }
+        public IHmiObjects Manager { get; protected set; }
+        public IHmiObject Device { get; protected set; }
+        public bool ReturnBase { get; protected set; }
+
+        public virtual IEnumerator GetEnumerator()
+        {
+            if (CoreCollection == null)
+            {
+                CreateCoreCollection();
+            }
+            ArrayList items = new ArrayList();
+            if (CoreCollection != null)
+            {
+                foreach (object coreObject in CoreCollection)
+                {
+                    items.Add(GetHmiObjectFromCoreObject(coreObject));
+                }
+            }
+            return items.GetEnumerator();
+        }
+
+        protected virtual void CreateCoreCollection()
+        {
+        }
+
+        protected virtual IHmiObject GetHmiObjectFromCoreObject(object coreObject)
+        {
+            return HmiObjectConstants.GetHmiBaseObjectFromCoreObject(coreObject as ICoreObject);
+        }
+
+        protected virtual HmiObjectEventArgs CreateHmiObjectEventArgs(CoreObjectEventArgs currentArgs)
+        {
+            return new HmiObjectEventArgs(currentArgs, Device);
+        }
+
+        protected virtual void DoMemberSelectorChanged(object sender, MemberSelectorChangedEventArgs args)
+        {
+        }
+
+        protected virtual bool QueryDispose()
+        {
+            return true;
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+        }
+    }
+
+    /// <summary>Enumerates the business objects (or their handles) of core objects.</summary>
+    public abstract partial class CoreEnumeratorWrapper<T> : IEnumerator<T>
+    {
+        private readonly IEnumerator m_CoreEnumerator;
+
+        protected CoreEnumeratorWrapper(IEnumerator coreEnumerator)
+        {
+            m_CoreEnumerator = coreEnumerator;
+        }
+
+        protected IEnumerator CoreEnumerator { get { return m_CoreEnumerator; } }
+        public T Current { get { return (T)GetCurrent(); } }
+        object IEnumerator.Current { get { return GetCurrent(); } }
+        protected abstract object GetCurrent();
+        public virtual bool MoveNext() { return m_CoreEnumerator.MoveNext(); }
+        public virtual void Reset() { m_CoreEnumerator.Reset(); }
+        public virtual void Dispose() { }
+    }
+
+    /// <summary>The base of property adapters that map a property of the property grid to the object's values.</summary>
+    public abstract partial class PropertyAdapterHelperBase : Siemens.Automation.Basics.DataBinding.IPropertyAdapter
+    {
+        public abstract string PropertyName { get; }
+        public abstract Type PropertyType { get; }
+        public abstract object PropertyValue { get; set; }
+        public abstract event EventHandler<Siemens.Automation.Basics.DataBinding.PropertyAdapterUpdateEventArgs> PropertyChanged;
+        public abstract void SetValueWithoutCommand(object value);
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Base
+{
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+
+    using Siemens.Automation.ObjectFrame;
+
+    /// <summary>Keeps the objects that belong to a target (a device): the target or one of its parents.</summary>
+    public partial class TargetFilter : IMemberSelectorFilter
+    {
+        public TargetFilter(ICoreObject target)
+        {
+            Target = target;
+        }
+
+        public ICoreObject Target { get; private set; }
+
+        public bool IsMember(ICoreObject coreObject)
+        {
+            for (ICoreObject obj = coreObject; obj != null; obj = obj.Parent)
+            {
+                if (ReferenceEquals(obj, Target))
+                {
+                    return true;
+                }
+            }
+            return Target == null;
+        }
+    }
+}

@@ -1,0 +1,50 @@
+// Stand-in for the engineering platform (Siemens.Welrator.Hmi.Utah.Common.Services): not part of this product.
+namespace Siemens.Welrator.Hmi.Utah.Common.Services
+{
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Globalization;
+
+    using Siemens.Automation.Basics;
+
+    /// <summary>The data of the HMI business logic of a project (loaded as a DLC).</summary>
+    public partial class HmiBusinessLogicDataService : IDlc
+    {
+        public IWorkingContext WorkingContext { get; private set; }
+        public IDlc Clone(IWorkingContext workingContext) { return new HmiBusinessLogicDataService(); }
+        public bool Attach(IWorkingContext workingContext) { WorkingContext = workingContext; return true; }
+        public void PostAttach() { }
+        public PreDetachResults CanUnload { get { return PreDetachResults.Ok; } }
+        public void PreDetach() { }
+        public void Detach() { }
+    }
+
+    /// <summary>The project's languages (cultures) as the HMI uses them.</summary>
+    public partial interface IGlobalizationService
+    {
+    }
+
+    /// <summary>Merges objects into a project (copy and paste between projects).</summary>
+    public partial interface IProjectMerger
+    {
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Services
+{
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+
+    using Siemens.Automation.ObjectFrame;
+
+    /// <summary>An event of the platform forwarded to a listener, with the objects it affects.</summary>
+    public partial class PEEventProxyEventArgs : EventArgs
+    {
+        private readonly List<ObjectId> m_AffectedObjects = new List<ObjectId>();
+
+        public IList<ObjectId> AffectedObjects { get { return m_AffectedObjects; } }
+    }
+}
