@@ -23,6 +23,14 @@ namespace Siemens.Automation.Basics.Browsing
             ResourceName = resourceName;
         }
 
+        public ImageResource(Assembly assembly, string resourceName, string imageName)
+            : this(assembly, resourceName)
+        {
+            ImageName = imageName;
+        }
+
+        public string ImageName { get; private set; }
+
         public Assembly Assembly { get; private set; }
         public string ResourceName { get; private set; }
     }

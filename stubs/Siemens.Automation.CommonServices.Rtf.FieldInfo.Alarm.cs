@@ -31,6 +31,15 @@ namespace Siemens.Automation.CommonServices.Rtf.FieldInfo
     /// <summary>The base of a field's display format.</summary>
     public abstract partial class RtFieldFormat : IRtFieldFormat
     {
+        /// <summary>The resources of the format (its texts).</summary>
+        protected System.Resources.ResourceManager m_ResourceManager;
+
+        /// <summary>The kind of the format as it is serialized.</summary>
+        public string FieldFormatType { get { return GetType().FullName; } }
+
+        /// <summary>The number of characters the field takes.</summary>
+        public int Length { get; set; }
+
         /// <summary>The format as it is serialized in the field.</summary>
         public abstract string GetFormat();
 
@@ -57,11 +66,30 @@ namespace Siemens.Automation.CommonServices.Rtf.FieldInfo
             m_Links.Add(new ReferenceLink(index, objectId, propertyName, displayProperty, objectType));
         }
 
-        /// <summary>The object id of the first link (empty when no object is linked).</summary>
+        /// <summary>The index of the link that the field shows.</summary>
+        public int MainIndex { get; set; }
+
+        public int Count { get { return m_Links.Count; } }
+
+        private ReferenceLink Main { get { return m_Links.Count > MainIndex && MainIndex >= 0 ? m_Links[MainIndex] : null; } }
+
+        /// <summary>The object id of the main link (empty when no object is linked).</summary>
         public string GetObjectId()
         {
-            return m_Links.Count > 0 ? m_Links[0].ObjectId ?? string.Empty : string.Empty;
+            return Main != null ? Main.ObjectId ?? string.Empty : string.Empty;
         }
+
+        public string GetObjectId(int index) { return m_Links[index].ObjectId ?? string.Empty; }
+        public void SetObjectId(string objectId) { Main.ObjectId = objectId; }
+        public void SetObjectId(int index, string objectId) { m_Links[index].ObjectId = objectId; }
+        public int GetIndex() { return Main != null ? Main.Index : -1; }
+        public int GetIndex(int index) { return m_Links[index].Index; }
+        public void SetIndex(int value) { Main.Index = value; }
+        public void SetIndex(int index, int value) { m_Links[index].Index = value; }
+        public string GetPropertyToDisplay() { return Main != null ? Main.DisplayProperty : null; }
+        public string GetPropertyToDisplay(int index) { return m_Links[index].DisplayProperty; }
+        public void SetPropertyToDisplay(string value) { Main.DisplayProperty = value; }
+        public void SetPropertyToDisplay(int index, string value) { m_Links[index].DisplayProperty = value; }
     }
 
     /// <summary>A link of a field to a project object.</summary>

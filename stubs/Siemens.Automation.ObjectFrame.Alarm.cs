@@ -13,6 +13,12 @@ namespace Siemens.Automation.ObjectFrame
     using Siemens.Automation.Basics;
     using Siemens.Automation.ObjectFrame.Meta;
 
+    public partial struct ObjectId
+    {
+        /// <summary>The id of no object.</summary>
+        public static readonly ObjectId Null = new ObjectId();
+    }
+
     [Flags]
     public enum GetLinkedObjectsFlags
     {
@@ -294,7 +300,19 @@ namespace Siemens.Automation.ObjectFrame
             MethodInfo method = (MethodInfo)call.MethodBase;
             string name = method.Name;
             object result = null;
-            if (name.StartsWith("get_", StringComparison.Ordinal) && call.ArgCount == 0)
+            if ((name == "get_CoreObject" || name == "get_Parent") && typeof(ICoreObject).IsAssignableFrom(method.ReturnType))
+            {
+                result = name == "get_CoreObject" ? (object)m_Owner : m_Owner.Parent;
+            }
+            else if (name == "get_Name" && method.ReturnType == typeof(string))
+            {
+                result = m_Owner.Name;
+            }
+            else if (name == "set_Name")
+            {
+                m_Owner.Name = (string)call.GetArg(0);
+            }
+            else if (name.StartsWith("get_", StringComparison.Ordinal) && call.ArgCount == 0)
             {
                 result = Get(name.Substring(4), method.ReturnType);
             }
@@ -660,6 +678,9 @@ namespace Siemens.Automation.ObjectFrame
     public partial interface ICoreAttributes
     {
         string Name { get; set; }
+        string Subtype { get; set; }
+        ICoreObject Parent { get; }
+        DateTime ModifiedTime { get; }
     }
 
     /// <summary>Holds collections of core objects that a query gave.</summary>

@@ -98,11 +98,19 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         bool IsDeleted { get; }
         ICoreObject Target { get; }
         IManagerHost ManagerHost { get; }
+        HmiObjectHandle Parent { get; }
+        bool IsUndeletable { get; set; }
+        Type HmiType { get; }
+        string SubType { get; }
+        object InstanceProxy { get; }
+        string DisplayNameLocalized { get; }
+        void Delete();
     }
 
     public partial interface ICachedObject
     {
         ICoreObject CoreObject { get; }
+        HmiObjectHandle Handle { get; }
     }
 
     /// <summary>Raises the object-changed events of a business object.</summary>
@@ -272,7 +280,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
     /// A business object of the HMI object model over a core object. Its properties read and write the core
     /// object's attributes (through attribute sets); the property grid asks it whether a value is valid or read-only.
     /// </summary>
-    public abstract partial class HmiObject : IHmiObject, ICachedObject, IHmiObjectEvents, IPropertyAccess, ICustomTypeDescriptor, IPropertyDescriptor
+    public abstract partial class HmiObject : IHmiObject, ICachedObject, IHmiObjectEvents, IPropertyAccess, ICustomTypeDescriptor, IPropertyDescriptor, IHmiObjectState
     {
         private readonly Dictionary<string, object> m_InitData = new Dictionary<string, object>();
 
@@ -292,6 +300,16 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         public IManagerHost ManagerHost { get { return Context != null ? Context.ManagerHost : null; } }
         public virtual bool IsDeleted { get { return CoreObject == null || CoreObject.IsDeleted; } }
         public virtual bool IsPrototype { get { return false; } }
+        public Type HmiType { get { return GetType(); } }
+        public virtual string SubType { get { return CoreObject != null ? CoreObject.GetAttributeValue("Subtype") as string : null; } }
+        public object InstanceProxy { get { return Proxy; } }
+        public virtual string DisplayNameLocalized { get { return Name; } }
+
+        /// <summary>Deletes the object (its core object).</summary>
+        public virtual void Delete()
+        {
+            CoreObject.Delete();
+        }
         public virtual bool IsUndeletable { get { return false; } set { } }
         public virtual DateTime CreationTime { get { return DateTime.MinValue; } }
         public virtual DateTime ModifiedTime { get { return DateTime.MinValue; } }
@@ -944,12 +962,12 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
             return null;
         }
 
-        public static HmiObjectHandle GetHandleFromCoreObject(ICoreObject coreObject)
+        public static HmiObjectHandle GetHandleFromCoreObject(this ICoreObject coreObject)
         {
             return coreObject == null ? HmiObjectHandle.Empty : new HmiObjectHandle(coreObject);
         }
 
-        public static IHmiObject GetHmiBaseObjectFromCoreObject(ICoreObject coreObject)
+        public static IHmiObject GetHmiBaseObjectFromCoreObject(this ICoreObject coreObject)
         {
             if (coreObject == null)
             {
@@ -959,12 +977,17 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
             return context != null ? context.GetHmiObject(coreObject) : null;
         }
 
+        public static IHmiObject GetHmiBaseObjectFromCoreObject(ICoreObject coreObject, IHmiObject device)
+        {
+            return GetHmiBaseObjectFromCoreObject(coreObject);
+        }
+
         public static IHmiObject GetHmiObjectFromCoreObject(ICoreObject coreObject)
         {
             return GetHmiBaseObjectFromCoreObject(coreObject);
         }
 
-        public static ICoreObject GetCoreObjectFromObject(object value, bool allowNull)
+        public static ICoreObject GetCoreObjectFromObject(this object value, bool allowNull)
         {
             HmiObjectHandle handle = value as HmiObjectHandle;
             if (handle != null)
@@ -984,7 +1007,17 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
             return coreObject;
         }
 
-        public static HmiObjectHandle GetHmiObjectHandleFromObject(object value)
+        public static ICoreObject GetCoreObjectFromObject(this object value)
+        {
+            return GetCoreObjectFromObject(value, true);
+        }
+
+        public static HmiObjectHandle GetHandleFromObject(this object value)
+        {
+            return GetHmiObjectHandleFromObject(value);
+        }
+
+        public static HmiObjectHandle GetHmiObjectHandleFromObject(this object value)
         {
             return GetHandleFromCoreObject(GetCoreObjectFromObject(value, true));
         }
@@ -1039,6 +1072,20 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
             Properties = properties;
             Component = component;
         }
+
+        public PropertyDescriptorParameterObject(IHmiObject device, Type type, Attribute[] attributes, PropertyDescriptorCollection proxyProperties, PropertyDescriptorScenario scenario)
+        {
+            Device = device;
+            Type = type;
+            Attributes = attributes;
+            Properties = proxyProperties;
+            Scenario = scenario;
+        }
+
+        public IHmiObject Device { get; private set; }
+        public Type Type { get; private set; }
+        public Attribute[] Attributes { get; private set; }
+        public PropertyDescriptorScenario Scenario { get; private set; }
 
         public PropertyDescriptorCollection Properties { get; private set; }
         public object Component { get; private set; }
@@ -1334,6 +1381,41 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
     /// <summary>A business object that has no manager of its own kind.</summary>
     public abstract partial class HmiUnknown : HmiObject
     {
+        protected HmiUnknown(ICoreObject coreObject)
+        {
+            UnknownCoreObject = coreObject;
+        }
+
+        public ICoreObject UnknownCoreObject { get; private set; }
+    }
+
+    /// <summary>The state of a business object (prototype, deleted).</summary>
+    public partial interface IHmiObjectState
+    {
+        bool IsPrototype { get; }
+        bool IsDeleted { get; }
+    }
+
+    /// <summary>The site of a component of the designer that stands for an HMI object.</summary>
+    public partial interface IUtahSite : ISite
+    {
+        IHmiObject HmiObject { get; }
+    }
+
+    /// <summary>Texts of a type's resources (by key), or the key itself when the type has none.</summary>
+    public static partial class StringLocalizer
+    {
+        public static string GetString(Type type, string key)
+        {
+            try
+            {
+                return new System.Resources.ResourceManager(type).GetString(key, CultureInfo.CurrentUICulture) ?? key;
+            }
+            catch (System.Resources.MissingManifestResourceException)
+            {
+                return key;
+            }
+        }
     }
 
     /// <summary>A handle of an object of another plug-in.</summary>
@@ -1351,6 +1433,9 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         private readonly Hashtable m_InitData = new Hashtable();
 
         public IDictionary InitData { get { return m_InitData; } }
+        public string Name { get; set; }
+        public string SubType { get; set; }
+        public bool ReturnBase { get; set; }
     }
 
     /// <summary>An object of a business object's list (e.g. a column of a view) that the framework manages.</summary>
@@ -1499,6 +1584,9 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
 
         public object MinValue { get; private set; }
         public object MaxValue { get; private set; }
+
+        /// <summary>The values allowed on the device (for enum properties), or null when all are.</summary>
+        public IList ValidObjects { get; set; }
     }
 
     /// <summary>A dictionary of keys and values.</summary>
