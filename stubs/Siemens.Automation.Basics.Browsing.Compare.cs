@@ -9,7 +9,10 @@ namespace Siemens.Automation.Basics.Browsing
     public enum BrowsableCollectionBehavior
     {
         Independency = 0,
-        ReferencesOnly = 1
+        None = 0,
+        Default = 0,
+        ReferencesOnly = 1,
+        ReadOnly = 2
     }
 
     /// <summary>An object the platform's browsers can walk through.</summary>

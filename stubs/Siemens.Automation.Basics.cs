@@ -144,7 +144,8 @@ namespace Siemens.Automation.Basics
             }
             foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
             {
-                type = assembly.GetType(name, false);
+                // a DLC named like a namespace is the class of the same name in that namespace
+                type = assembly.GetType(name, false) ?? assembly.GetType(name + name.Substring(name.LastIndexOf('.')), false);
                 if (type != null)
                 {
                     return type;

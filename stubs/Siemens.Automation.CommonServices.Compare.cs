@@ -331,18 +331,6 @@ namespace Siemens.Automation.CommonServices
         void AddSettingChangedEventHandler(string settingPath, EventHandler<SettingChangedEventArgs> handler);
     }
 
-    public sealed partial class SettingsService : StandInDlc, ISettingsService
-    {
-        private readonly Dictionary<string, EventHandler<SettingChangedEventArgs>> m_Handlers = new Dictionary<string, EventHandler<SettingChangedEventArgs>>();
-
-        public void AddSettingChangedEventHandler(string settingPath, EventHandler<SettingChangedEventArgs> handler)
-        {
-            EventHandler<SettingChangedEventArgs> handlers;
-            m_Handlers.TryGetValue(settingPath, out handlers);
-            m_Handlers[settingPath] = handlers + handler;
-        }
-    }
-
     public partial interface ILocalSelectionProvider
     {
         void SetSelection(object primarySelection, object selectionContext, IList<object> selection);

@@ -29,7 +29,8 @@ namespace Siemens.Automation.ObjectFrame
         DontLoadDeletedOrDeletingObjects = 8,
         LockForRead = 16,
         OpenObjectsForReadInTransaction = 32,
-        RelationOfTypeHmiOnlyAlarm = 64
+        RelationOfTypeHmiOnlyAlarm = 64,
+        IgnoreObjectState = 128
     }
 
     public partial interface ICoreObject
@@ -170,7 +171,7 @@ namespace Siemens.Automation.ObjectFrame
 
     public partial class ProjectStore
     {
-        private ICoreContext m_Context;
+        private readonly Dictionary<Type, object> m_Services = new Dictionary<Type, object>();
 
         /// <summary>Moves an object below another parent (or to the roots).</summary>
         public void Move(ICoreObject obj, ICoreObject newParent)
@@ -182,17 +183,41 @@ namespace Siemens.Automation.ObjectFrame
             RaiseObjectChanged(obj, "Parent");
         }
 
-        /// <summary>The core context of this project (its meta data, queries and object creation).</summary>
+        /// <summary>The core context of this project (its meta data, queries and object creation): the project itself.</summary>
         public ICoreContext Context
         {
-            get
+            get { return this; }
+        }
+
+        public ProjectStore Store { get { return this; } }
+        public IMetaService Meta { get { return new MetaService(); } }
+
+        public ICoreObject CreateInstance(IObjectTypeInfo type, ICoreObject parent, ICreateParams createParams)
+        {
+            string name = createParams != null && createParams.Contains("Name") ? Convert.ToString(createParams["Name"], CultureInfo.InvariantCulture) : null;
+            ICoreObject obj = Create(type.FullName, name, parent);
+            if (createParams != null)
             {
-                if (m_Context == null)
+                foreach (DictionaryEntry entry in createParams)
                 {
-                    m_Context = new CoreContext(this);
+                    if ((string)entry.Key != "Name")
+                    {
+                        obj.SetAttributeValue((string)entry.Key, entry.Value);
+                    }
                 }
-                return m_Context;
             }
+            return obj;
+        }
+
+        public void AddService(Type type, object service)
+        {
+            m_Services[type] = service;
+        }
+
+        public object GetService(Type serviceType)
+        {
+            object service;
+            return m_Services.TryGetValue(serviceType, out service) ? service : null;
         }
     }
 
@@ -234,7 +259,8 @@ namespace Siemens.Automation.ObjectFrame
                     return true;
                 }
             }
-            return false;
+            string baseType = CoreObject.GetRegisteredBaseType(objectTypeName);
+            return baseType != null && IsTypeOf(baseType, wanted);
         }
 
         private static bool SameName(string a, string b)
@@ -496,47 +522,6 @@ namespace Siemens.Automation.ObjectFrame
         ICoreObject CreateInstance(IObjectTypeInfo type, ICoreObject parent, ICreateParams createParams);
     }
 
-    public partial class CoreContext : ICoreContext
-    {
-        private readonly Dictionary<Type, object> m_Services = new Dictionary<Type, object>();
-
-        public CoreContext(ProjectStore store)
-        {
-            Store = store;
-        }
-
-        public ProjectStore Store { get; private set; }
-        public IMetaService Meta { get { return new MetaService(); } }
-
-        public ICoreObject CreateInstance(IObjectTypeInfo type, ICoreObject parent, ICreateParams createParams)
-        {
-            string name = createParams != null && createParams.Contains("Name") ? Convert.ToString(createParams["Name"], CultureInfo.InvariantCulture) : null;
-            ICoreObject obj = Store.Create(type.FullName, name, parent);
-            if (createParams != null)
-            {
-                foreach (DictionaryEntry entry in createParams)
-                {
-                    if ((string)entry.Key != "Name")
-                    {
-                        obj.SetAttributeValue((string)entry.Key, entry.Value);
-                    }
-                }
-            }
-            return obj;
-        }
-
-        public void AddService(Type type, object service)
-        {
-            m_Services[type] = service;
-        }
-
-        public object GetService(Type serviceType)
-        {
-            object service;
-            return m_Services.TryGetValue(serviceType, out service) ? service : null;
-        }
-    }
-
     /// <summary>Attribute values given when an object is created.</summary>
     public partial interface ICreateParams : IDictionary
     {
@@ -577,12 +562,7 @@ namespace Siemens.Automation.ObjectFrame.Meta
 
     public partial class ObjectTypeInfo : IObjectTypeInfo
     {
-        public ObjectTypeInfo(string fullName)
-        {
-            FullName = fullName;
-        }
-
-        public string FullName { get; private set; }
+        public string FullName { get { return Name; } }
 
         public bool IsTypeOf(Type dataType)
         {
@@ -598,7 +578,6 @@ namespace Siemens.Automation.ObjectFrame.Meta
     /// <summary>The meta data of an attribute set (an interface over a core object's attributes).</summary>
     public partial interface IAttributeSetInfo
     {
-        string Name { get; }
     }
 
     public partial interface IMetaService
@@ -663,6 +642,7 @@ namespace Siemens.Automation.ObjectFrame
     /// <summary>An attribute set whose attributes are given by name (expando or dynamic attributes).</summary>
     public partial interface IGenericAttributeSet
     {
+        object GetAttribute(string name);
     }
 
     public partial interface IGenericAttributeSetEnumerator : IEnumerator

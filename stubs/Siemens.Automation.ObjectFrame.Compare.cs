@@ -17,19 +17,6 @@ namespace Siemens.Automation.ObjectFrame
         IBrowsableCollection RootObjects { get; }
     }
 
-    /// <summary>The core attributes of every object (attributes "Name" and "Subtype").</summary>
-    public partial interface ICoreAttributes
-    {
-        string Name { get; }
-        string Subtype { get; }
-    }
-
-    public partial interface ICoreObject
-    {
-        ICoreContext Context { get; }
-        object GetAttributeSet(Type attributeSetType);
-    }
-
     public partial class ProjectStore : ICoreContext, IWorkingContextProvider
     {
         /// <summary>The working context the project is open in (set by the start).</summary>
@@ -54,14 +41,13 @@ namespace Siemens.Automation.ObjectFrame
         /// <summary>Name of the name attribute, as the property grid names it.</summary>
         public const string NameAttribute = "Siemens.Automation.ObjectFrame.ICoreAttributes.Name";
 
-        public ICoreContext Context { get { return Store; } }
-
-        public string Subtype { get { return GetAttributeValue("Subtype") as string; } }
-
-        public object GetAttributeSet(Type attributeSetType)
+        public string Subtype
         {
-            return attributeSetType.IsInstanceOfType(this) ? this : null;
+            get { return GetAttributeValue("Subtype") as string; }
+            set { SetAttributeValue("Subtype", value); }
         }
+
+        public DateTime ModifiedTime { get; private set; }
 
         public IBrowsableCollection GetRelatedObjects(string[] relationNames, IBrowsingFilter filter, IBrowsingSorter sorter, string[] preloadAttributes, BrowsableCollectionBehavior collectionBehavior)
         {

@@ -16,22 +16,16 @@ namespace Siemens.Automation.ObjectFrame.Meta
         DerivedValues
     }
 
-    public interface IAttributeSetInfo
+    public partial interface IAttributeSetInfo
     {
         string Name { get; }
     }
 
-    public interface IObjectTypeInfo
+    public partial interface IObjectTypeInfo
     {
         string Name { get; }
         /// <summary>The attribute sets of the type by their interface name.</summary>
         IDictionary<string, IAttributeSetInfo> AttributeSets { get; }
-    }
-
-    /// <summary>Generic (by name) access to the attributes of an attribute set.</summary>
-    public interface IGenericAttributeSet
-    {
-        object GetAttribute(string name);
     }
 
     internal class AttributeSetInfo : IAttributeSetInfo
@@ -45,7 +39,7 @@ namespace Siemens.Automation.ObjectFrame.Meta
     }
 
     /// <summary>The type of a core object: any attribute set name is answered (the attributes are generic).</summary>
-    public class ObjectTypeInfo : IObjectTypeInfo
+    public partial class ObjectTypeInfo : IObjectTypeInfo
     {
         private readonly AttributeSetLookup m_AttributeSets = new AttributeSetLookup();
 

@@ -15,13 +15,6 @@ namespace Siemens.Automation.ObjectFrame
         ICorePersistence Persistence { get; }
     }
 
-    [Flags]
-    public enum GetLinkedObjectsFlags
-    {
-        None = 0,
-        IgnoreObjectState = 1
-    }
-
     /// <summary>A binary attribute value.</summary>
     public class CoreBlob
     {
@@ -40,15 +33,9 @@ namespace Siemens.Automation.ObjectFrame
 
     public partial interface ICoreObject
     {
-        ICoreObject GetParent();
-        /// <summary>True if the object's type is the given type or derives from it.</summary>
-        bool IsTypeOf(string typeName);
-        bool IsTypeOf(Type type);
         object GetAttributeSet(IAttributeSetInfo attributeSetInfo, GenericInterfaceMode interfaceMode, GenericAccessMode accessMode, bool create);
         /// <summary>The first object of the relation; null if there is none.</summary>
-        ICoreObject GetLinkedObject(string relationName);
         ICoreObject GetLinkedObject(string relationName, GetLinkedObjectsFlags flags);
-        IObjectTypeInfo GetObjectType();
     }
 
     public partial class CoreObject : IGenericAttributeSet
@@ -64,43 +51,19 @@ namespace Siemens.Automation.ObjectFrame
             }
         }
 
-        public ICoreObject GetParent()
+        /// <summary>The registered base type of an object type; null if none is registered.</summary>
+        internal static string GetRegisteredBaseType(string typeName)
         {
-            return Parent;
-        }
-
-        public bool IsTypeOf(string typeName)
-        {
+            string baseType;
             lock (s_BaseTypes)
             {
-                for (string type = TypeName; type != null; )
-                {
-                    if (type == typeName)
-                    {
-                        return true;
-                    }
-                    if (!s_BaseTypes.TryGetValue(type, out type))
-                    {
-                        type = null;
-                    }
-                }
+                return s_BaseTypes.TryGetValue(typeName, out baseType) ? baseType : null;
             }
-            return false;
-        }
-
-        public bool IsTypeOf(Type type)
-        {
-            return IsTypeOf(type.FullName);
         }
 
         public object GetAttributeSet(IAttributeSetInfo attributeSetInfo, GenericInterfaceMode interfaceMode, GenericAccessMode accessMode, bool create)
         {
             return attributeSetInfo != null ? this : null;
-        }
-
-        public ICoreObject GetLinkedObject(string relationName)
-        {
-            return GetLinkedObject(relationName, GetLinkedObjectsFlags.None);
         }
 
         public ICoreObject GetLinkedObject(string relationName, GetLinkedObjectsFlags flags)
@@ -113,11 +76,6 @@ namespace Siemens.Automation.ObjectFrame
                 }
             }
             return null;
-        }
-
-        public IObjectTypeInfo GetObjectType()
-        {
-            return new ObjectTypeInfo(TypeName);
         }
 
         /// <summary>A generic attribute: a hex text attribute "CompileId" reads as a blob.</summary>

@@ -123,6 +123,7 @@ namespace Siemens.Automation.ObjectFrame
 
         internal void OnChanged(string memberName)
         {
+            ModifiedTime = DateTime.Now;
             EventHandler<CoreObjectChangedEventArgs> handler = Changed;
             if (handler != null)
             {

@@ -1694,6 +1694,12 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         public abstract object PropertyValue { get; set; }
         public abstract event EventHandler<Siemens.Automation.Basics.DataBinding.PropertyAdapterUpdateEventArgs> PropertyChanged;
         public abstract void SetValueWithoutCommand(object value);
+        public virtual object PropertyOwner { get { return null; } }
+        public virtual bool ReadOnly { get { return false; } }
+        public virtual bool Browsable { get { return true; } }
+        public virtual bool Enable { get { return true; } }
+        public virtual System.ComponentModel.TypeConverter TypeConverter { get { return null; } }
+        public virtual object TypeEditor { get { return null; } }
     }
 }
 
