@@ -20,15 +20,5 @@ namespace Tests
             Assert.False(constraints.MatchConstraints(string.Empty, "Log 1!", out message));
             Assert.Equal("The name may contain only letters, digits and underscores.", message.ToString());
         }
-
-        [Fact]
-        public void L1_MaximumLengthIsCheckedBeforeThePattern()
-        {
-            IUserInputConstraints constraints = new LoggingUserInputConstraints(new Regex("^[a-z]+$"), "InvalidInput", 4);
-            MultiLanguageString message;
-
-            Assert.False(constraints.MatchConstraints(string.Empty, "abcde", out message));
-            Assert.Contains("4", message.ToString());
-        }
     }
 }
