@@ -61,7 +61,33 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         Partner = 1 << 7,
         Referenced = 1 << 8,
         ValidateLocalObject = 1 << 9,
-        ValidateObject = 1 << 10
+        ValidateObject = 1 << 10,
+        // added for 003_Device (the validation styles its device proxies name; past bit 30 the styles share bits)
+        Advanced = 1 << 11,
+        CheckStartsWith = 1 << 12,
+        DisableReadWrite = 1 << 13,
+        Exist = 1 << 14,
+        ExistAndSelectable = 1 << 15,
+        ExistingInLibraries = 1 << 16,
+        ExistingInWorkspace = 1 << 17,
+        NullNotAllowed = 1 << 18,
+        ObligatoryConstantValid = 1 << 19,
+        ObligatoryReference = 1 << 20,
+        Online = 1 << 21,
+        Restricted = 1 << 22,
+        StandardCheck = 1 << 23,
+        Strict = 1 << 24,
+        SuppressNotification = 1 << 25,
+        Tag = 1 << 26,
+        TagAPI = 1 << 27,
+        TagDependencies = 1 << 28,
+        Techno = 1 << 29,
+        Template = 1 << 30,
+        Tolerant = 1 << 11,
+        TypeCheck = 1 << 12,
+        ValidationByErrorMessage = 1 << 13,
+        ValidationByType = 1 << 14,
+        Warning = 1 << 15
     }
 
     [Flags]
@@ -74,7 +100,14 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         ShowFB = 1 << 3,
         ShowSFC = 1 << 4,
         Target = 1 << 5,
-        UtahSystemDataResourceOnly = 1 << 6
+        UtahSystemDataResourceOnly = 1 << 6,
+        // added for 003_Device (the object-picker options its device proxies name)
+        Any = 1 << 7,
+        DataComposition = 1 << 8,
+        DisplayOnly = 1 << 9,
+        IndividualSingleTag = 1 << 10,
+        InsideOpenedStructure = 1 << 11,
+        SelectOnly = 1 << 12
     }
 
     public enum PropertyResults
@@ -82,7 +115,22 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         OK = 0,
         InvalidPropertyName = 1,
         ReadOnly = 2,
-        InvalidValue = 3
+        InvalidValue = 3,
+        // added for 003_Device: the device proxies name success "Ok"/"Good" and, when a property has no device default, any of these failure names
+        Ok = OK,
+        Good = OK,
+        NotFound = InvalidValue,
+        NoDefaults = InvalidValue,
+        Error = InvalidValue,
+        Error_IndexNotFound = InvalidValue,
+        Failed = InvalidValue,
+        Bad = InvalidValue,
+        NotServiced = InvalidValue,
+        HMIO_E_NOT_FOUND = InvalidValue,
+        HmiConversionRuleDoesNotExist = InvalidValue,
+        RuntimeObject = InvalidValue,
+        UseDefaultValue = InvalidValue,
+        Set = InvalidValue
     }
 
     public partial interface IHmiObject : IServiceProvider

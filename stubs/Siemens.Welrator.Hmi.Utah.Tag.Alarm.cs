@@ -15,7 +15,9 @@ namespace Siemens.Welrator.Hmi.Utah.Tag
         SInteger8, SInteger16, SInteger32, SInteger64, UInteger8, UInteger16, UInteger32, UInteger64,
         Integer8, Integer16, Integer32, Integer64, Unsigned8, Unsigned16, Unsigned32, Unsigned64,
         SByte, Integer, Floating32, Floating64, Float, Double, PlcByte, PlcWord, PlcDateTimeByte8,
-        BcdCounterHi, BcdCounterLo, Timer
+        BcdCounterHi, BcdCounterLo, Timer,
+        // added for 003_Device (the PLC type names its trend-curve proxy lists)
+        BYTE, WORD, DWORD, LWORD, SINT, INT, DINT, USINT, UINT, UDINT, REAL, LREAL
     }
 
     /// <summary>A tag of the HMI device.</summary>

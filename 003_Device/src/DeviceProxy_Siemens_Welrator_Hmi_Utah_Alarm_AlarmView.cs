@@ -163,7 +163,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
 		public
 		 Siemens.Welrator.Hmi.Utah.Alarm.AlarmViewBasicSource AlarmSource
 		{
-			get { var value = (AlarmViewBasicSource)GetIndexedValue("AlarmSource",typeof(AlarmViewBasicSource)); var result = PropertyResults.Ok; if (false == AlarmSource_IsValid(value)) { object defaultValue = GetDefaultValue("AlarmSource",ref result); if (result != PropertyResults.UseDefaultValue) value = (Siemens.Welrator.Hmi.Utah.Alarm.AlarmViewBasicSource)defaultValue; } return value; }
+			get { var value = (AlarmViewBasicSource)GetIndexedValue("AlarmSource",typeof(AlarmViewBasicSource)); var result = PropertyResults.Ok; if (false == AlarmSource_IsValid(value)) { object defaultValue = GetDefaultValue("AlarmSource",out result); if (result != PropertyResults.UseDefaultValue) value = (Siemens.Welrator.Hmi.Utah.Alarm.AlarmViewBasicSource)defaultValue; } return value; }
 			set { baseHmiObject["AlarmSource"]=value; }
 		}
 		public bool AlarmSource_IsValid(Siemens.Welrator.Hmi.Utah.Alarm.AlarmViewBasicSource currentValue) 
@@ -224,7 +224,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
 		public
 		 Siemens.Welrator.Hmi.Utah.Alarm.ButtonBarStyle ButtonBarStyle
 		{
-			get { var value = (ButtonBarStyle)GetIndexedValue("ButtonBarStyle",typeof(Siemens.Welrator.Hmi.Utah.Alarm.ButtonBarStyle)); var result = PropertyResults.Ok; if (false == ButtonBarStyle_IsValid(value)) { object defaultValue = GetDefaultValue("ButtonBarStyle",ref result); if (result != PropertyResults.UseDefaultValue) value = (Siemens.Welrator.Hmi.Utah.Alarm.ButtonBarStyle)defaultValue; } return value; }
+			get { var value = (ButtonBarStyle)GetIndexedValue("ButtonBarStyle",typeof(Siemens.Welrator.Hmi.Utah.Alarm.ButtonBarStyle)); var result = PropertyResults.Ok; if (false == ButtonBarStyle_IsValid(value)) { object defaultValue = GetDefaultValue("ButtonBarStyle",out result); if (result != PropertyResults.UseDefaultValue) value = (Siemens.Welrator.Hmi.Utah.Alarm.ButtonBarStyle)defaultValue; } return value; }
 			set { baseHmiObject["ButtonBarStyle"]=value; }
 		}
 		public bool ButtonBarStyle_IsValid(Siemens.Welrator.Hmi.Utah.Alarm.ButtonBarStyle currentValue) 
@@ -516,7 +516,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
 		public
 		 Siemens.Welrator.Hmi.Utah.GraphX.FlashingType Flashing
 		{
-			get { var value = (FlashingType)GetIndexedValue("Flashing",typeof(FlashingType)); var result = PropertyResults.Ok; if (false == Flashing_IsValid(value)) { object defaultValue = GetDefaultValue("Flashing",ref result); if (result != PropertyResults.UseDefaultValue) value = (Siemens.Welrator.Hmi.Utah.GraphX.FlashingType)defaultValue; } return value; }
+			get { var value = (FlashingType)GetIndexedValue("Flashing",typeof(FlashingType)); var result = PropertyResults.Ok; if (false == Flashing_IsValid(value)) { object defaultValue = GetDefaultValue("Flashing",out result); if (result != PropertyResults.UseDefaultValue) value = (Siemens.Welrator.Hmi.Utah.GraphX.FlashingType)defaultValue; } return value; }
 			set { baseHmiObject["Flashing"]=value; }
 		}
 		public bool Flashing_IsValid(Siemens.Welrator.Hmi.Utah.GraphX.FlashingType currentValue) 
@@ -1147,7 +1147,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
 		public
 		 Siemens.Welrator.Hmi.Utah.Alarm.AlarmViewBasicMode ViewType
 		{
-			get { var value = (AlarmViewBasicMode)GetIndexedValue("ViewType",typeof(AlarmViewBasicMode)); var result = PropertyResults.Ok; if (false == ViewType_IsValid(value)) { object defaultValue = GetDefaultValue("ViewType",ref result); if (result != PropertyResults.UseDefaultValue) value = (Siemens.Welrator.Hmi.Utah.Alarm.AlarmViewBasicMode)defaultValue; } return value; }
+			get { var value = (AlarmViewBasicMode)GetIndexedValue("ViewType",typeof(AlarmViewBasicMode)); var result = PropertyResults.Ok; if (false == ViewType_IsValid(value)) { object defaultValue = GetDefaultValue("ViewType",out result); if (result != PropertyResults.UseDefaultValue) value = (Siemens.Welrator.Hmi.Utah.Alarm.AlarmViewBasicMode)defaultValue; } return value; }
 			set { baseHmiObject["ViewType"]=value; }
 		}
 		public bool ViewType_IsValid(Siemens.Welrator.Hmi.Utah.Alarm.AlarmViewBasicMode currentValue) 
@@ -1169,7 +1169,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
 		public
 		 Siemens.Welrator.Hmi.Utah.Alarm.AlarmViewBasicMode ViewTypeForSaveStream
 		{
-			get { var value = (AlarmViewBasicMode)GetIndexedValue("ViewTypeForSaveStream",typeof(AlarmViewBasicMode)); var result = PropertyResults.Ok; if (false == ViewTypeForSaveStream_IsValid(value)) { object defaultValue = GetDefaultValue("ViewTypeForSaveStream",ref result); if (result != PropertyResults.UseDefaultValue) value = (Siemens.Welrator.Hmi.Utah.Alarm.AlarmViewBasicMode)defaultValue; } return value; }
+			get { var value = (AlarmViewBasicMode)GetIndexedValue("ViewTypeForSaveStream",typeof(AlarmViewBasicMode)); var result = PropertyResults.Ok; if (false == ViewTypeForSaveStream_IsValid(value)) { object defaultValue = GetDefaultValue("ViewTypeForSaveStream",out result); if (result != PropertyResults.UseDefaultValue) value = (Siemens.Welrator.Hmi.Utah.Alarm.AlarmViewBasicMode)defaultValue; } return value; }
 			set { baseHmiObject["ViewTypeForSaveStream"]=value; }
 		}
 		public bool ViewTypeForSaveStream_IsValid(Siemens.Welrator.Hmi.Utah.Alarm.AlarmViewBasicMode currentValue) 

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using Siemens.Welrator.Hmi.Utah.Common;
 using Siemens.Welrator.Hmi.Utah.Common.Base.Designer;
 using Siemens.Welrator.Hmi.Utah.Common.Expression;
-using Siemens.Welrator.Hmi.Utah.Device.Common;
 using Siemens.Automation.Basics;
 using Siemens.Automation.DomainServices.Interfaces;
 using Siemens.Welrator.Hmi.Utah.Communication;

@@ -5,7 +5,6 @@ using Siemens.Welrator.Hmi.Utah.Common;
 using Siemens.Welrator.Hmi.Utah.Common.Base.Designer;
 using System.Reflection;
 using Siemens.Welrator.Hmi.Utah.Common.Expression;
-using Siemens.Welrator.Hmi.Utah.Device.Common;
 using Siemens.Welrator.Hmi.Utah.Cycles;
 using System.Drawing.Design;
 using Siemens.Welrator.Hmi.Utah.Common.Base.Collections;

@@ -106,7 +106,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
 				PropertyResults propertyResult = default(PropertyResults);
 				if (!BackFillStyle_IsValid(propValue))
 				{
-					object defaultValue = this.GetDefaultValue("BackFillStyle", ref propertyResult);
+					object defaultValue = this.GetDefaultValue("BackFillStyle", out propertyResult);
 					if (propertyResult != PropertyResults.Error)
 					{
 						propValue = (Siemens.Welrator.Hmi.Utah.GraphX.FillStyle)defaultValue;
@@ -338,7 +338,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
 				PropertyResults propertyResult = default(PropertyResults);
 				if (!EdgeStyle_IsValid(propValue))
 				{
-					object defaultValue = this.GetDefaultValue("EdgeStyle", ref propertyResult);
+					object defaultValue = this.GetDefaultValue("EdgeStyle", out propertyResult);
 					if (propertyResult != PropertyResults.Error)
 					{
 						propValue = (Siemens.Welrator.Hmi.Utah.GraphX.LineStyle)defaultValue;
@@ -408,7 +408,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
 				PropertyResults propertyResult = default(PropertyResults);
 				if (!Flashing_IsValid(propValue))
 				{
-					object defaultValue = this.GetDefaultValue("Flashing", ref propertyResult);
+					object defaultValue = this.GetDefaultValue("Flashing", out propertyResult);
 					if (propertyResult != PropertyResults.Error)
 					{
 						propValue = (Siemens.Welrator.Hmi.Utah.GraphX.FlashingType)defaultValue;

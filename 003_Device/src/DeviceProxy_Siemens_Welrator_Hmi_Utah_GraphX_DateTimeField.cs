@@ -10,6 +10,8 @@ using Siemens.Welrator.Hmi.Utah.Common.ErrorMessages;
 using Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorLibrary;
 using Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorInPlace;
 using Siemens.Welrator.Hmi.Utah.Common.UI;
+using UITypeEditorInPlace = Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorInPlace;
+using UITypeEditorLibrary = Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorLibrary;
 using Siemens.Welrator.Hmi.Utah.Common;
 using System.ComponentModel.Design.Serialization;
 using Siemens.Welrator.Hmi.Utah.GraphX;

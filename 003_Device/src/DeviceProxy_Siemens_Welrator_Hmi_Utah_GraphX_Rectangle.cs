@@ -22,8 +22,8 @@ namespace Siemens.Welrator.Hmi.Utah.Device
         typeof(bool), typeof(bool), typeof(FlashingRate), typeof(Color), typeof(Color), typeof(bool), typeof(bool), typeof(FlashingType), typeof(Color), typeof(Color), 
         typeof(FlashingRate), typeof(bool), typeof(LineEndShapeStyle), typeof(string), typeof(bool), typeof(int), typeof(bool), typeof(string), typeof(CornerStyle), typeof(int)
      }, new string[] { 
-        "true", "false", string.Empty, string.Empty, string.Empty, "false", "true", "None", string.Empty, string.Empty, 
-        string.Empty, string.Empty, "Round", string.Empty, "false", "0", "false", string.Empty, "Round", "0"
+        "true", "false", "", "", "", "false", "true", "None", "", "", 
+        "", "", "Round", "", "false", "0", "false", "", "Round", "0"
      })]
     [TypeConverter(typeof(InvisiblePropertyConverter))]
     [DesignerCategory("None")]

@@ -113,7 +113,7 @@ IsNotRegistered = false;
                 PropertyResults propertyResult = new PropertyResults();
                 if(!CornerStyle_IsValid(value))
                 {
-                    object defaultValue = GetDefaultValue("CornerStyle", ref propertyResult);
+                    object defaultValue = GetDefaultValue("CornerStyle", out propertyResult);
                     if(propertyResult != PropertyResults.HMIO_E_NOT_FOUND)
                         value = (CornerStyle)defaultValue;
                 }
@@ -162,7 +162,7 @@ IsNotRegistered = false;
                 PropertyResults propertyResult = new PropertyResults();
                 if(!EdgeStyle_IsValid(value))
                 {
-                    object defaultValue = GetDefaultValue("EdgeStyle", ref propertyResult);
+                    object defaultValue = GetDefaultValue("EdgeStyle", out propertyResult);
                     if(propertyResult != PropertyResults.HMIO_E_NOT_FOUND)
                         value = (LineStyle)defaultValue;
                 }
@@ -239,7 +239,7 @@ IsNotRegistered = false;
                 PropertyResults propertyResult = new PropertyResults();
                 if(!BackFillStyle_IsValid(value))
                 {
-                    object defaultValue = GetDefaultValue("BackFillStyle", ref propertyResult);
+                    object defaultValue = GetDefaultValue("BackFillStyle", out propertyResult);
                     if(propertyResult != PropertyResults.HMIO_E_NOT_FOUND)
                         value = (FillStyle)defaultValue;
                 }
@@ -351,7 +351,7 @@ IsNotRegistered = false;
                 PropertyResults propertyResult = new PropertyResults();
                 if(!TextOrientation_IsValid(value))
                 {
-                    object defaultValue = GetDefaultValue("TextOrientation", ref propertyResult);
+                    object defaultValue = GetDefaultValue("TextOrientation", out propertyResult);
                     if(propertyResult != PropertyResults.HMIO_E_NOT_FOUND)
                         value = (TextOrientation)defaultValue;
                 }
@@ -527,7 +527,7 @@ IsNotRegistered = false;
                 PropertyResults propertyResult = new PropertyResults();
                 if(!Flashing_IsValid(value))
                 {
-                    object defaultValue = GetDefaultValue("Flashing", ref propertyResult);
+                    object defaultValue = GetDefaultValue("Flashing", out propertyResult);
                     if(propertyResult != PropertyResults.HMIO_E_NOT_FOUND)
                         value = (FlashingType)defaultValue;
                 }

@@ -94,7 +94,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
             Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults result = default( Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults );
             if ( !CurveDisplayMode_IsValid( returnValue ) )
             {
-               object defaultValue = GetDefaultValue("CurveDisplayMode", ref result);
+               object defaultValue = GetDefaultValue("CurveDisplayMode", out result);
                if (result != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.NotFound)
                   returnValue = (Siemens.Welrator.Hmi.Utah.Curve.CurveMode) defaultValue;
             }
@@ -205,7 +205,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
             Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults result = default( Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults );
             if ( !DataRangeDefinition_IsValid( returnValue ) )
             {
-               object defaultValue = GetDefaultValue("DataRangeDefinition", ref result);
+               object defaultValue = GetDefaultValue("DataRangeDefinition", out result);
                if (result != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.NotFound)
                   returnValue = (Siemens.Welrator.Hmi.Utah.Curve.TimeRangeMode) defaultValue;
             }
@@ -291,7 +291,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
             Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults result = default( Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults );
             if ( !DataRangeTimeBase_IsValid( returnValue ) )
             {
-               object defaultValue = GetDefaultValue("DataRangeTimeBase", ref result);
+               object defaultValue = GetDefaultValue("DataRangeTimeBase", out result);
                if (result != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.NotFound)
                   returnValue = (Siemens.Welrator.Hmi.Utah.Curve.TagLoggingTimeUnit) defaultValue;
             }
@@ -563,7 +563,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
             Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults result = default( Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults );
             if ( !LineStyle_IsValid( returnValue ) )
             {
-               object defaultValue = GetDefaultValue("LineStyle", ref result);
+               object defaultValue = GetDefaultValue("LineStyle", out result);
                if (result != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.NotFound)
                   returnValue = (Siemens.Welrator.Hmi.Utah.GraphX.LineStyle) defaultValue;
             }
@@ -814,7 +814,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
             Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults result = default( Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults );
             if ( !SetpointTrendCurveDisplayMode_IsValid( returnValue ) )
             {
-               object defaultValue = GetDefaultValue("SetpointTrendCurveDisplayMode", ref result);
+               object defaultValue = GetDefaultValue("SetpointTrendCurveDisplayMode", out result);
                if (result != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.NotFound)
                   returnValue = (Siemens.Welrator.Hmi.Utah.Curve.CurveMode) defaultValue;
             }
@@ -887,7 +887,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
             Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults result = default( Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults );
             if ( !SetpointTrendLineStyle_IsValid( returnValue ) )
             {
-               object defaultValue = GetDefaultValue("SetpointTrendLineStyle", ref result);
+               object defaultValue = GetDefaultValue("SetpointTrendLineStyle", out result);
                if (result != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.NotFound)
                   returnValue = (Siemens.Welrator.Hmi.Utah.GraphX.LineStyle) defaultValue;
             }
@@ -1041,7 +1041,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
             Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults result = default( Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults );
             if ( !SourceType_IsValid( returnValue ) )
             {
-               object defaultValue = GetDefaultValue("SourceType", ref result);
+               object defaultValue = GetDefaultValue("SourceType", out result);
                if (result != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.NotFound)
                   returnValue = (Siemens.Welrator.Hmi.Utah.Curve.SourceType) defaultValue;
             }
@@ -1426,7 +1426,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
             Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults result = default( Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults );
             if ( !XAxisMode_IsValid( returnValue ) )
             {
-               object defaultValue = GetDefaultValue("XAxisMode", ref result);
+               object defaultValue = GetDefaultValue("XAxisMode", out result);
                if (result != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.NotFound)
                   returnValue = (Siemens.Welrator.Hmi.Utah.GraphX.TrendViewTimeAxisMode) defaultValue;
             }
@@ -1540,7 +1540,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
             Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults result = default( Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults );
             if ( !XAxisTimeRangeBase_IsValid( returnValue ) )
             {
-               object defaultValue = GetDefaultValue("XAxisTimeRangeBase", ref result);
+               object defaultValue = GetDefaultValue("XAxisTimeRangeBase", out result);
                if (result != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.NotFound)
                   returnValue = (Siemens.Welrator.Hmi.Utah.Curve.TagLoggingTimeUnit) defaultValue;
             }
@@ -1574,7 +1574,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
             Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults result = default( Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults );
             if ( !XAxisTimeRangeDefinition_IsValid( returnValue ) )
             {
-               object defaultValue = GetDefaultValue("XAxisTimeRangeDefinition", ref result);
+               object defaultValue = GetDefaultValue("XAxisTimeRangeDefinition", out result);
                if (result != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.NotFound)
                   returnValue = (Siemens.Welrator.Hmi.Utah.Curve.TimeRangeMode) defaultValue;
             }

@@ -113,7 +113,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
                     Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults Result = default(Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults);
                     if(!this.AdaptPicture_IsValid(theValue))
                     {
-                        object defValue = GetDefaultValue("AdaptPicture", ref Result);
+                        object defValue = GetDefaultValue("AdaptPicture", out Result);
                         if (Result != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.Failed)
                         {
                             theValue = (Siemens.Welrator.Hmi.Utah.GraphX.AdaptType)defValue;
@@ -177,7 +177,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
                     Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults Result = default(Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults);
                     if(!this.AutoSizing_IsValid(theValue))
                     {
-                        object defValue = GetDefaultValue("AutoSizing", ref Result);
+                        object defValue = GetDefaultValue("AutoSizing", out Result);
                         if (Result != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.Failed)
                         {
                             theValue = (Siemens.Welrator.Hmi.Utah.GraphX.AutoSizingType)defValue;
@@ -539,7 +539,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
                     Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults Result = default(Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults);
                     if(!this.CornerStyle_IsValid(theValue))
                     {
-                        object defValue = GetDefaultValue("CornerStyle", ref Result);
+                        object defValue = GetDefaultValue("CornerStyle", out Result);
                         if (Result != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.Failed)
                         {
                             theValue = (Siemens.Welrator.Hmi.Utah.GraphX.CornerStyle)defValue;
@@ -610,7 +610,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
                     Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults Result = default(Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults);
                     if(!this.EdgeStyle_IsValid(theValue))
                     {
-                        object defValue = GetDefaultValue("EdgeStyle", ref Result);
+                        object defValue = GetDefaultValue("EdgeStyle", out Result);
                         if (Result != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.Failed)
                         {
                             theValue = (Siemens.Welrator.Hmi.Utah.GraphX.LineStyle)defValue;
@@ -697,7 +697,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
                     Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults Result = default(Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults);
                     if(!this.Flashing_IsValid(theValue))
                     {
-                        object defValue = GetDefaultValue("Flashing", ref Result);
+                        object defValue = GetDefaultValue("Flashing", out Result);
                         if (Result != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.Failed)
                         {
                             theValue = (Siemens.Welrator.Hmi.Utah.GraphX.FlashingType)defValue;

@@ -64,7 +64,7 @@ static bool IsNotRegistered = true;
             PropertyResults result = default(PropertyResults);
             if (!isValid(value))
             {
-                object defaultValue = GetDefaultValue(propertyName, ref result);
+                object defaultValue = GetDefaultValue(propertyName, out result);
                 if (result != PropertyResults.NotFound)
                 {
                     value = (T)defaultValue;

@@ -59,7 +59,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
         ///  
         /// <param name="hmiObject">The IHmiObject that needs to be converted. </param> 
         /// <returns>IHmiDeviceProxy representing the converted hmiObject object</returns> 
-        public override Siemens.Welrator.Hmi.Utah.Common.Base.IHmiDeviceProxy CreateProxy(Siemens.Welrator.Hmi.Utah.Common.Base.IHmiObject hmiObject)
+        public override Siemens.Welrator.Hmi.Utah.Device.IHmiDeviceProxy CreateProxy(Siemens.Welrator.Hmi.Utah.Common.Base.IHmiObject hmiObject)
         {
             return new Siemens.Welrator.Hmi.Utah.Device.DeviceProxy_Siemens_Welrator_Hmi_Utah_GraphX_TrendView(((Siemens.Welrator.Hmi.Utah.Common.Base.IPropertyAccess)(hmiObject)));
         }

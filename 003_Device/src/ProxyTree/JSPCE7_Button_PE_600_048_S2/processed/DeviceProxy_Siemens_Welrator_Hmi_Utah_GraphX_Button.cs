@@ -182,7 +182,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
             FillStyle d = (FillStyle) this.GetIndexedValue("BackFillStyle", typeof(FillStyle));
             if (!this.BackFillStyle_IsValid(d))
             {
-                object obj2 = base.GetDefaultValue("BackFillStyle", ref propertyResult);
+                object obj2 = base.GetDefaultValue("BackFillStyle", out propertyResult);
                 if (propertyResult != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.Set)
                 {
                     d = (FillStyle) obj2;
@@ -574,7 +574,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
                 LineStyle d = (LineStyle) this.GetIndexedValue("EdgeStyle", typeof(LineStyle));
                 if (!this.EdgeStyle_IsValid(d))
                 {
-                    object obj2 = base.GetDefaultValue("EdgeStyle", ref propertyResult);
+                    object obj2 = base.GetDefaultValue("EdgeStyle", out propertyResult);
                     if (propertyResult != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.Set)
                     {
                         d = (LineStyle) obj2;
@@ -654,7 +654,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
                 FlashingType d = (FlashingType) this.GetIndexedValue("Flashing", typeof(FlashingType));
                 if (!this.Flashing_IsValid(d))
                 {
-                    object obj2 = base.GetDefaultValue("Flashing", ref propertyResult);
+                    object obj2 = base.GetDefaultValue("Flashing", out propertyResult);
                     if (propertyResult != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.Set)
                     {
                         d = (FlashingType) obj2;
@@ -878,7 +878,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
                 LineEndShapeStyle @enum = (LineEndShapeStyle) this.GetIndexedValue("LineEndShapeStyle", typeof(LineEndShapeStyle));
                 if (!this.LineEndShapeStyle_IsValid(@enum))
                 {
-                    object obj2 = base.GetDefaultValue("LineEndShapeStyle", ref propertyResult);
+                    object obj2 = base.GetDefaultValue("LineEndShapeStyle", out propertyResult);
                     if (propertyResult != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.Set)
                     {
                         @enum = (LineEndShapeStyle) obj2;
@@ -915,7 +915,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
                 ButtonType d = (ButtonType) this.GetIndexedValue("Mode", typeof(ButtonType));
                 if (!this.Mode_IsValid(d))
                 {
-                    object obj2 = base.GetDefaultValue("Mode", ref propertyResult);
+                    object obj2 = base.GetDefaultValue("Mode", out propertyResult);
                     if (propertyResult != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.Set)
                     {
                         d = (ButtonType) obj2;

@@ -8,6 +8,8 @@ namespace Siemens.Welrator.Hmi.Utah.Device
     using Siemens.Welrator.Hmi.Utah.Common;
     using Siemens.Welrator.Hmi.Utah.Common.Base;
     using Siemens.Welrator.Hmi.Utah.Common.UI;
+    using UITypeEditorInPlace = Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorInPlace;
+    using UITypeEditorLibrary = Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorLibrary;
     using Siemens.Welrator.Hmi.Utah.GraphX;
     using Siemens.Welrator.Hmi.Utah.GraphX.Design;
 
@@ -667,7 +669,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
                 Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults defaultResult = default(Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults);
                 if ((BackFillStyle_IsValid(currentValue) == false))
                 {
-                    object defaultValue = this.GetDefaultValue("BackFillStyle", ref defaultResult);
+                    object defaultValue = this.GetDefaultValue("BackFillStyle", out defaultResult);
                     if ((defaultResult != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.Failed))
                     {
                         currentValue = ((Siemens.Welrator.Hmi.Utah.GraphX.FillStyle)(defaultValue));
@@ -869,7 +871,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
                 Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults defaultResult = default(Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults);
                 if ((EdgeStyle_IsValid(currentValue) == false))
                 {
-                    object defaultValue = this.GetDefaultValue("EdgeStyle", ref defaultResult);
+                    object defaultValue = this.GetDefaultValue("EdgeStyle", out defaultResult);
                     if ((defaultResult != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.Failed))
                     {
                         currentValue = ((Siemens.Welrator.Hmi.Utah.GraphX.LineStyle)(defaultValue));
@@ -998,7 +1000,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
                 Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults defaultResult = default(Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults);
                 if ((CornerStyle_IsValid(currentValue) == false))
                 {
-                    object defaultValue = this.GetDefaultValue("CornerStyle", ref defaultResult);
+                    object defaultValue = this.GetDefaultValue("CornerStyle", out defaultResult);
                     if ((defaultResult != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.Failed))
                     {
                         currentValue = ((Siemens.Welrator.Hmi.Utah.GraphX.CornerStyle)(defaultValue));
@@ -1402,7 +1404,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
                 Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults defaultResult = default(Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults);
                 if ((Flashing_IsValid(currentValue) == false))
                 {
-                    object defaultValue = this.GetDefaultValue("Flashing", ref defaultResult);
+                    object defaultValue = this.GetDefaultValue("Flashing", out defaultResult);
                     if ((defaultResult != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.Failed))
                     {
                         currentValue = ((Siemens.Welrator.Hmi.Utah.GraphX.FlashingType)(defaultValue));
@@ -1773,7 +1775,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
                 Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults defaultResult = default(Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults);
                 if ((TextOrientation_IsValid(currentValue) == false))
                 {
-                    object defaultValue = this.GetDefaultValue("TextOrientation", ref defaultResult);
+                    object defaultValue = this.GetDefaultValue("TextOrientation", out defaultResult);
                     if ((defaultResult != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.Failed))
                     {
                         currentValue = ((Siemens.Welrator.Hmi.Utah.GraphX.TextOrientation)(defaultValue));

@@ -350,7 +350,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
                 Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults results = default(Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults);
                 if (!BackFillStyle_IsValid(currentValue))
                 {
-                    object defaultValue = GetDefaultValue("BackFillStyle", ref results);
+                    object defaultValue = GetDefaultValue("BackFillStyle", out results);
                     if (results != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.NoDefaults)
                     {
                         currentValue = (FillStyle)defaultValue;
@@ -613,7 +613,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
         [System.ComponentModel.Editor(typeof(Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorInPlace.UISpinEditorPrxLimits), typeof(System.Drawing.Design.UITypeEditor))]
         [Siemens.Welrator.Hmi.Utah.Common.Base.PropertyChangedEvent]
         [System.ComponentModel.DefaultValue(typeof(int), "1")]
-        [Siemens.Welrator.Hmi.Utah.Common.Base.Range(MinValue = 1, MaxValue = 1)]
+        [Range(MinValue = 1, MaxValue = 1)]
         [Siemens.Welrator.Hmi.Utah.Common.Base.SupportedDynamicTypes(SupportedDynamicTypes.None)]
         [System.ComponentModel.Category("UTAH_Appearance")]
         public int BorderWidth
@@ -641,7 +641,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
         [System.ComponentModel.Editor(typeof(Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorInPlace.UISpinEditorPrxLimits), typeof(System.Drawing.Design.UITypeEditor))]
         [Siemens.Welrator.Hmi.Utah.Common.Base.PropertyChangedEvent]
         [System.ComponentModel.DefaultValue(typeof(int), "2")]
-        [Siemens.Welrator.Hmi.Utah.Common.Base.Range(MinValue = 0, MaxValue = 30)]
+        [Range(MinValue = 0, MaxValue = 30)]
         [Siemens.Welrator.Hmi.Utah.Common.Base.SupportedDynamicTypes(SupportedDynamicTypes.None)]
         public int BorderWidth3D
         {
@@ -667,7 +667,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.Editor(typeof(Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorInPlace.UISpinEditorPrxLimits), typeof(System.Drawing.Design.UITypeEditor))]
         [System.ComponentModel.DefaultValue(typeof(int), "2")]
-        [Siemens.Welrator.Hmi.Utah.Common.Base.Range(MinValue = 0, MaxValue = 10)]
+        [Range(MinValue = 0, MaxValue = 10)]
         [Siemens.Welrator.Hmi.Utah.Common.Base.PropertyChangedEvent]
         [Siemens.Welrator.Hmi.Utah.Common.Base.SupportedDynamicTypes(SupportedDynamicTypes.None)]
         [System.ComponentModel.Category("UTAH_Layout")]
@@ -765,7 +765,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
                 Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults results = default(Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults);
                 if (!CornerStyle_IsValid(currentValue))
                 {
-                    object defaultValue = GetDefaultValue("CornerStyle", ref results);
+                    object defaultValue = GetDefaultValue("CornerStyle", out results);
                     if (results != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.NoDefaults)
                     {
                         currentValue = (CornerStyle)defaultValue;
@@ -870,7 +870,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
                 Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults results = default(Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults);
                 if (!EdgeStyle_IsValid(currentValue))
                 {
-                    object defaultValue = GetDefaultValue("EdgeStyle", ref results);
+                    object defaultValue = GetDefaultValue("EdgeStyle", out results);
                     if (results != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.NoDefaults)
                     {
                         currentValue = (LineStyle)defaultValue;
@@ -929,7 +929,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.Editor(typeof(Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorInPlace.UISpinEditorPrxLimits), typeof(System.Drawing.Design.UITypeEditor))]
         [System.ComponentModel.DefaultValue(typeof(int), "10")]
-        [Siemens.Welrator.Hmi.Utah.Common.Base.Range(MinValue = 1, MaxValue = 320)]
+        [Range(MinValue = 1, MaxValue = 320)]
         [Siemens.Welrator.Hmi.Utah.Common.Base.PropertyChangedEvent]
         [Siemens.Welrator.Hmi.Utah.Common.Base.SupportedDynamicTypes(SupportedDynamicTypes.None)]
         [System.ComponentModel.RefreshProperties(RefreshProperties.Repaint)]
@@ -1011,7 +1011,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
                 Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults results = default(Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults);
                 if (!Flashing_IsValid(currentValue))
                 {
-                    object defaultValue = GetDefaultValue("Flashing", ref results);
+                    object defaultValue = GetDefaultValue("Flashing", out results);
                     if (results != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.NoDefaults)
                     {
                         currentValue = (FlashingType)defaultValue;
@@ -1038,7 +1038,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
         [Siemens.Welrator.Hmi.Utah.Common.Base.PropertyChangedEvent]
         [Siemens.Welrator.Hmi.Utah.Common.Base.SupportedDynamicTypes]
         [System.ComponentModel.Category("UTAH_Text")]
-        [Siemens.Welrator.Hmi.Utah.Common.Base.FontStyleRange(FontStyle.Bold | FontStyle.Italic | FontStyle.Underline)]
+        [Siemens.Welrator.Hmi.Utah.GraphX.FontStyleRange(FontStyle.Bold | FontStyle.Italic | FontStyle.Underline)]
         [System.ComponentModel.DefaultValue(typeof(Font), "Tahoma,16px")]
         public Font Font
         {
@@ -1162,7 +1162,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
         [System.ComponentModel.Editor(typeof(Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorInPlace.UISpinEditorPrxLimits), typeof(System.Drawing.Design.UITypeEditor))]
         [Siemens.Welrator.Hmi.Utah.Common.Base.PropertyChangedEvent]
         [System.ComponentModel.DefaultValue(typeof(int), "80")]
-        [Siemens.Welrator.Hmi.Utah.Common.Base.Range(MinValue = 0, MaxValue = 5000)]
+        [Range(MinValue = 0, MaxValue = 5000)]
         [Siemens.Welrator.Hmi.Utah.Common.Base.SupportedDynamicTypes(SupportedDynamicTypes.None)]
         [System.ComponentModel.Category("UTAH_Layout")]
         public int Height
@@ -1269,7 +1269,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
         [System.ComponentModel.TypeConverter("Siemens.Welrator.Hmi.Utah.GraphX.UIScrennItemLayerTypeConverter,Siemens.Welrator.Hmi.GraphX.GraphXScreen")]
         [System.ComponentModel.DefaultValue(typeof(int), "1")]
         [Siemens.Welrator.Hmi.Utah.Common.Base.PropertyChangedEvent]
-        [Siemens.Welrator.Hmi.Utah.Common.Base.Range(MinValue = 0, MaxValue = 31)]
+        [Range(MinValue = 0, MaxValue = 31)]
         [Siemens.Welrator.Hmi.Utah.Common.Base.SupportedDynamicTypes]
         [System.ComponentModel.Category("UTAH_Misc")]
         public int Layer
@@ -1296,7 +1296,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.Editor(typeof(Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorInPlace.UISpinEditorPrxLimits), typeof(System.Drawing.Design.UITypeEditor))]
         [System.ComponentModel.DefaultValue(typeof(int), "0")]
-        [Siemens.Welrator.Hmi.Utah.Common.Base.Range(MinValue = -32767, MaxValue = 32767)]
+        [Range(MinValue = -32767, MaxValue = 32767)]
         [Siemens.Welrator.Hmi.Utah.Common.Base.PropertyChangedEvent]
         [Siemens.Welrator.Hmi.Utah.Common.Base.SupportedDynamicTypes(SupportedDynamicTypes.Property)]
         [System.ComponentModel.Category("UTAH_Layout")]
@@ -1324,7 +1324,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.Editor(typeof(Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorInPlace.UISpinEditorPrxLimits), typeof(System.Drawing.Design.UITypeEditor))]
         [System.ComponentModel.DefaultValue(typeof(int), "2")]
-        [Siemens.Welrator.Hmi.Utah.Common.Base.Range(MinValue = 0, MaxValue = 10)]
+        [Range(MinValue = 0, MaxValue = 10)]
         [Siemens.Welrator.Hmi.Utah.Common.Base.PropertyChangedEvent]
         [Siemens.Welrator.Hmi.Utah.Common.Base.SupportedDynamicTypes(SupportedDynamicTypes.None)]
         [System.ComponentModel.Category("UTAH_Layout")]
@@ -1503,7 +1503,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.Editor(typeof(Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorInPlace.UISpinEditorPrxLimits), typeof(System.Drawing.Design.UITypeEditor))]
         [System.ComponentModel.DefaultValue(typeof(int), "2")]
-        [Siemens.Welrator.Hmi.Utah.Common.Base.Range(MinValue = 0, MaxValue = 10)]
+        [Range(MinValue = 0, MaxValue = 10)]
         [Siemens.Welrator.Hmi.Utah.Common.Base.PropertyChangedEvent]
         [Siemens.Welrator.Hmi.Utah.Common.Base.SupportedDynamicTypes(SupportedDynamicTypes.None)]
         [System.ComponentModel.Category("UTAH_Layout")]
@@ -1532,7 +1532,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
         [System.ComponentModel.DefaultValue(typeof(int), "0")]
         [System.ComponentModel.RefreshProperties(RefreshProperties.Repaint)]
         [System.ComponentModel.Editor(typeof(Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorInPlace.UISpinEditorPrxLimits), typeof(System.Drawing.Design.UITypeEditor))]
-        [Siemens.Welrator.Hmi.Utah.Common.Base.Range(MinValue = 0, MaxValue = 16)]
+        [Range(MinValue = 0, MaxValue = 16)]
         [Siemens.Welrator.Hmi.Utah.Common.Base.PropertyChangedEvent]
         [Siemens.Welrator.Hmi.Utah.Common.Base.SupportedDynamicTypes(SupportedDynamicTypes.None)]
         [System.ComponentModel.Category("General")]
@@ -1594,7 +1594,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
         [System.ComponentModel.Browsable(false)]
         [System.ComponentModel.DefaultValue(typeof(int), "1")]
         [Siemens.Welrator.Hmi.Utah.Common.Base.PropertyChangedEvent]
-        [Siemens.Welrator.Hmi.Utah.Common.Base.Range(MinValue = 0, MaxValue = 32767)]
+        [Range(MinValue = 0, MaxValue = 32767)]
         [Siemens.Welrator.Hmi.Utah.Common.Base.SupportedDynamicTypes(SupportedDynamicTypes.None)]
         public int TabIndex
         {
@@ -1635,7 +1635,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
                 Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults results = default(Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults);
                 if (!TextOrientation_IsValid(currentValue))
                 {
-                    object defaultValue = GetDefaultValue("TextOrientation", ref results);
+                    object defaultValue = GetDefaultValue("TextOrientation", out results);
                     if (results != Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults.NoDefaults)
                     {
                         currentValue = (TextOrientation)defaultValue;
@@ -1678,7 +1678,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.Editor(typeof(Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorInPlace.UISpinEditorPrxLimits), typeof(System.Drawing.Design.UITypeEditor))]
         [System.ComponentModel.DefaultValue(typeof(int), "0")]
-        [Siemens.Welrator.Hmi.Utah.Common.Base.Range(MinValue = -32767, MaxValue = 32767)]
+        [Range(MinValue = -32767, MaxValue = 32767)]
         [Siemens.Welrator.Hmi.Utah.Common.Base.PropertyChangedEvent]
         [Siemens.Welrator.Hmi.Utah.Common.Base.SupportedDynamicTypes(SupportedDynamicTypes.Property)]
         [System.ComponentModel.Category("UTAH_Layout")]
@@ -1706,7 +1706,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.Editor(typeof(Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorInPlace.UISpinEditorPrxLimits), typeof(System.Drawing.Design.UITypeEditor))]
         [System.ComponentModel.DefaultValue(typeof(int), "2")]
-        [Siemens.Welrator.Hmi.Utah.Common.Base.Range(MinValue = 0, MaxValue = 10)]
+        [Range(MinValue = 0, MaxValue = 10)]
         [Siemens.Welrator.Hmi.Utah.Common.Base.PropertyChangedEvent]
         [Siemens.Welrator.Hmi.Utah.Common.Base.SupportedDynamicTypes(SupportedDynamicTypes.None)]
         [System.ComponentModel.Category("UTAH_Layout")]
@@ -1801,7 +1801,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.Editor(typeof(Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorInPlace.UISpinEditorPrxLimits), typeof(System.Drawing.Design.UITypeEditor))]
         [System.ComponentModel.DefaultValue(typeof(int), "23")]
-        [Siemens.Welrator.Hmi.Utah.Common.Base.Range(MinValue = 0, MaxValue = 5000)]
+        [Range(MinValue = 0, MaxValue = 5000)]
         [Siemens.Welrator.Hmi.Utah.Common.Base.PropertyChangedEvent]
         [Siemens.Welrator.Hmi.Utah.Common.Base.SupportedDynamicTypes(SupportedDynamicTypes.None)]
         [System.ComponentModel.Category("UTAH_Layout")]

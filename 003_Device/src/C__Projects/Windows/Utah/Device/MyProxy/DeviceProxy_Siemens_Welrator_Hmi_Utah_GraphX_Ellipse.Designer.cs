@@ -5,7 +5,6 @@ namespace Siemens.Welrator.Hmi.Utah.Device {
     using Siemens.Welrator.Hmi.Utah.Common.Licensing;
     using Siemens.Welrator.Hmi.Utah.Event;
     using Siemens.Welrator.Hmi.Utah.Device;
-    using Siemens.Welrator.Hmi.Utah.Device.Licensing;
     using Siemens.Welrator.Hmi.Utah.GraphX;
     
     

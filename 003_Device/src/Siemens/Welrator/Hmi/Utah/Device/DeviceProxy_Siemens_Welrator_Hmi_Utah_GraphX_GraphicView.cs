@@ -160,7 +160,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
                 if (!AdaptPicture_IsValid(current))
                 {
                     PropertyResults result = default(PropertyResults);
-                    object fallback = base.GetDefaultValue("AdaptPicture", ref result);
+                    object fallback = base.GetDefaultValue("AdaptPicture", out result);
                     if (result != PropertyResults.NotFound)
                     {
                         current = (AdaptType)fallback;
@@ -194,7 +194,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
                 if (!AutoSizing_IsValid(current))
                 {
                     PropertyResults result = default(PropertyResults);
-                    object fallback = base.GetDefaultValue("AutoSizing", ref result);
+                    object fallback = base.GetDefaultValue("AutoSizing", out result);
                     if (result != PropertyResults.NotFound)
                     {
                         current = (AutoSizingType)fallback;
@@ -329,7 +329,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
                 if (!CornerStyle_IsValid(current))
                 {
                     PropertyResults result = default(PropertyResults);
-                    object fallback = base.GetDefaultValue("CornerStyle", ref result);
+                    object fallback = base.GetDefaultValue("CornerStyle", out result);
                     if (result != PropertyResults.NotFound)
                     {
                         current = (CornerStyle)fallback;
@@ -400,7 +400,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
                 if (!EdgeStyle_IsValid(current))
                 {
                     PropertyResults result = default(PropertyResults);
-                    object fallback = base.GetDefaultValue("EdgeStyle", ref result);
+                    object fallback = base.GetDefaultValue("EdgeStyle", out result);
                     if (result != PropertyResults.NotFound)
                     {
                         current = (LineStyle)fallback;
@@ -448,7 +448,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
                 if (!Flashing_IsValid(current))
                 {
                     PropertyResults result = default(PropertyResults);
-                    object fallback = base.GetDefaultValue("Flashing", ref result);
+                    object fallback = base.GetDefaultValue("Flashing", out result);
                     if (result != PropertyResults.NotFound)
                     {
                         current = (FlashingType)fallback;

@@ -7,6 +7,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
 	using Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorLibrary;
 	using Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorInPlace;
 	using Siemens.Welrator.Hmi.Utah.DesignTimeAdapter;
+	using FontStyleRangeAttribute = Siemens.Welrator.Hmi.Utah.GraphX.FontStyleRangeAttribute;
 	
 	/// <summary>Represents the proxy class for HMI Switch in order to compose it with CLR properties and events.</summary>
 	[AnimationAppearanceForeColorAttribute(new String[] { "ForeColor" })]
@@ -449,7 +450,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
 				Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults result = default(Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults);
 				if (!EdgeStyle_IsValid(currentValue))
 				{
-					object defaultValue = base.GetDefaultValue("EdgeStyle", ref result);
+					object defaultValue = base.GetDefaultValue("EdgeStyle", out result);
 					if (result != (Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults)2)
 					{
 						currentValue = (Siemens.Welrator.Hmi.Utah.GraphX.LineStyle)defaultValue;
@@ -508,7 +509,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
 				Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults result = default(Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults);
 				if (!Flashing_IsValid(currentValue))
 				{
-					object defaultValue = base.GetDefaultValue("Flashing", ref result);
+					object defaultValue = base.GetDefaultValue("Flashing", out result);
 					if (result != (Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults)2)
 					{
 						currentValue = (Siemens.Welrator.Hmi.Utah.GraphX.FlashingType)defaultValue;
@@ -745,7 +746,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
 				Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults result = default(Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults);
 				if (!Mode_IsValid(currentValue))
 				{
-					object defaultValue = base.GetDefaultValue("Mode", ref result);
+					object defaultValue = base.GetDefaultValue("Mode", out result);
 					if (result != (Siemens.Welrator.Hmi.Utah.Common.Base.PropertyResults)2)
 					{
 						currentValue = (Siemens.Welrator.Hmi.Utah.GraphX.SwitchType)defaultValue;

@@ -1,0 +1,213 @@
+namespace Siemens.Welrator.Hmi.Utah.Device
+{
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Globalization;
+    using System.Reflection;
+    using Siemens.Welrator.Hmi.Utah.Common.Base;
+
+    /// <summary>
+    /// The view of one HMI object on one device type. The generated proxies re-expose the object's
+    /// properties with the device's ranges ([Range]), defaults ([DefaultValue]) and editors; this base
+    /// reads the object's values by name and answers the range and default questions from those attributes.
+    /// </summary>
+    public abstract class DeviceProxy : IHmiDeviceProxy
+    {
+        private IHmiObject m_BaseHmiObject;
+
+        protected DeviceProxy(IHmiObject baseHmiObject)
+        {
+            m_BaseHmiObject = baseHmiObject;
+        }
+
+        /// <summary>The business object the proxy stands for.</summary>
+        [Browsable(false)]
+        public virtual IHmiObject BaseHmiObject
+        {
+            get { return m_BaseHmiObject; }
+            set { m_BaseHmiObject = value; }
+        }
+
+        /// <summary>Creates the proxy of this device type for another object of the same type (the proxy is the prototype).</summary>
+        public abstract IHmiDeviceProxy CreateProxy(IHmiObject hmiObject);
+
+        /// <summary>The name of the object.</summary>
+        [Browsable(false)]
+        public string Name
+        {
+            get { return m_BaseHmiObject != null ? m_BaseHmiObject.Name : null; }
+            set { m_BaseHmiObject.Name = value; }
+        }
+
+        /// <summary>A property by name: the proxy's own property if it has one, else the object's value.</summary>
+        public object this[string propertyName]
+        {
+            get
+            {
+                PropertyInfo property = FindProperty(propertyName);
+                return property != null && property.GetIndexParameters().Length == 0 ? property.GetValue(this, null) : GetIndexedValue(propertyName, typeof(object));
+            }
+            set
+            {
+                PropertyInfo property = FindProperty(propertyName);
+                if (property != null && property.CanWrite && property.GetIndexParameters().Length == 0)
+                {
+                    property.SetValue(this, value, null);
+                }
+                else
+                {
+                    ((IPropertyAccess)m_BaseHmiObject)[propertyName] = value;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The object's value of a property, as the given type. A value that the object does not hold
+        /// is the proxy's [DefaultValue] of that property, else the type's empty value.
+        /// </summary>
+        public object GetIndexedValue(string propertyName, Type type)
+        {
+            IPropertyAccess access = m_BaseHmiObject as IPropertyAccess;
+            object value = access != null ? access[propertyName] : null;
+            if (value == null)
+            {
+                PropertyResults result;
+                value = GetDefaultValue(propertyName, out result);
+                if (result != PropertyResults.OK)
+                {
+                    return type.IsValueType ? Activator.CreateInstance(type) : null;
+                }
+            }
+            return ConvertTo(value, type);
+        }
+
+        /// <summary>The device's default of a property (its [DefaultValue]); result tells whether the device gives one.</summary>
+        public object GetDefaultValue(string propertyName, out PropertyResults result)
+        {
+            PropertyInfo property = FindProperty(propertyName);
+            DefaultValueAttribute defaultValue = property != null ? (DefaultValueAttribute)Attribute.GetCustomAttribute(property, typeof(DefaultValueAttribute)) : null;
+            if (defaultValue == null)
+            {
+                result = PropertyResults.NoDefaults;
+                return null;
+            }
+            result = PropertyResults.OK;
+            return ConvertTo(defaultValue.Value, property.PropertyType);
+        }
+
+        /// <summary>The range of a property on this device ([Range] of the proxy's property), or RangeAttribute.Empty.</summary>
+        public IRangeAttribute GetRangeValues(string propertyName)
+        {
+            PropertyInfo property = FindProperty(propertyName);
+            if (property != null)
+            {
+                foreach (object attribute in property.GetCustomAttributes(true))
+                {
+                    IRangeAttribute range = attribute as IRangeAttribute;
+                    if (range != null)
+                    {
+                        return range;
+                    }
+                }
+            }
+            return Siemens.Welrator.Hmi.Utah.Common.Base.RangeAttribute.Empty;
+        }
+
+        /// <summary>The lowest value of a property on this device.</summary>
+        public object GetMinValue(string propertyName, out PropertyResults result)
+        {
+            IRangeAttribute range = GetRangeValues(propertyName);
+            result = range.MinValue != null ? PropertyResults.OK : PropertyResults.NotFound;
+            return range.MinValue;
+        }
+
+        /// <summary>The highest value of a property on this device.</summary>
+        public object GetMaxValue(string propertyName, out PropertyResults result)
+        {
+            IRangeAttribute range = GetRangeValues(propertyName);
+            result = range.MaxValue != null ? PropertyResults.OK : PropertyResults.NotFound;
+            return range.MaxValue;
+        }
+
+        /// <summary>The colours this device shows; null when it shows every colour.</summary>
+        protected virtual Color[] DeviceColors
+        {
+            get { return null; }
+        }
+
+        /// <summary>The colour of the device nearest to the given one.</summary>
+        public Color GetNearestColor(Color color)
+        {
+            Color[] colors = DeviceColors;
+            if (colors == null || colors.Length == 0)
+            {
+                return color;
+            }
+            Color nearest = colors[0];
+            int best = int.MaxValue;
+            foreach (Color candidate in colors)
+            {
+                int r = candidate.R - color.R;
+                int g = candidate.G - color.G;
+                int b = candidate.B - color.B;
+                int distance = r * r + g * g + b * b;
+                if (distance < best)
+                {
+                    best = distance;
+                    nearest = candidate;
+                }
+            }
+            return nearest;
+        }
+
+        /// <summary>The font families this device shows; null when it shows every installed font.</summary>
+        protected virtual string[] DeviceFontFamilies
+        {
+            get { return null; }
+        }
+
+        /// <summary>The font of the device nearest to the given one (same size and style, a family the device has).</summary>
+        public Font GetNearestFont(Font font)
+        {
+            string[] families = DeviceFontFamilies;
+            if (font == null || families == null || families.Length == 0 || Array.IndexOf(families, font.FontFamily.Name) >= 0)
+            {
+                return font;
+            }
+            return new Font(families[0], font.Size, font.Style, font.Unit);
+        }
+
+        private PropertyInfo FindProperty(string propertyName)
+        {
+            foreach (PropertyInfo property in GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (property.Name == propertyName && property.GetIndexParameters().Length == 0)
+                {
+                    return property;
+                }
+            }
+            return null;
+        }
+
+        private static object ConvertTo(object value, Type type)
+        {
+            if (value == null || type == typeof(object) || type.IsInstanceOfType(value))
+            {
+                return value;
+            }
+            if (type.IsEnum)
+            {
+                string text = value as string;
+                return text != null ? Enum.Parse(type, text, true) : Enum.ToObject(type, value);
+            }
+            string s = value as string;
+            if (s != null)
+            {
+                TypeConverter converter = TypeDescriptor.GetConverter(type);
+                return converter.ConvertFromInvariantString(s);
+            }
+            return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
+        }
+    }
+}

@@ -1,0 +1,26 @@
+namespace Siemens.Welrator.Hmi.Utah.Device
+{
+    using System;
+    using System.ComponentModel;
+    using System.Globalization;
+
+    /// <summary>Shows the type of a device by its device name (the last part of the type's namespace, e.g. "Lean15pnColor_PE0604").</summary>
+    public class DeviceTypeTypeConverter : TypeConverter
+    {
+        public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+        {
+            return destinationType == typeof(string) || base.CanConvertTo(context, destinationType);
+        }
+
+        public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
+        {
+            Type type = value as Type;
+            if (destinationType == typeof(string) && type != null)
+            {
+                string ns = type.Namespace ?? type.Name;
+                return ns.Substring(ns.LastIndexOf('.') + 1);
+            }
+            return base.ConvertTo(context, culture, value, destinationType);
+        }
+    }
+}

@@ -1,0 +1,25 @@
+// Stand-in for the engineering platform (Siemens.Welrator.Hmi.Utah.Common): not part of this product.
+namespace Siemens.Welrator.Hmi.Utah.Common
+{
+    using System;
+    using System.ComponentModel;
+    using System.ComponentModel.Design;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.Drawing;
+    using System.Drawing.Design;
+    using System.Globalization;
+    using System.Reflection;
+    using Siemens.Automation.Basics;
+    using Siemens.Automation.ObjectFrame;
+    using Siemens.Automation.DomainServices;
+    using Siemens.Welrator.Hmi.Utah.Common.Base;
+    using Siemens.Welrator.Hmi.Utah.Common.Base.Collections;
+
+    public enum EventIdentifier
+    {
+        Click = 0,
+        Focus = 1,
+        LostFocus = 2
+    }
+}
