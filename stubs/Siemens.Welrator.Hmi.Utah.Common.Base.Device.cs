@@ -261,15 +261,15 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         public object[] Arguments { get; private set; }
     }
 
-    public partial class ColorToRGBConverter : TypeConverter
+    public partial class ColorToRGBConverter : ColorConverter
     {
     }
 
-    public partial class DecimalTypeConverter : TypeConverter
+    public partial class DecimalTypeConverter : DecimalConverter
     {
     }
 
-    public partial class DoubleTypeConverter : TypeConverter
+    public partial class DoubleTypeConverter : DoubleConverter
     {
     }
 
@@ -631,11 +631,11 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         public object WordWrap { get; set; }
     }
 
-    public partial class UIFontTypeConverter : TypeConverter
+    public partial class UIFontTypeConverter : FontConverter
     {
     }
 
-    public partial class UIImageTypeConverter : TypeConverter
+    public partial class UIImageTypeConverter : ImageConverter
     {
     }
 

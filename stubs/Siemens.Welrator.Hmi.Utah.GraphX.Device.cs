@@ -224,15 +224,16 @@ namespace Siemens.Welrator.Hmi.Utah.GraphX
         Right = 1
     }
 
+    /// <summary>The fill styles of screen items (the runtime's values).</summary>
     public enum FillStyle
     {
-        None = 0,
-        Pattern = 1,
-        Pattern_38 = 2,
-        Solid = 3,
-        Transparent = 4,
-        cBackground = 5,
-        cUserDesign = 6
+        Transparent = 0,
+        None = Transparent,
+        Solid = 0x10000,
+        Pattern = 0x20000,
+        Pattern_38 = Pattern + 38,
+        cUserDesign = 0x30000,
+        cBackground = 0x40000
     }
 
     public enum FlashingRate
@@ -240,11 +241,12 @@ namespace Siemens.Welrator.Hmi.Utah.GraphX
         Medium = 0
     }
 
+    /// <summary>How a screen item flashes.</summary>
     public enum FlashingType
     {
-        NoFlashing = 0,
-        None = 1,
-        TagBackColor = 2
+        None = 0,
+        NoFlashing = None,
+        TagBackColor = 1
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
@@ -301,21 +303,21 @@ namespace Siemens.Welrator.Hmi.Utah.GraphX
         Round = 2
     }
 
-    [Flags]
+    /// <summary>The line styles; the generator versions name the same style differently (LS_SOLID, LS_DOT, Dotted).</summary>
     public enum LineStyle
     {
-        DashDot = 0x1,
-        DashDotDot = 0x2,
-        Dashed = 0x4,
-        Default = 0x8,
-        Dot = 0x10,
-        Dotted = 0x20,
-        Double = 0x40,
-        Hollow = 0x80,
-        LS_DOT = 0x100,
-        LS_SOLID = 0x200,
-        None = 0x0,
-        Solid = 0x400
+        None = 0,
+        Solid = 1,
+        LS_SOLID = Solid,
+        Dashed = 2,
+        Dot = 3,
+        Dotted = Dot,
+        LS_DOT = Dot,
+        DashDot = 4,
+        DashDotDot = 5,
+        Double = 6,
+        Hollow = 7,
+        Default = Solid
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]

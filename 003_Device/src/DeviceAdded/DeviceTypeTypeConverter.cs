@@ -4,7 +4,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
     using System.ComponentModel;
     using System.Globalization;
 
-    /// <summary>Shows the type of a device by its device name (the last part of the type's namespace, e.g. "Lean15pnColor_PE0604").</summary>
+    /// <summary>Shows the type of a device by its device name (the name of the device's class, e.g. "Lean15pnColor_PE0604").</summary>
     public class DeviceTypeTypeConverter : TypeConverter
     {
         public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
@@ -17,8 +17,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
             Type type = value as Type;
             if (destinationType == typeof(string) && type != null)
             {
-                string ns = type.Namespace ?? type.Name;
-                return ns.Substring(ns.LastIndexOf('.') + 1);
+                return type.Name;
             }
             return base.ConvertTo(context, culture, value, destinationType);
         }

@@ -1,0 +1,123 @@
+namespace Tests
+{
+    using System;
+    using System.Collections.Generic;
+    using System.IO;
+    using Example;
+    using Siemens.Welrator.Hmi.Utah.Common.Base;
+    using Siemens.Welrator.Hmi.Utah.Device;
+    using Siemens.Welrator.Hmi.Utah.GraphX;
+    using Xunit;
+
+    public class DeviceTests
+    {
+        private static string Data(string name)
+        {
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "device", name);
+        }
+
+        private static DeviceProxy ProxyOf(DeviceSession session, string name)
+        {
+            return (DeviceProxy)((HmiObject)session.Find(name)).Proxy;
+        }
+
+        // D1: the circle on the Lean15pnColor_PE0604 through its proxy: stored values, ranges, defaults, checks.
+        [Fact]
+        public void D1_ObjectShownThroughItsDeviceProxy()
+        {
+            DeviceSession session = DeviceSession.Open(Data("panel.xml"));
+            DeviceProxy_Siemens_Welrator_Hmi_Utah_GraphX_Circle circle = (DeviceProxy_Siemens_Welrator_Hmi_Utah_GraphX_Circle)ProxyOf(session, "Circle_1");
+            Assert.Equal(3, circle.BorderWidth);
+            Assert.Equal(System.Drawing.Color.Yellow.ToArgb(), circle.BackColor.ToArgb());
+            Assert.Equal(LineStyle.Solid, circle.EdgeStyle);
+            Assert.Equal("[0..5000]", DeviceSession.RangeText(circle, "Width"));
+            Assert.False(DeviceSession.IsValid(circle, "Width", "6000"));
+            Assert.True(DeviceSession.IsValid(circle, "EdgeStyle", "Dot"));
+        }
+
+        // D2: the device's allowed system messages and functions with the add-in files of the folder.
+        [Fact]
+        public void D2_DeviceListsTakeTheAddInsOfThisDevice()
+        {
+            ProxyManager.AddInDirectory = Data("addins");
+            List<int> messages = new List<int>(DeviceProxy_Siemens_Welrator_Hmi_Utah_Device_HmiDevice.AllowedSystemMessages);
+            Assert.Contains(500001, messages);
+            Assert.Contains(500100, messages);
+            Assert.DoesNotContain(600001, messages);
+            Assert.Contains(new Guid("6F1D2C3B-0A4E-4B5F-9C8D-7E6A5B4C3D2E"), DeviceProxy_Siemens_Welrator_Hmi_Utah_Scripting_HmiFunctionList.AllowedSystemFunctions);
+            Assert.Equal(50, DeviceProxy_Siemens_Welrator_Hmi_Utah_TextAndGraphicLists_HmiTextList.MaxNrOfInstances);
+        }
+
+        // D3: the skin of the project's device type with its frame image and screen panel.
+        [Fact]
+        public void D3_DeviceSkinShowsFrameAndPanel()
+        {
+            DeviceSession session = DeviceSession.Open(Data("panel.xml"));
+            using (Siemens.Welrator.Hmi.Utah.GraphX.GraphXDevices.DeviceBase skin = (Siemens.Welrator.Hmi.Utah.GraphX.GraphXDevices.DeviceBase)Activator.CreateInstance(session.Device.DeviceType))
+            {
+                Assert.Equal(new System.Drawing.Size(1217, 982), skin.Background.Size);
+                Assert.Equal(new System.Drawing.Size(1024, 768), skin.ScreenPanel.Size);
+                Assert.Same(skin.ScreenPanel, skin.DesHostCtrl.Parent);
+            }
+        }
+
+        [Fact]
+        public void Range_TwoNumbersAreBoundsOtherwiseAllowedValues()
+        {
+            Siemens.Welrator.Hmi.Utah.Device.RangeAttribute bounds = new Siemens.Welrator.Hmi.Utah.Device.RangeAttribute(1, 30);
+            Assert.Equal(1, bounds.MinValue);
+            Assert.Equal(30, bounds.MaxValue);
+            Assert.Null(bounds.ValidObjects);
+            Siemens.Welrator.Hmi.Utah.Device.RangeAttribute single = new Siemens.Welrator.Hmi.Utah.Device.RangeAttribute(8192);
+            Assert.Null(single.MinValue);
+            Assert.Equal(new object[] { 8192 }, single.ValidObjects);
+            Siemens.Welrator.Hmi.Utah.Device.RangeAttribute list = new Siemens.Welrator.Hmi.Utah.Device.RangeAttribute(new object[] { LineStyle.Solid, LineStyle.Dashed });
+            Assert.Equal(2, list.ValidObjects.Count);
+        }
+
+        [Fact]
+        public void Defaults_UnsetValueReadsTheDeviceDefault_PropertyWithoutDefaultFails()
+        {
+            DeviceSession session = DeviceSession.Open(Data("panel.xml"));
+            DeviceProxy_Siemens_Welrator_Hmi_Utah_GraphX_Circle circle = (DeviceProxy_Siemens_Welrator_Hmi_Utah_GraphX_Circle)ProxyOf(session, "Circle_1");
+            Assert.Equal(1, circle.Layer);
+            PropertyResults result;
+            Assert.Equal(25, circle.GetDefaultValue("RadiusWidth", out result));
+            Assert.Equal(PropertyResults.OK, result);
+            Assert.Null(circle.GetDefaultValue("Authorization", out result));
+            Assert.NotEqual(PropertyResults.OK, result);
+            Assert.Same(Siemens.Welrator.Hmi.Utah.Common.Base.RangeAttribute.Empty, circle.GetRangeValues("Authorization"));
+            object minimum = circle.GetMinValue("BorderWidth", out result);
+            Assert.Equal(1, minimum);
+        }
+
+        [Fact]
+        public void ProxyLookup_BaseTypeProxyServesDerivedTypes_UnknownTypeHasNone()
+        {
+            DeviceSession session = DeviceSession.Open(Data("panel.xml"));
+            Assert.Equal(typeof(DeviceProxy_Siemens_Welrator_Hmi_Utah_GraphX_Circle), session.Framework.GetProxyType(typeof(Circle)));
+            Assert.Equal(typeof(DeviceProxy_Siemens_Welrator_Hmi_Utah_GraphX_HmiScreenItem), session.Framework.GetProxyType(typeof(ScreenItemWithoutProxy)));
+            Assert.Null(session.Framework.GetProxyType(typeof(string)));
+            IHmiObject cycle = session.Find("Cycle_2s");
+            DeviceProxy_Siemens_Welrator_Hmi_Utah_Cycles_HmiCycle proxy = (DeviceProxy_Siemens_Welrator_Hmi_Utah_Cycles_HmiCycle)((HmiObject)cycle).Proxy;
+            Assert.Equal(2, proxy.CycleTime);
+            Assert.False(proxy.CycleTime_IsValid(65535001));
+        }
+
+        [Fact]
+        public void AddInXml_ValuesOfTheNamedDeviceAndOfEveryDevice_NullWhenThePropertyIsMissing()
+        {
+            string file = Path.Combine(Data("addins"), "Message", "extra-messages.xml");
+            Assert.Equal(new[] { "500001", "500002", "500100" }, ProxyManager.GetAddInDevValuesFromXmlFlat(file, "Lean15pnColor_PE0604", "AllowedSystemMessages").ToArray());
+            Assert.Equal(new[] { "600001", "500100" }, ProxyManager.GetAddInDevValuesFromXmlFlat(file, "OtherPanel", "AllowedSystemMessages").ToArray());
+            Assert.Null(ProxyManager.GetAddInDevValuesFromXmlFlat(file, "Lean15pnColor_PE0604", "AllowedSystemFunctions"));
+            ProxyManager.AddInDirectory = Data("addins");
+            Assert.Empty(ProxyManager.GetAddInXmlFiles("Message", "AllowedSystemFunctions"));
+            Assert.Empty(ProxyManager.GetAddInXmlFiles("NoSuchGroup", "AllowedSystemMessages"));
+        }
+
+        private sealed class ScreenItemWithoutProxy : HmiScreenItem
+        {
+        }
+    }
+}
