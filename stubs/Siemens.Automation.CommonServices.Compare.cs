@@ -17,7 +17,9 @@ namespace Siemens.Automation.CommonServices
         Unhandled = 0,
         Responsible = 1,
         OK = Responsible,
-        Failed = 2
+        Failed = 2,
+        // 004_SiemensWelratorHmiGlobalization spells these the other ways (equal members):
+        Ok = OK, Success = OK, NOk = Failed, Error = Failed
     }
 
     public partial class CommandResult

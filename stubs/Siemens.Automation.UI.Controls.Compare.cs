@@ -129,7 +129,9 @@ namespace Siemens.Automation.UI.Controls
     public enum ContextMenuCommandId
     {
         AutoSizeColumn,
-        AutoSize
+        AutoSize,
+        // 004_SiemensWelratorHmiGlobalization: the clipboard commands of the context menu
+        Copy, Paste, Cut, Delete
     }
 
     /// <summary>Raised before a context menu opens: the handler edits its items.</summary>

@@ -108,7 +108,9 @@ namespace Siemens.Automation.UI.Controls.Grid
         {
             RowData,
             RowsAdded,
-            RowsDeleted
+            RowsDeleted,
+            // 004_SiemensWelratorHmiGlobalization: rows swapped, a row inserted
+            ChangeX, InsertRow
         }
 
         public MatrixChangeType EventType { get; set; }
@@ -210,7 +212,7 @@ namespace Siemens.Automation.UI.Controls.Grid
             return m_RowIdentOrder.Count;
         }
 
-        public int IndexFromRow(object rowIdentifier)
+        public virtual int IndexFromRow(object rowIdentifier)
         {
             return m_RowIdentOrder.IndexOf(rowIdentifier);
         }
@@ -310,7 +312,9 @@ namespace Siemens.Automation.UI.Controls.Grid
     {
         Left,
         Center,
-        Right
+        Right,
+        // 004_SiemensWelratorHmiGlobalization: the cell alignments it names
+        MidCenter = Center, MidLeft = Left, MidRight = Right
     }
 
     public enum ViewMode

@@ -10,7 +10,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
     /// An HMI device (panel or PC runtime) as a business object: its settings are the attributes of its core
     /// object (the project file's values), read and written under the names the device proxy uses.
     /// </summary>
-    public class HmiDevice : HmiObject, IHmiDevice
+    public partial class HmiDevice : HmiObject, IHmiDevice
     {
         public string SystemEventCreationTime { get { return GetAttribute<string>("SystemEventCreationTime"); } set { SetAttribute("SystemEventCreationTime", value); } }
         public AccessPoint1Enum AccessPoint1 { get { return GetAttribute<AccessPoint1Enum>("AccessPoint1"); } set { SetAttribute("AccessPoint1", value); } }

@@ -2,7 +2,6 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText.Controls
 {
     using System;
     using Siemens.Welrator.Hmi.Utah.Common.UI.Theme;
-    using Siemens.Welrator.Hmi.Utah.Common.UI.Theme.Colors;
     using Siemens.Automation.UI.Controls;
 
     /// <summary>

@@ -198,9 +198,10 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
                     
                     if ((int)key.RowIdentifierData == (int)rowIdentifier.RowIdentifierData)
                     {
-                        break;
+                        return index;
                     }
                 }
+                index = -1;
             }
 
             return index;

@@ -5,6 +5,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
     using System.Globalization;
     using System.Windows.Forms;
     using Siemens.Automation.UI.Controls.Grid;
+    using Siemens.Welrator.Hmi.Utah.Common.Base;
 
     internal class UIDefaultFontCellEditor : UITypeCellEditor
     {

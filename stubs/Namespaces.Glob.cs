@@ -1,0 +1,31 @@
+// Stand-in for the engineering platform: not part of this product.
+// The platform namespaces that 004_SiemensWelratorHmiGlobalization imports (using directives) but takes
+// no type from; each holds one internal marker so that the namespace exists.
+
+namespace Siemens.Automation.Basics.Diagnostics
+{
+    internal static class GlobNamespaceMarker
+    {
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.UI.GridControl.Plugins.UtahDependencies
+{
+    internal static class GlobNamespaceMarker
+    {
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Framework.Resources
+{
+    internal static class GlobNamespaceMarker
+    {
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.UI.UITypeEditorLibrary.Helper
+{
+    internal static class GlobNamespaceMarker
+    {
+    }
+}

@@ -1,0 +1,135 @@
+// Stand-in for the engineering platform (Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorLibrary): not part of this product.
+// Additions for 004_SiemensWelratorHmiGlobalization: the template editor host (a user control that edits
+// a selected object in a snap-in context), and the platform font dialog that lists the fonts an adapter
+// offers.
+namespace Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorLibrary
+{
+    using System;
+    using System.Collections;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Windows.Forms;
+    using Siemens.Automation.FrameApplication.SessionMemory;
+    using Siemens.Welrator.Hmi.Utah.Common.Base;
+
+    /// <summary>A user control that edits its selected object in the snap-in's context.</summary>
+    public partial class TemplateUIEditorHost : System.Windows.Forms.UserControl
+    {
+        public object SelectedObject { get; set; }
+        public IContext SnapinContext { get; set; }
+        public bool WindowlessActivated { get; set; }
+        public Control ActiveWindowlessChild { get; set; }
+        public bool KeepAlive { get; set; }
+        public object TextDisplay { get; set; }
+
+        protected virtual void OnCultureChanged(object sender, HmiObjectEventArgs args)
+        {
+        }
+
+        protected virtual void OnDeviceTypeChanged(object source, DeviceTypeChangeEventArgs e)
+        {
+        }
+
+        public virtual object GetSession(SessionReason sessionReason)
+        {
+            return null;
+        }
+
+        public virtual void RestoreSession(object session, SessionReason sessionReason)
+        {
+        }
+    }
+
+    /// <summary>What the font dialog offers: families, styles, sizes and a preview text.</summary>
+    public partial interface IFontDialogAdapter
+    {
+        ICollection FontFamilies { get; }
+        string GetPerviewString();
+        FontStyle GetSupportedFontStyles();
+        int GetMaxFontSize();
+        int GetMinFontSize();
+    }
+
+    /// <summary>A form that a UI type editor opens.</summary>
+    public partial interface IUITypeEditorForm
+    {
+    }
+
+    /// <summary>The platform font dialog: a family list, a size box and the style boxes the adapter allows.</summary>
+    public partial class FontDialog : Form
+    {
+        private readonly IFontDialogAdapter m_Adapter;
+        private readonly ListBox m_Families = new ListBox();
+        private readonly NumericUpDown m_Size = new NumericUpDown();
+        private readonly CheckBox m_Bold = new CheckBox();
+        private readonly CheckBox m_Italic = new CheckBox();
+        private readonly Label m_Preview = new Label();
+
+        public FontDialog(IFontDialogAdapter adapter)
+        {
+            m_Adapter = adapter;
+            Text = "Font";
+            Size = new Size(360, 320);
+            m_Families.SetBounds(8, 8, 200, 200);
+            m_Size.SetBounds(216, 8, 60, 20);
+            m_Bold.SetBounds(216, 40, 100, 20);
+            m_Bold.Text = "Bold";
+            m_Italic.SetBounds(216, 64, 100, 20);
+            m_Italic.Text = "Italic";
+            m_Preview.SetBounds(8, 214, 330, 30);
+            Button ok = new Button();
+            ok.Text = "OK";
+            ok.DialogResult = DialogResult.OK;
+            ok.SetBounds(180, 250, 75, 23);
+            Button cancel = new Button();
+            cancel.Text = "Cancel";
+            cancel.DialogResult = DialogResult.Cancel;
+            cancel.SetBounds(262, 250, 75, 23);
+            AcceptButton = ok;
+            CancelButton = cancel;
+            Controls.AddRange(new Control[] { m_Families, m_Size, m_Bold, m_Italic, m_Preview, ok, cancel });
+            if (adapter != null)
+            {
+                m_Size.Minimum = adapter.GetMinFontSize();
+                m_Size.Maximum = Math.Max(adapter.GetMaxFontSize(), adapter.GetMinFontSize());
+                FontStyle styles = adapter.GetSupportedFontStyles();
+                m_Bold.Enabled = (styles & FontStyle.Bold) != 0;
+                m_Italic.Enabled = (styles & FontStyle.Italic) != 0;
+                m_Preview.Text = adapter.GetPerviewString();
+                if (adapter.FontFamilies != null)
+                {
+                    foreach (FontFamily family in adapter.FontFamilies)
+                    {
+                        m_Families.Items.Add(family.Name);
+                    }
+                }
+            }
+        }
+
+        /// <summary>The chosen font (set before the dialog opens to preselect it).</summary>
+        public Font ResultFont
+        {
+            get
+            {
+                string family = m_Families.SelectedItem as string;
+                if (family == null)
+                {
+                    return null;
+                }
+                FontStyle style = (m_Bold.Checked ? FontStyle.Bold : FontStyle.Regular) | (m_Italic.Checked ? FontStyle.Italic : FontStyle.Regular);
+                return new Font(family, (float)m_Size.Value, style);
+            }
+            set
+            {
+                if (value != null)
+                {
+                    m_Families.SelectedItem = value.FontFamily.Name;
+                    m_Size.Value = Math.Min(m_Size.Maximum, Math.Max(m_Size.Minimum, (decimal)value.Size));
+                    m_Bold.Checked = value.Bold;
+                    m_Italic.Checked = value.Italic;
+                }
+            }
+        }
+    }
+
+}
