@@ -16,14 +16,36 @@ namespace Siemens.Welrator.Hmi.Utah.Common.UI.GridControl.Plugins.UtahDependenci
     }
 }
 
-namespace Siemens.Welrator.Hmi.Utah.Framework.Resources
+
+namespace Siemens.Welrator.Hmi.Utah.UI.UITypeEditorLibrary.Helper
 {
     internal static class GlobNamespaceMarker
     {
     }
 }
 
-namespace Siemens.Welrator.Hmi.Utah.UI.UITypeEditorLibrary.Helper
+namespace Siemens.Welrator.Hmi.Utah.Common.Diagnostics
+{
+    internal static class GlobNamespaceMarker
+    {
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.GenericId
+{
+    internal static class GlobNamespaceMarker
+    {
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.SystemDiagnosis
+{
+    internal static class GlobNamespaceMarker
+    {
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.UI.GridControl.UtahGridAdapter.UIChangeProvider
 {
     internal static class GlobNamespaceMarker
     {

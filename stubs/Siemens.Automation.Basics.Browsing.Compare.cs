@@ -43,7 +43,7 @@ namespace Siemens.Automation.Basics.Browsing
     /// <summary>A condition on browsable objects.</summary>
     public partial interface IBrowsingFilter
     {
-        bool Matches(IBrowsable browsable);
+        bool MatchesFilter(IBrowsable browsable); // 004_SiemensWelratorHmiGlobalization: the name the project calls (was Matches)
     }
 
     public partial interface IBrowsingSorter
@@ -79,7 +79,7 @@ namespace Siemens.Automation.Basics.Browsing
         {
             if (filter != null)
             {
-                m_Items.RemoveAll(delegate(IBrowsable item) { return !filter.Matches(item); });
+                m_Items.RemoveAll(delegate(IBrowsable item) { return !filter.MatchesFilter(item); });
             }
             return true;
         }
@@ -109,7 +109,7 @@ namespace Siemens.Automation.Basics.Browsing
             m_TypeName = typeName;
         }
 
-        public bool Matches(IBrowsable browsable)
+        public bool MatchesFilter(IBrowsable browsable)
         {
             IBrowsableTypeInfo type = browsable == null ? null : browsable.GetBrowsableType();
             if (type == null)
@@ -139,11 +139,11 @@ namespace Siemens.Automation.Basics.Browsing
             m_Filters = filters;
         }
 
-        public bool Matches(IBrowsable browsable)
+        public bool MatchesFilter(IBrowsable browsable)
         {
             foreach (IBrowsingFilter filter in m_Filters)
             {
-                if (!filter.Matches(browsable))
+                if (!filter.MatchesFilter(browsable))
                 {
                     return false;
                 }
@@ -161,11 +161,11 @@ namespace Siemens.Automation.Basics.Browsing
             m_Filters = filters;
         }
 
-        public bool Matches(IBrowsable browsable)
+        public bool MatchesFilter(IBrowsable browsable)
         {
             foreach (IBrowsingFilter filter in m_Filters)
             {
-                if (filter.Matches(browsable))
+                if (filter.MatchesFilter(browsable))
                 {
                     return true;
                 }
@@ -183,9 +183,9 @@ namespace Siemens.Automation.Basics.Browsing
             m_Filter = filter;
         }
 
-        public bool Matches(IBrowsable browsable)
+        public bool MatchesFilter(IBrowsable browsable)
         {
-            return !m_Filter.Matches(browsable);
+            return !m_Filter.MatchesFilter(browsable);
         }
     }
 

@@ -185,7 +185,9 @@ namespace Siemens.Automation.CommonServices
     {
         None = 0,
         TransportMessage = 1,
-        SingleLine = 2
+        SingleLine = 2,
+        // 004_SiemensWelratorHmiGlobalization: a message by its resource id (with the object's data)
+        ResxId = 3, ResxIdAndCoreDataID = 4
     }
 
     public partial class MessageCellParameters

@@ -150,3 +150,149 @@ namespace Siemens.Automation.ObjectFrame
         }
     }
 }
+
+namespace Siemens.Automation.ObjectFrame
+{
+    using System.Globalization;
+
+    /// <summary>An object with a part per culture (such as an image with its image per language).</summary>
+    public partial interface ICoreMultiCultureObject
+    {
+        ICoreObject this[CultureInfo culture] { get; }
+    }
+
+    public partial class CoreObject : ICoreMultiCultureObject
+    {
+        /// <summary>The part of a culture: the child named after the culture (null when there is none).</summary>
+        ICoreObject ICoreMultiCultureObject.this[CultureInfo culture]
+        {
+            get
+            {
+                foreach (ICoreObject child in Children)
+                {
+                    if (!child.IsDeleted && child.Name == culture.Name)
+                    {
+                        return child;
+                    }
+                }
+                return null;
+            }
+        }
+    }
+}
+
+namespace Siemens.Automation.ObjectFrame.Filter
+{
+    using System;
+    using System.Collections.Generic;
+
+    /// <summary>A parameter ($Name) of a query.</summary>
+    public partial class QueryParameter
+    {
+        public object Value { get; set; }
+    }
+
+    public partial interface IQueryExpression
+    {
+        IDictionary<string, QueryParameter> Parameters { get; }
+    }
+
+    public partial class QueryExpression
+    {
+        private readonly Dictionary<string, QueryParameter> m_Parameters = new Dictionary<string, QueryParameter>();
+
+        /// <summary>The parameters of the query; a parameter is made when it is first named.</summary>
+        public IDictionary<string, QueryParameter> Parameters
+        {
+            get
+            {
+                foreach (System.Text.RegularExpressions.Match match in System.Text.RegularExpressions.Regex.Matches(Text, @"\$(\w+)"))
+                {
+                    if (!m_Parameters.ContainsKey(match.Groups[1].Value))
+                    {
+                        m_Parameters[match.Groups[1].Value] = new QueryParameter();
+                    }
+                }
+                return m_Parameters;
+            }
+        }
+    }
+
+    /// <summary>The objects a query finds, one after another.</summary>
+    public partial interface IQueryEnumerator
+    {
+        bool MoveNext();
+        ICoreObject Current { get; }
+    }
+}
+
+namespace Siemens.Automation.ObjectFrame
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Globalization;
+    using System.Text.RegularExpressions;
+    using Siemens.Automation.ObjectFrame.Filter;
+
+    public partial interface ICoreContext
+    {
+        IQueryExpression CreateQuery(string queryText);
+        IQueryEnumerator GetQueryEnumerator(IQueryExpression query);
+    }
+
+    public partial class ProjectStore
+    {
+        public IQueryExpression CreateQuery(string queryText)
+        {
+            return new QueryExpression(queryText);
+        }
+
+        /// <summary>
+        /// Evaluates the query shape "SELECT x.OBJECTS FROM TypeData x [WHERE x.[AttributeSet.]Attribute = $Parameter]":
+        /// the objects of that type (by its short or full name) whose attribute equals the parameter's value.
+        /// </summary>
+        public IQueryEnumerator GetQueryEnumerator(IQueryExpression query)
+        {
+            Match from = Regex.Match(query.Text, @"FROM\s+([\w.]+)\s+(\w+)", RegexOptions.IgnoreCase);
+            Match where = Regex.Match(query.Text, @"WHERE\s+\w+\.(?:[\w]+\.)*(\w+)\s*=\s*\$(\w+)", RegexOptions.IgnoreCase);
+            List<ICoreObject> found = new List<ICoreObject>();
+            foreach (ICoreObject obj in AllObjects())
+            {
+                string typeName = from.Groups[1].Value;
+                if (obj.IsDeleted || !(obj.TypeName == typeName || obj.TypeName.EndsWith("." + typeName, StringComparison.Ordinal)))
+                {
+                    continue;
+                }
+                if (where.Success)
+                {
+                    QueryParameter parameter;
+                    object expected = query.Parameters.TryGetValue(where.Groups[2].Value, out parameter) ? parameter.Value : null;
+                    if (!string.Equals(Convert.ToString(obj.GetAttributeValue(where.Groups[1].Value), CultureInfo.InvariantCulture), Convert.ToString(expected, CultureInfo.InvariantCulture), StringComparison.Ordinal))
+                    {
+                        continue;
+                    }
+                }
+                found.Add(obj);
+            }
+            return new QueryEnumerator(found);
+        }
+
+        private sealed class QueryEnumerator : IQueryEnumerator
+        {
+            private readonly List<ICoreObject> m_Objects;
+            private int m_Index = -1;
+
+            public QueryEnumerator(List<ICoreObject> objects)
+            {
+                m_Objects = objects;
+            }
+
+            public ICoreObject Current { get { return m_Objects[m_Index]; } }
+
+            public bool MoveNext()
+            {
+                return ++m_Index < m_Objects.Count;
+            }
+        }
+    }
+}

@@ -154,12 +154,19 @@ namespace Siemens.Automation.UI.Controls
     /// <summary>Asks for the tool tip of an element.</summary>
     public partial class ToolTipInfoEventArgs : EventArgs
     {
-        public string ToolTipText { get; set; }
+        /// <summary>Why the tool tip is asked for.</summary>
+        public ToolTipReason Reason { get; set; }
+
+        /// <summary>The longer text shown below the tool tip.</summary>
+        public MultiLanguageString CascadeText { get; set; }
     }
+
+    public enum ToolTipReason { InitialPopup, Cascade }
 
     public partial class ToolBarToolTipInfoEventArgs : ToolTipInfoEventArgs
     {
         public IBarItem FocusedBarItem { get; set; }
+        public string ToolTipText { get; set; }
     }
 
     public partial class ContextMenuEventArgs
@@ -181,5 +188,153 @@ namespace Siemens.Automation.UI.Controls
     {
         public Control ActiveWindowlessChild { get; set; }
         public bool MouseEnteredInContainer { get; set; }
+    }
+}
+
+namespace Siemens.Automation.UI.Controls
+{
+    using System.Drawing;
+    using System.Windows.Forms;
+    using Siemens.Automation.Basics;
+
+    public partial class Label
+    {
+        private MultiLanguageString m_MultiLanguageText;
+
+        /// <summary>The text in the current language.</summary>
+        public MultiLanguageString MultiLanguageText
+        {
+            get { return m_MultiLanguageText; }
+            set { m_MultiLanguageText = value; Text = value != null ? value.ToString() : string.Empty; }
+        }
+    }
+
+    public partial class Button
+    {
+        private MultiLanguageString m_MultiLanguageText;
+
+        public MultiLanguageString MultiLanguageText
+        {
+            get { return m_MultiLanguageText; }
+            set { m_MultiLanguageText = value; Text = value != null ? value.ToString() : string.Empty; }
+        }
+    }
+
+    public partial class RadioButton : System.Windows.Forms.RadioButton
+    {
+        private MultiLanguageString m_MultiLanguageText;
+
+        public MultiLanguageString MultiLanguageText
+        {
+            get { return m_MultiLanguageText; }
+            set { m_MultiLanguageText = value; Text = value != null ? value.ToString() : string.Empty; }
+        }
+    }
+
+    /// <summary>The fonts of the platform's theme.</summary>
+    public partial class ThemeFonts
+    {
+        public Font MsgCore { get { return SystemFonts.MessageBoxFont; } }
+        public Font MsgCoreInfo { get { return SystemFonts.DefaultFont; } }
+        public Font GroupBoxLV1 { get { return SystemFonts.DefaultFont; } }
+    }
+
+    /// <summary>The colors of the platform's theme.</summary>
+    public partial class ThemeColors
+    {
+        public Color Font { get { return SystemColors.ControlText; } }
+        public Color DialogDark { get { return SystemColors.ControlDark; } }
+        public Color Dialog { get { return SystemColors.Control; } }
+    }
+
+    /// <summary>The theme of a platform window.</summary>
+    public partial class DialogTheme
+    {
+        private readonly ThemeFonts m_Font = new ThemeFonts();
+        private readonly ThemeColors m_Color = new ThemeColors();
+
+        public ThemeFonts Font { get { return m_Font; } }
+        public ThemeColors Color { get { return m_Color; } }
+    }
+
+    /// <summary>The platform's dialog window (a form with the platform's theme).</summary>
+    public partial class DialogWindow : Form
+    {
+        private readonly DialogTheme m_Theme = new DialogTheme();
+
+        public DialogTheme Theme { get { return m_Theme; } }
+
+        private MultiLanguageString m_MultiLanguageText;
+
+        /// <summary>The caption in the current language.</summary>
+        public MultiLanguageString MultiLanguageText
+        {
+            get { return m_MultiLanguageText; }
+            set { m_MultiLanguageText = value; Text = value != null ? value.ToString() : string.Empty; }
+        }
+    }
+}
+
+namespace Siemens.Automation.UI.Controls
+{
+    using System;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    /// <summary>The platform text box.</summary>
+    public partial class TextBox : System.Windows.Forms.TextBox
+    {
+    }
+
+    /// <summary>A node of the platform tree view: its type (a root folder or a node).</summary>
+    public partial class TreeNode : System.Windows.Forms.TreeNode
+    {
+        public TreeNode(object text, TreeView.NodeType type)
+            : base(Convert.ToString(text))
+        {
+            Type = type;
+        }
+
+        public TreeNode(string text)
+            : base(text)
+        {
+        }
+
+        public TreeView.NodeType Type { get; private set; }
+    }
+
+    /// <summary>The platform tree view.</summary>
+    public partial class TreeView : System.Windows.Forms.TreeView
+    {
+        public enum NodeType { Root, Node }
+
+        public bool DisplayContextMenu { get; set; }
+
+        public new TreeNode SelectedNode
+        {
+            get { return base.SelectedNode as TreeNode; }
+            set { base.SelectedNode = value; }
+        }
+
+        public event EventHandler<EventArgs> SelectionChanged;
+
+        protected override void OnAfterSelect(TreeViewEventArgs e)
+        {
+            base.OnAfterSelect(e);
+            if (SelectionChanged != null)
+            {
+                SelectionChanged(this, EventArgs.Empty);
+            }
+        }
+    }
+
+    public partial class IconicButton
+    {
+        /// <summary>Sets the button's images from one bitmap.</summary>
+        public void Images(Bitmap image)
+        {
+            IconDefault = image;
+            IconNormal = image;
+        }
     }
 }

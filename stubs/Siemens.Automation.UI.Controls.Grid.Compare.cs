@@ -259,14 +259,14 @@ namespace Siemens.Automation.UI.Controls.Grid
             return m_ColumnItems.TryGetValue(columnIdentifier, out items) ? items : null;
         }
 
-        internal object ReadCell(string columnIdentifier, object rowIdentifier)
+        internal virtual object ReadCell(string columnIdentifier, object rowIdentifier) // 004_SiemensWelratorHmiGlobalization: virtual (HmiObjectViewData reads business objects)
         {
             object owner;
             PropertyInfo property = FindCellProperty(columnIdentifier, rowIdentifier, out owner);
             return property == null ? null : property.GetValue(owner, null);
         }
 
-        internal void WriteCell(string columnIdentifier, object rowIdentifier, object value)
+        internal virtual void WriteCell(string columnIdentifier, object rowIdentifier, object value) // 004_SiemensWelratorHmiGlobalization: virtual
         {
             object owner;
             PropertyInfo property = FindCellProperty(columnIdentifier, rowIdentifier, out owner);
@@ -435,7 +435,7 @@ namespace Siemens.Automation.UI.Controls.Grid
         public string ColumnIdentifier { get; private set; }
     }
 
-    public partial class GridToolTipInfoEventArgs : EventArgs
+    public partial class GridToolTipInfoEventArgs : Siemens.Automation.UI.Controls.ToolTipInfoEventArgs // 004_SiemensWelratorHmiGlobalization: a tool tip request (was EventArgs)
     {
         internal GridToolTipInfoEventArgs(GridCellInfo cell)
         {

@@ -381,7 +381,8 @@ namespace Siemens.Automation.UI.Controls.Grid
 
     public partial class SelectionManager
     {
-        public event EventHandler StartSelection;
+        public event SelectedEventHandler StartSelection;
+        public SelectionMode SelectionMode { get; set; }
 
         public void ClearSelection()
         {
@@ -397,7 +398,9 @@ namespace Siemens.Automation.UI.Controls.Grid
         {
             if (StartSelection != null && raiseEvent)
             {
-                StartSelection(this, EventArgs.Empty);
+                AreaCollection started = new AreaCollection();
+                started.Add(new AreaDescription(rowIdentifiers, columnIdentifiers));
+                StartSelection(this, new SelectEventArgs(started));
             }
             AreaCollection selection = new AreaCollection();
             selection.Add(new AreaDescription(rowIdentifiers, columnIdentifiers));
@@ -443,7 +446,7 @@ namespace Siemens.Automation.UI.Controls.Grid
         public bool AllowRowReorder { get; set; }
         public bool DisplayContextMenu { get; set; }
         public event ContextMenuEventHandler ContextMenuItemsEdit;
-        public event EventHandler DefaultInputRowClick;
+        public event DefaultInputRowEventHandler DefaultInputRowClick;
     }
 
     /// <summary>The rows of a grid; IndexOf also finds a row by its identifier.</summary>
@@ -560,7 +563,7 @@ namespace Siemens.Automation.UI.Controls.Grid
     public partial interface IGridElementAccess
     {
         Cell HitTest(Point point);
-        GridColumnCollection Columns { get; }
+        ColumnCollection Columns { get; }
     }
 
     public partial interface IViewData
@@ -671,6 +674,8 @@ namespace Siemens.Automation.UI.Controls.Grid
         {
             Column column = new Column(columnIdentifier, painter, editor);
             Columns.Add(column);
+            RowHeader.Owner = this;
+            ColumnHeader.Owner = this;
             return column;
         }
 
@@ -766,5 +771,234 @@ namespace Siemens.Automation.UI.Controls.Grid
         }
 
         public ReasonID Reason { get; private set; }
+    }
+}
+
+namespace Siemens.Automation.UI.Controls.Grid
+{
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    public enum SelectionMode { SingleCell, ContiguousCells, MultipleAreas }
+
+    public enum StockLayout { DefaultStockLayout, DefaultStockLayoutWithSelection }
+
+    /// <summary>A click into the default (input) row: creates a new object.</summary>
+    public partial class DefaultInputRowEventArgs : EventArgs
+    {
+        public string ColumnIdentifier { get; set; }
+    }
+
+    public delegate void DefaultInputRowEventHandler(object sender, DefaultInputRowEventArgs args);
+
+    public partial class SelectEventArgs
+    {
+        /// <summary>False refuses the selection that is being made.</summary>
+        public bool ContinueSelection { get; set; }
+    }
+
+    /// <summary>The painting of a cell.</summary>
+    public partial class CellPaintEventArgs : EventArgs
+    {
+        public CellPaintEventArgs(Graphics graphics, Rectangle bounds)
+        {
+            Graphics = graphics;
+            Bounds = bounds;
+        }
+
+        public Graphics Graphics { get; private set; }
+        public Rectangle Bounds { get; private set; }
+    }
+
+    public partial class CellPainter
+    {
+        /// <summary>The cell being painted.</summary>
+        public Cell AssociatedCell { get; set; }
+
+        /// <summary>The room of the cell's content.</summary>
+        public Rectangle UsableRectangle { get; set; }
+
+        /// <summary>Paints the cell's background; returns the graphics to paint the content on.</summary>
+        public virtual Graphics OnPaint(object sender, CellPaintEventArgs e)
+        {
+            UsableRectangle = e.Bounds;
+            return e.Graphics;
+        }
+    }
+
+    public partial class GridColumn
+    {
+        public enum ColumnSortOrder { None, Ascending, Descending }
+    }
+
+    /// <summary>The columns of a grid as columns with their editors.</summary>
+    public partial class ColumnCollection : IEnumerable
+    {
+        private readonly GridColumnCollection m_Columns;
+
+        public ColumnCollection(GridColumnCollection columns)
+        {
+            m_Columns = columns;
+        }
+
+        public int Count { get { return m_Columns.Count; } }
+
+        /// <summary>The column of that identifier (null when there is none).</summary>
+        public Column this[string columnIdentifier]
+        {
+            get { return m_Columns[columnIdentifier] as Column; }
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            return m_Columns.GetEnumerator();
+        }
+    }
+
+    public partial class ScrollManager
+    {
+        public int ScrollBarThickness { get; set; }
+    }
+
+    public partial class GridLayout
+    {
+        public int RowHeight { get; set; }
+    }
+
+    public partial class Selection : IEnumerable
+    {
+        public AreaDescription FirstSelectedAreaConsideringDefaultSelection { get { return m_Areas.FirstSelectedAreaConsideringDefaultSelection; } }
+
+        /// <summary>The area that selects the default row (null when it is not selected).</summary>
+        public AreaDescription DefaultRowSelection
+        {
+            get
+            {
+                foreach (AreaDescription area in m_Areas)
+                {
+                    if (area.RowIdentifiers != null && Array.IndexOf(area.RowIdentifiers, AreaDescription.DefaultRow) >= 0)
+                    {
+                        return area;
+                    }
+                }
+                return null;
+            }
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            return m_Areas.GetEnumerator();
+        }
+    }
+
+    /// <summary>The parts of a grid (body, headers).</summary>
+    public partial interface IGridStructure
+    {
+        IGrid Body { get; }
+    }
+
+    /// <summary>Adds and removes columns.</summary>
+    public partial interface IGridMatrixChange
+    {
+        Column AddColumn(CellPainter painter, UITypeCellEditor editor, string columnIdentifier, object parameters);
+        void DeleteColumn(string columnIdentifier);
+    }
+
+    public partial interface IGrid : IGridElementAccess
+    {
+        SelectionManager SelectionManager { get; }
+        GridLayout GridLayout { get; }
+        GridAutoFillOut AutoFillOut { get; set; }
+        event DefaultInputRowEventHandler DefaultInputRowClick;
+    }
+
+    public partial class Grid : IGridStructure, IGridMatrixChange
+    {
+        public StockLayout StockLayout { get; set; }
+
+        ColumnCollection IGridElementAccess.Columns
+        {
+            get { return new ColumnCollection(Columns); }
+        }
+        public event DefaultInputRowEventHandler DefaultInputRowClick;
+
+        IGrid IGridStructure.Body
+        {
+            get { return this; }
+        }
+
+        public void DeleteColumn(string columnIdentifier)
+        {
+            Columns.RemoveAll(delegate(GridColumn column) { return column.Identifier == columnIdentifier; });
+        }
+
+        /// <summary>A click into the default row (the user creates an object).</summary>
+        public void ClickDefaultInputRow(string columnIdentifier)
+        {
+            if (DefaultInputRowClick != null)
+            {
+                DefaultInputRowEventArgs args = new DefaultInputRowEventArgs();
+                args.ColumnIdentifier = columnIdentifier;
+                DefaultInputRowClick(this, args);
+            }
+        }
+    }
+}
+
+namespace Siemens.Automation.UI.Controls.Grid
+{
+    using System;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    public partial class AreaDescription
+    {
+        /// <summary>An area given by its columns, then its rows.</summary>
+        public AreaDescription(string[] columnIdentifiers, object[] rowIdentifiers)
+            : this(rowIdentifiers, columnIdentifiers)
+        {
+        }
+    }
+
+    public partial interface IGridOperation
+    {
+        void Create(object parameters);
+    }
+
+    /// <summary>The row header as a part of the grid (it shares the grid's rows and selection).</summary>
+    public partial class GridRowHeader : IGrid
+    {
+        /// <summary>The grid of the header (set when the grid hands its header out).</summary>
+        internal Grid Owner { get; set; }
+
+        public Control BaseControl { get { return Owner != null ? Owner.BaseControl : null; } }
+        public IViewData GridData { get { return Owner != null ? Owner.GridData : null; } set { } }
+        public Grid Body { get { return Owner; } }
+        public GridColumnHeader ColumnHeader { get { return Owner != null ? Owner.ColumnHeader : null; } }
+        GridRowHeader IGrid.RowHeader { get { return this; } }
+        public SelectionManager SelectionManager { get { return Owner != null ? Owner.SelectionManager : null; } }
+        public GridLayout GridLayout { get { return Owner != null ? Owner.GridLayout : null; } }
+        public GridAutoFillOut AutoFillOut { get; set; }
+        ColumnCollection IGridElementAccess.Columns { get { return Owner != null ? new ColumnCollection(Owner.Columns) : null; } }
+        public void Create(object parameters) { }
+        public void DoOperation() { }
+        public void Dispose() { }
+        public Cell HitTest(Point point) { return Owner != null ? Owner.HitTest(point) : null; }
+    }
+
+    public partial class Grid
+    {
+        /// <summary>The row header with its grid set.</summary>
+        public GridRowHeader OwnedRowHeader
+        {
+            get
+            {
+                RowHeader.Owner = this;
+                return RowHeader;
+            }
+        }
     }
 }

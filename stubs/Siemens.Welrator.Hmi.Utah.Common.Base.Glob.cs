@@ -284,3 +284,151 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         }
     }
 }
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Base
+{
+    using System;
+
+    public static partial class TypeResolver
+    {
+        public static Type InternalImage { get { return Resolve("Siemens.Welrator.Hmi.Utah.Globalization.HmiInternalImage"); } }
+    }
+
+    /// <summary>The name of the copy of an object.</summary>
+    public partial class CopyHmiObjectParameterObject
+    {
+        public CopyHmiObjectParameterObject(string name)
+        {
+            Name = name;
+        }
+
+        public string Name { get; private set; }
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Base
+{
+    using System;
+    using Siemens.Automation.Basics;
+    using Siemens.Automation.ObjectFrame;
+
+    public partial class CommandArgs
+    {
+        /// <summary>The undo text of the change the command made.</summary>
+        public MultiLanguageString SimpleDescription { get; set; }
+
+        /// <summary>The command's arguments.</summary>
+        public object Arguments { get; set; }
+
+        /// <summary>The command UI update data (for the ".UpdateCommandUI" queries).</summary>
+        public object PECommandUIUpdate { get; set; }
+    }
+
+    /// <summary>Takes the objects whose parent is the given object.</summary>
+    public partial class ParentFilter : IMemberSelectorFilter
+    {
+        private readonly HmiObjectHandle m_Parent;
+
+        public ParentFilter(HmiObjectHandle parent)
+        {
+            m_Parent = parent;
+        }
+
+        public bool IsMember(ICoreObject coreObject)
+        {
+            return HmiObjectHandle.IsNullOrEmpty(m_Parent) || (coreObject.Parent != null && coreObject.Parent.Id.Value == m_Parent.Id);
+        }
+    }
+
+    public partial class MemberSelector
+    {
+        public MemberSelector()
+        {
+        }
+
+        public MemberSelector(IMemberSelectorFilter[] filters, string sortOrder)
+        {
+            foreach (IMemberSelectorFilter filter in filters)
+            {
+                AddFilter(filter);
+            }
+            SortOrder = sortOrder;
+        }
+
+        public string SortOrder { get; private set; }
+        public int PageSize { get; set; }
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Base
+{
+    using Siemens.Automation.CommonServices;
+
+    public partial interface IContext
+    {
+        ICommandProcessor CommandProcessor { get; }
+    }
+
+    public partial class HmiContext
+    {
+        public ICommandProcessor CommandProcessor
+        {
+            get { return PeWorkingContext.GetService(typeof(ICommandProcessor)) as ICommandProcessor; }
+        }
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Base
+{
+    using System;
+
+    /// <summary>Names the object type a class stands for.</summary>
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+    public partial class UtahObjectTypeAttribute : Attribute
+    {
+        public UtahObjectTypeAttribute(string typeName)
+        {
+            TypeName = typeName;
+        }
+
+        public string TypeName { get; private set; }
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Base
+{
+    using Siemens.Automation.ObjectFrame;
+
+    public partial interface IHmiObjects
+    {
+        /// <summary>Creates a new object of the manager's type under the parent.</summary>
+        IHmiObject CreateHmiObject(HmiObjectHandle parent, CreateHmiObjectParameterObject parameters);
+    }
+
+    public abstract partial class HmiObjectManager
+    {
+        public virtual IHmiObject CreateHmiObject(HmiObjectHandle parent, CreateHmiObjectParameterObject parameters)
+        {
+            HmiContext context = (HmiContext)Context;
+            ICoreObject parentObject = HmiObjectHandle.IsNullOrEmpty(parent) ? null : parent.GetCoreObject();
+            ICoreObject core = context.Store.Create(DataTypeName, parameters != null && parameters.Name != null ? parameters.Name : BusinessLogicType.Name, parentObject);
+            return GetHmiObject(core);
+        }
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Base
+{
+    using System;
+
+    public partial interface IHmiObjectCollection : IDisposable
+    {
+    }
+
+    public partial class HmiObjectCollection
+    {
+        public void Dispose()
+        {
+        }
+    }
+}

@@ -132,4 +132,116 @@ namespace Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorLibrary
         }
     }
 
+
+    /// <summary>
+    /// A control that edits a value in a drop-down or dialog of a UI type editor: Start hands it the value;
+    /// it sets Value and raises ValueChanged; CloseDropDown ends the edit.
+    /// </summary>
+    public partial class TemplateUIEditorControl : System.Windows.Forms.UserControl, IHmiUITypeEditorControl
+    {
+        public IContext Context { get; private set; }
+        public ITypeDescriptorContext TypeContext { get; private set; }
+        public object Value { get; set; }
+
+        public event EventHandler ValueChanged;
+
+        /// <summary>Raised when the control ends the edit.</summary>
+        public event EventHandler DropDownClosed;
+
+        public virtual void Start(ITypeDescriptorContext typeContext, IContext context, object value)
+        {
+            TypeContext = typeContext;
+            Context = context;
+            Value = value;
+        }
+
+        protected void RaiseValueChangedEvent(object sender, EventArgs e)
+        {
+            if (ValueChanged != null)
+            {
+                ValueChanged(sender, e);
+            }
+        }
+
+        protected void CloseDropDown()
+        {
+            if (DropDownClosed != null)
+            {
+                DropDownClosed(this, EventArgs.Empty);
+            }
+        }
+    }
+
+    /// <summary>The editor control of an HMI UI type editor.</summary>
+    public partial interface IHmiUITypeEditorControl
+    {
+        object Value { get; }
+        void Start(ITypeDescriptorContext typeContext, IContext context, object value);
+    }
+
+    /// <summary>
+    /// A UI type editor that hosts a control (in a drop-down of the property grid): EditValue shows the
+    /// hosted control in the editor service's drop-down and gives the control's value when it was changed.
+    /// </summary>
+    public abstract partial class UITypeEditorBase : System.Drawing.Design.UITypeEditor
+    {
+        protected ITypeDescriptorContext TypeDescriptorContext { get; private set; }
+
+        protected virtual bool HasAcknowledgeArea
+        {
+            get { return false; }
+        }
+
+        protected abstract Control HostedControl(object value);
+
+        protected virtual void PerformCleanUp()
+        {
+        }
+
+        protected abstract object Value { get; }
+
+        public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
+        {
+            TypeDescriptorContext = context;
+            System.Windows.Forms.Design.IWindowsFormsEditorService service = provider != null ? provider.GetService(typeof(System.Windows.Forms.Design.IWindowsFormsEditorService)) as System.Windows.Forms.Design.IWindowsFormsEditorService : null;
+            Control control = HostedControl(value);
+            TemplateUIEditorControl editorControl = control as TemplateUIEditorControl;
+            bool changed = false;
+            if (editorControl != null)
+            {
+                editorControl.ValueChanged += delegate { changed = true; };
+                if (service != null)
+                {
+                    editorControl.DropDownClosed += delegate { service.CloseDropDown(); };
+                }
+            }
+            if (service != null)
+            {
+                service.DropDownControl(control);
+            }
+            object result = changed ? Value : value;
+            PerformCleanUp();
+            return result;
+        }
+    }
+
+    /// <summary>An HMI UI type editor whose editor control the derived editor creates.</summary>
+    public abstract partial class HmiUITypeEditor : UITypeEditorBase
+    {
+        private IHmiUITypeEditorControl m_Control;
+
+        protected abstract IHmiUITypeEditorControl CreateEditorControl();
+
+        protected override Control HostedControl(object value)
+        {
+            m_Control = CreateEditorControl();
+            m_Control.Start(TypeDescriptorContext, null, value);
+            return m_Control as Control;
+        }
+
+        protected override object Value
+        {
+            get { return m_Control != null ? m_Control.Value : null; }
+        }
+    }
 }

@@ -136,7 +136,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
 
                 if (bindingVariableAssignment != null)
                 {
-                    if ((this.IsWholeRowSelected(area.ColumnIdentifiers)) || (area.ColumnIdentifiers.Length == 1 && area.ColumnIdentifiers[0] == "Icon" || area.ColumnIdentifiers[0] == "Name" ))
+                    if ((this.IsWholeRowSelected(area.ColumnIdentifiers)) || (area.ColumnIdentifiers.Length == 1 && (area.ColumnIdentifiers[0] == "Icon" || area.ColumnIdentifiers[0] == "Name")))
                     {
                         result.Add(bindingVariableAssignment);
                     }

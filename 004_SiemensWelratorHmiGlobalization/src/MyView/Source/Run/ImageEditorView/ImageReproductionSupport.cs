@@ -8,6 +8,7 @@ using Siemens.Automation.Basics;
 using Siemens.Automation.UI.Controls.Grid;
 using Siemens.Welrator.Hmi.Utah.Common.Base;
 using Siemens.Welrator.Hmi.Utah.Common.UI.GridControl.DataBinding;
+using UtahDependencies = Siemens.Welrator.Hmi.Utah.Common.UI.GridControl.DataBinding.UtahDependencies;
 using Siemens.Welrator.Hmi.Utah.Common.UI.GridControl.UtahGridAdapter;
 using Siemens.Welrator.Hmi.Utah.Framework;
 

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Siemens.Automation.Basics;
 using Siemens.Automation.UI.Controls.Grid;
 using Siemens.Welrator.Hmi.Utah.Common.UI.GridControl.DataBinding;
+using UtahDependencies = Siemens.Welrator.Hmi.Utah.Common.UI.GridControl.DataBinding.UtahDependencies;
 using Siemens.Welrator.Hmi.Utah.Common.UI.GridControl.UtahGridAdapter.UIChangeProvider;
 using Siemens.Welrator.Hmi.Utah.Globalization.Dlc;
 using System.Resources;
