@@ -51,3 +51,66 @@ namespace Siemens.Welrator.Hmi.Utah.Common.UI.GridControl.UtahGridAdapter.UIChan
     {
     }
 }
+
+namespace Siemens.Automation.Basics.Base
+{
+    internal static class GlobNamespaceMarker
+    {
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Core.Resources.ResourceManager
+{
+    internal static class GlobNamespaceMarker
+    {
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Global.Device.Device
+{
+    internal static class GlobNamespaceMarker
+    {
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.FinderEditor
+{
+    internal static class GlobNamespaceMarker
+    {
+    }
+}
+
+namespace Siemens.Welrator.HwConfiguration.Basics.Model
+{
+    internal static class GlobNamespaceMarker
+    {
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.ResourceManager
+{
+    internal static class GlobNamespaceMarker
+    {
+    }
+}
+
+namespace Siemens.Automation.UI.Controls.TypeConversions
+{
+    internal static class GlobNamespaceMarker
+    {
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.UIManager
+{
+    internal static class GlobNamespaceMarker
+    {
+    }
+}
+
+namespace Siemens.Automation.Basics.Webserver
+{
+    internal static class GlobNamespaceMarker
+    {
+    }
+}

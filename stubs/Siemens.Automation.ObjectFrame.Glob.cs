@@ -11,7 +11,7 @@ namespace Siemens.Automation.ObjectFrame
 
     public partial interface ICoreContext
     {
-        object EnvironmentRootObject { get; }
+        ICoreObject EnvironmentRootObject { get; }
     }
 
     public partial class ProjectStore
@@ -19,7 +19,7 @@ namespace Siemens.Automation.ObjectFrame
         private ProjectEnvironment m_Environment;
 
         /// <summary>The project's root object: a service provider for the project-wide services (the culture manager).</summary>
-        public object EnvironmentRootObject
+        public ICoreObject EnvironmentRootObject
         {
             get
             {
@@ -32,17 +32,18 @@ namespace Siemens.Automation.ObjectFrame
         }
     }
 
-    /// <summary>The environment root object of a project.</summary>
-    public partial class ProjectEnvironment : IServiceProvider
+    /// <summary>The environment root object of a project (above the project's objects).</summary>
+    public partial class ProjectEnvironment : CoreObject, IServiceProvider
     {
         private readonly CultureManager m_CultureManager;
 
         public ProjectEnvironment(ProjectStore store)
+            : base(store, new ObjectId(store.Name + "#environment"), "Siemens.Automation.ObjectFrame.ProjectEnvironment", store.Name, null)
         {
             m_CultureManager = new CultureManager(store);
         }
 
-        public object GetService(Type serviceType)
+        object IServiceProvider.GetService(Type serviceType)
         {
             if (serviceType == typeof(ICultureManager) || serviceType == typeof(ICultureManagerReadEvents) || serviceType == typeof(ICultureManagerWriteEvents))
             {
@@ -294,5 +295,35 @@ namespace Siemens.Automation.ObjectFrame
                 return ++m_Index < m_Objects.Count;
             }
         }
+    }
+}
+
+namespace Siemens.Automation.ObjectFrame
+{
+    /// <summary>Where the core context runs (the engineering or a runtime).</summary>
+    public enum EnvironmentType { Engineering, Runtime }
+
+    public partial interface ICoreContext
+    {
+        EnvironmentType EnvironmentType { get; }
+    }
+
+    public partial class ProjectStore
+    {
+        public EnvironmentType EnvironmentType
+        {
+            get { return EnvironmentType.Engineering; }
+        }
+    }
+}
+
+namespace Siemens.Automation.DomainServices.FolderService
+{
+    using Siemens.Automation.Basics.Browsing;
+
+    public partial interface IFolderService
+    {
+        IBrowsable[] GetVirtualFolders(IBrowsable parent, string relationName);
+        IBrowsable[] GetVirtualFolders(IBrowsable parent);
     }
 }

@@ -19,7 +19,7 @@ namespace Siemens.Automation.UI.Controls
     {
     }
 
-    public partial class Button : System.Windows.Forms.Button
+    public partial class Button : BaseButton // 004_SiemensWelratorHmiGlobalization: the platform buttons share BaseButton (was System.Windows.Forms.Button)
     {
     }
 
@@ -33,7 +33,7 @@ namespace Siemens.Automation.UI.Controls
     }
 
     /// <summary>A button that shows an icon for each of its states.</summary>
-    public partial class IconicButton : System.Windows.Forms.Button
+    public partial class IconicButton : BaseButton // 004_SiemensWelratorHmiGlobalization: the platform buttons share BaseButton (was System.Windows.Forms.Button)
     {
         private Bitmap m_IconNormal;
 

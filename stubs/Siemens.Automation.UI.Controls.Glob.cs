@@ -301,12 +301,36 @@ namespace Siemens.Automation.UI.Controls
         }
 
         public TreeView.NodeType Type { get; private set; }
+
+        /// <summary>The child nodes as the platform's nodes.</summary>
+        public new TreeNodeList Nodes
+        {
+            get { return new TreeNodeList(base.Nodes); }
+        }
+    }
+
+    /// <summary>The child nodes of a tree node or tree view.</summary>
+    public partial class TreeNodeList : System.Collections.IEnumerable
+    {
+        private readonly TreeNodeCollection m_Nodes;
+
+        public TreeNodeList(TreeNodeCollection nodes)
+        {
+            m_Nodes = nodes;
+        }
+
+        public int Count { get { return m_Nodes.Count; } }
+        public TreeNode this[int index] { get { return (TreeNode)m_Nodes[index]; } }
+        public int Add(TreeNode node) { return m_Nodes.Add(node); }
+        public void Remove(TreeNode node) { m_Nodes.Remove(node); }
+        public void Clear() { m_Nodes.Clear(); }
+        public System.Collections.IEnumerator GetEnumerator() { return m_Nodes.GetEnumerator(); }
     }
 
     /// <summary>The platform tree view.</summary>
     public partial class TreeView : System.Windows.Forms.TreeView
     {
-        public enum NodeType { Root, Node }
+        public enum NodeType { Root, Node, Group = Root, Entry = Node }
 
         public bool DisplayContextMenu { get; set; }
 
@@ -317,6 +341,16 @@ namespace Siemens.Automation.UI.Controls
         }
 
         public event EventHandler<EventArgs> SelectionChanged;
+
+        public new TreeNodeList Nodes
+        {
+            get { return new TreeNodeList(base.Nodes); }
+        }
+
+        public new TreeNode GetNodeAt(Point point)
+        {
+            return base.GetNodeAt(point) as TreeNode;
+        }
 
         protected override void OnAfterSelect(TreeViewEventArgs e)
         {
@@ -335,6 +369,76 @@ namespace Siemens.Automation.UI.Controls
         {
             IconDefault = image;
             IconNormal = image;
+        }
+    }
+}
+
+namespace Siemens.Automation.UI.Controls
+{
+    using System.Windows.Forms;
+
+    /// <summary>The base of the platform's buttons.</summary>
+    public partial class BaseButton : System.Windows.Forms.Button
+    {
+    }
+
+    public partial class UserControl
+    {
+        public Control ActiveWindowlessChild { get; set; }
+    }
+
+    public enum SplitterStyle { SingleLine, Double }
+
+    /// <summary>The platform splitter.</summary>
+    public partial class SpeedySplitter : Splitter
+    {
+        public SplitterStyle Style { get; set; }
+
+        public int MinimumPosition
+        {
+            get { return MinSize; }
+            set { MinSize = value; }
+        }
+    }
+}
+
+namespace Siemens.Automation.UI.Theming
+{
+    using System.Drawing;
+
+    public partial class ThemeColorSet
+    {
+        public Color GridBody { get { return SystemColors.Window; } }
+        public Color Tooltip { get { return SystemColors.Info; } }
+        public Color TooltipBorder { get { return SystemColors.InfoText; } }
+        public Color Font { get { return SystemColors.ControlText; } }
+    }
+
+    public partial class ThemeFontSet
+    {
+        public Font DialogText { get { return SystemFonts.DefaultFont; } }
+    }
+
+    /// <summary>The platform's theme: its colors and fonts.</summary>
+    public partial class Theme
+    {
+        private readonly ThemeColorSet m_Color = new ThemeColorSet();
+        private readonly ThemeFontSet m_Font = new ThemeFontSet();
+
+        public ThemeColorSet Color { get { return m_Color; } }
+        public ThemeFontSet Font { get { return m_Font; } }
+    }
+
+    public sealed partial class ThemeManager
+    {
+        private static readonly ThemeManager s_Instance = new ThemeManager();
+        private readonly Theme m_Theme = new Theme();
+
+        public static ThemeManager Instance { get { return s_Instance; } }
+
+        public Theme GetTheme()
+        {
+            return m_Theme;
         }
     }
 }

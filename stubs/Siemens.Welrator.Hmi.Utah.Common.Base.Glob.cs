@@ -432,3 +432,62 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         }
     }
 }
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Base
+{
+    using System;
+    using System.Drawing;
+    using Siemens.Automation.DomainServices.FolderService;
+    using Siemens.Automation.ObjectFrame;
+
+    public partial interface IHmiHelp
+    {
+        void RegisterHelp(object element, Type resourceType, string helpKey);
+        void UnregisterHelp(object element);
+    }
+
+    /// <summary>An object made of sub objects (such as a group of screen items).</summary>
+    public partial interface IHierarchicalObject
+    {
+        object[] SubObjects { get; }
+    }
+
+    /// <summary>An object that has a default size for its graphic.</summary>
+    public partial interface IDefaultGraficSize
+    {
+        Size GetDefaultSize();
+    }
+
+    public static partial class HmiObjectConstants
+    {
+        /// <summary>The business object of an object: a business object itself, or the one of a core object or handle.</summary>
+        public static IHmiObject GetHmiBaseObjectFromObject(object value)
+        {
+            IHmiObject hmiObject = value as IHmiObject;
+            if (hmiObject != null)
+            {
+                return hmiObject;
+            }
+            ICoreObject coreObject = value as ICoreObject;
+            if (coreObject != null)
+            {
+                return GetHmiBaseObjectFromCoreObject(coreObject);
+            }
+            HmiObjectHandle handle = value as HmiObjectHandle;
+            return handle != null ? handle.GetHmiBaseObject() : null;
+        }
+    }
+
+    public partial interface IContext
+    {
+        IFolderService GetFolderService();
+    }
+
+    public partial class HmiContext
+    {
+        public IFolderService GetFolderService()
+        {
+            return PeWorkingContext.GetService(typeof(IFolderService)) as IFolderService;
+        }
+    }
+}

@@ -6,6 +6,25 @@ namespace Siemens.Welrator.Hmi.Utah.Common.UI.Controls
     /// <summary>The head line bar of an editor.</summary>
     public partial class HeadLineBar : System.Windows.Forms.Label
     {
-        public enum Alignment { Left, Center, Right }
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.UI.Controls
+{
+    using System.Windows.Forms;
+
+    public partial class HeadLineBar
+    {
+        public enum Alignment { Left, Center, Right, Middle = Center }
+
+        public string HeadLineText
+        {
+            get { return Text; }
+            set { Text = value; }
+        }
+
+        public Alignment HeadlineAlignment { get; set; }
+        public bool WindowlessActivated { get; set; }
+        public Control ActiveWindowlessChild { get; set; }
     }
 }

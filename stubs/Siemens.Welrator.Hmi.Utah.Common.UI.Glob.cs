@@ -153,3 +153,15 @@ namespace Siemens.Welrator.Hmi.Utah.Common.UI
         printReportProperties = 2,
     }
 }
+
+namespace Siemens.Welrator.Hmi.Utah.Common.UI
+{
+    using System.Windows.Forms;
+
+    /// <summary>The drop-down window of a UI type editor.</summary>
+    public partial class DropDownHolder : System.Windows.Forms.UserControl
+    {
+        /// <summary>True while the drop-down must stay open (a dialog of its control is open).</summary>
+        public bool ExcludeFromClosing { get; set; }
+    }
+}

@@ -38,6 +38,35 @@ namespace Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorLibrary
         public virtual void RestoreSession(object session, SessionReason sessionReason)
         {
         }
+
+        /// <summary>Edits the selected object: the property controls (Tag = property name) show its properties.</summary>
+        public void SetSelection(object selectedObject, object[] selectedObjects)
+        {
+            SelectedObject = selectedObject;
+            UpdateEnableControls();
+        }
+
+        /// <summary>Shows the selected object's properties in the property controls again.</summary>
+        public void UpdateEnableControls()
+        {
+            Bind(Controls);
+        }
+
+        private void Bind(Control.ControlCollection controls)
+        {
+            foreach (Control control in controls)
+            {
+                Siemens.Welrator.Hmi.Utah.Common.UI.UITypeControl.UITypeControl typeControl = control as Siemens.Welrator.Hmi.Utah.Common.UI.UITypeControl.UITypeControl;
+                if (typeControl != null)
+                {
+                    typeControl.Bind(SelectedObject);
+                }
+                else
+                {
+                    Bind(control.Controls);
+                }
+            }
+        }
     }
 
     /// <summary>What the font dialog offers: families, styles, sizes and a preview text.</summary>
@@ -142,6 +171,9 @@ namespace Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorLibrary
         public IContext Context { get; private set; }
         public ITypeDescriptorContext TypeContext { get; private set; }
         public object Value { get; set; }
+
+        /// <summary>True when the drop-down of the control can be resized.</summary>
+        public bool BResizeSupported { get; set; }
 
         public event EventHandler ValueChanged;
 

@@ -56,7 +56,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Utils
         {
         }
 
-        public void RegisterHelp(object element, string helpKey)
+        public void RegisterHelp(object element, Type resourceType, string helpKey)
         {
         }
 

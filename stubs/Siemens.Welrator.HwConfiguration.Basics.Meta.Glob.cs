@@ -199,3 +199,46 @@ namespace Siemens.Welrator.HwConfiguration.Application.UserInterface.Basics.Comm
         }
     }
 }
+
+namespace Siemens.Welrator.HwConfiguration.Basics.Meta
+{
+    using System.Collections.Generic;
+    using System.Globalization;
+
+    public partial interface IConfigObjectTypeInfo
+    {
+        /// <summary>The data class of the hardware type's objects.</summary>
+        string ObjectType { get; }
+    }
+
+    public partial interface IHwcnMetaService
+    {
+        /// <summary>All root entries of the catalogue.</summary>
+        IList<ICatalogTreeEntryInfo> CatalogRoots { get; }
+    }
+
+    public partial class HwcnMetaService
+    {
+        public IList<ICatalogTreeEntryInfo> CatalogRoots
+        {
+            get { return GetFilteredCatalogRoots(null); }
+        }
+    }
+
+    public partial class CatalogEntry
+    {
+        public string ObjectType
+        {
+            get { return System.Convert.ToString(m_Entry.GetAttributeValue("ObjectType"), CultureInfo.InvariantCulture); }
+        }
+    }
+}
+
+namespace Siemens.Welrator.HwConfiguration.Hmi.Model
+{
+    /// <summary>The data class of HMI applications (devices) in the hardware catalogue.</summary>
+    public static partial class HmiApplicationData
+    {
+        public const string FullName = "Siemens.Welrator.HwConfiguration.Hmi.Model.HmiApplicationData";
+    }
+}

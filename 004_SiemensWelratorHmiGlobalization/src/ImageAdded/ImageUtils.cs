@@ -14,7 +14,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
         private static readonly string[] s_ValidExtensions = new string[] { ".bmp", ".dib", ".gif", ".ico", ".jpg", ".jpeg", ".png", ".tif", ".tiff", ".emf", ".wmf" };
 
         /// <summary>The type that stands for "no type".</summary>
-        public static readonly string EmptyType = string.Empty;
+        public static readonly Type EmptyType = typeof(void);
 
         /// <summary>The hash of a content (hex text).</summary>
         public static string ComputeHashForImage(byte[] content)
@@ -80,7 +80,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
             return thumbnail;
         }
 
-        public static void DrawImage(Graphics graphics, Image image, Rectangle target, Rectangle source)
+        public static void DrawImage(Graphics graphics, Image image, RectangleF target, RectangleF source)
         {
             graphics.DrawImage(image, target, source, GraphicsUnit.Pixel);
         }

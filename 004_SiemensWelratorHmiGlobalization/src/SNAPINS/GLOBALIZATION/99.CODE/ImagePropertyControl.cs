@@ -37,7 +37,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.PropertyView
         /// A string containing the class name of the Dlc. The value must be the equivalent
         ///  of the value returned by "Object.GetType().FullName".
         /// </summary>
-        string IDlc.ClassName
+        public string ClassName
         {
             get { return this.GetType().FullName; }
         }

@@ -21,6 +21,7 @@ using Siemens.Welrator.Hmi.Utah.Common.UI.UITypeControl;
 using Button = Siemens.Automation.UI.Controls.Button;
 using Panel = Siemens.Automation.UI.Controls.Panel;
 using UserControl = Siemens.Automation.UI.Controls.UserControl;
+using UITypeEditorLibrary = Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorLibrary;
 
 namespace Siemens.Welrator.Hmi.Utah.Globalization
 {
