@@ -26,8 +26,6 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
 {
     using System;
 
-    /// <summary>The runtime of an HMI device.</summary>
-    public enum HmiApplicationRtId { Panel, ScadaSrv, ScadaClient }
 
     public partial interface IContext
     {

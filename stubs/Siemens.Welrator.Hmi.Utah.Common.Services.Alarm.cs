@@ -21,11 +21,6 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Services
         public void Detach() { }
     }
 
-    /// <summary>The project's languages (cultures) as the HMI uses them.</summary>
-    public partial interface IGlobalizationService
-    {
-    }
-
     /// <summary>Merges objects into a project (copy and paste between projects).</summary>
     public partial interface IProjectMerger
     {

@@ -233,12 +233,3 @@ namespace Siemens.Welrator.HwConfiguration.Basics.Meta
         }
     }
 }
-
-namespace Siemens.Welrator.HwConfiguration.Hmi.Model
-{
-    /// <summary>The data class of HMI applications (devices) in the hardware catalogue.</summary>
-    public static partial class HmiApplicationData
-    {
-        public const string FullName = "Siemens.Welrator.HwConfiguration.Hmi.Model.HmiApplicationData";
-    }
-}

@@ -6,6 +6,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
     using System.Drawing;
     using System.Globalization;
     using Siemens.Welrator.Hmi.Utah.Common.Base;
+    using Siemens.Welrator.HwConfiguration.Hmi.Model;
 
     /// <summary>
     /// The runtime languages and fonts of the device, kept in its core object's attributes:

@@ -3,6 +3,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
     using System.Drawing;
     using System.Globalization;
     using Siemens.Welrator.Hmi.Utah.Common.Base;
+    using Siemens.Welrator.HwConfiguration.Hmi.Model;
 
     /// <summary>The runtime languages and fonts of an HMI device (the language and font editor reads and writes them).</summary>
     public partial interface IHmiDevice

@@ -124,32 +124,32 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
                                 {
                                     case DisplayType.Binary:
                                         {
-                                            selector = AlarmDataTypeHelper.BuildMasterDataTypeSelector(TagManager, owner, HMIAlarmDiscreteParameterFieldInfo.ValidDataTypesForTagBinary, 9, false);
+                                            selector = AlarmDataTypeHelper.BuildMasterDataTypeSelector(TagManager, owner, ParameterFieldInfo.ValidDataTypesForTagBinary, 9, false);
                                             break;
                                         }
                                     case DisplayType.Decimal:
                                         {
-                                            selector = AlarmDataTypeHelper.BuildMasterDataTypeSelector(TagManager, owner, HMIAlarmDiscreteParameterFieldInfo.ValidDataTypesForTagDecimal, 9, false);
+                                            selector = AlarmDataTypeHelper.BuildMasterDataTypeSelector(TagManager, owner, ParameterFieldInfo.ValidDataTypesForTagDecimal, 9, false);
                                             break;
                                         }
                                     case DisplayType.FloatingPoint:
                                         {
-                                            selector = AlarmDataTypeHelper.BuildMasterDataTypeSelector(TagManager, owner, HMIAlarmDiscreteParameterFieldInfo.ValidDataTypesForTagFloatingPoint, 9, false);
+                                            selector = AlarmDataTypeHelper.BuildMasterDataTypeSelector(TagManager, owner, ParameterFieldInfo.ValidDataTypesForTagFloatingPoint, 9, false);
                                             break;
                                         }
                                     case DisplayType.Hexadecimal:
                                         {
-                                            selector = AlarmDataTypeHelper.BuildMasterDataTypeSelector(TagManager, owner, HMIAlarmDiscreteParameterFieldInfo.ValidDataTypesForTagHexaDecimal, 9, false);
+                                            selector = AlarmDataTypeHelper.BuildMasterDataTypeSelector(TagManager, owner, ParameterFieldInfo.ValidDataTypesForTagHexaDecimal, 9, false);
                                             break;
                                         }
                                     case DisplayType.Octal:
                                         {
-                                            selector = AlarmDataTypeHelper.BuildMasterDataTypeSelector(TagManager, owner, HMIAlarmDiscreteParameterFieldInfo.ValidDataTypesForTagOctal, 9, false);
+                                            selector = AlarmDataTypeHelper.BuildMasterDataTypeSelector(TagManager, owner, ParameterFieldInfo.ValidDataTypesForTagOctal, 9, false);
                                             break;
                                         }
                                     default:
                                         {
-                                            selector = AlarmDataTypeHelper.BuildMasterDataTypeSelector(TagManager, owner, HMIAlarmDiscreteParameterFieldInfo.ValidDataTypesForTagText, 9, false);
+                                            selector = AlarmDataTypeHelper.BuildMasterDataTypeSelector(TagManager, owner, ParameterFieldInfo.ValidDataTypesForTagText, 9, false);
                                             break;
                                         }
                                 }
@@ -178,32 +178,32 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
                         {
                             case DisplayType.Binary:
                                 {
-                                    valid = AlarmDataTypeHelper.IsMasterDataTypeValid(tagHandleToValidate, HMIAlarmDiscreteParameterFieldInfo.ValidDataTypesForTagBinary);
+                                    valid = AlarmDataTypeHelper.IsMasterDataTypeValid(tagHandleToValidate, ParameterFieldInfo.ValidDataTypesForTagBinary);
                                     break;
                                 }
                             case DisplayType.Decimal:
                                 {
-                                    valid = AlarmDataTypeHelper.IsMasterDataTypeValid(tagHandleToValidate, HMIAlarmDiscreteParameterFieldInfo.ValidDataTypesForTagDecimal);
+                                    valid = AlarmDataTypeHelper.IsMasterDataTypeValid(tagHandleToValidate, ParameterFieldInfo.ValidDataTypesForTagDecimal);
                                     break;
                                 }
                             case DisplayType.FloatingPoint:
                                 {
-                                    valid = AlarmDataTypeHelper.IsMasterDataTypeValid(tagHandleToValidate, HMIAlarmDiscreteParameterFieldInfo.ValidDataTypesForTagFloatingPoint);
+                                    valid = AlarmDataTypeHelper.IsMasterDataTypeValid(tagHandleToValidate, ParameterFieldInfo.ValidDataTypesForTagFloatingPoint);
                                     break;
                                 }
                             case DisplayType.Hexadecimal:
                                 {
-                                    valid = AlarmDataTypeHelper.IsMasterDataTypeValid(tagHandleToValidate, HMIAlarmDiscreteParameterFieldInfo.ValidDataTypesForTagHexaDecimal);
+                                    valid = AlarmDataTypeHelper.IsMasterDataTypeValid(tagHandleToValidate, ParameterFieldInfo.ValidDataTypesForTagHexaDecimal);
                                     break;
                                 }
                             case DisplayType.Octal:
                                 {
-                                    valid = AlarmDataTypeHelper.IsMasterDataTypeValid(tagHandleToValidate, HMIAlarmDiscreteParameterFieldInfo.ValidDataTypesForTagOctal);
+                                    valid = AlarmDataTypeHelper.IsMasterDataTypeValid(tagHandleToValidate, ParameterFieldInfo.ValidDataTypesForTagOctal);
                                     break;
                                 }
                             default:
                                 {
-                                    valid = AlarmDataTypeHelper.IsMasterDataTypeValid(tagHandleToValidate, HMIAlarmDiscreteParameterFieldInfo.ValidDataTypesForTagText);
+                                    valid = AlarmDataTypeHelper.IsMasterDataTypeValid(tagHandleToValidate, ParameterFieldInfo.ValidDataTypesForTagText);
                                     break;
                                 }
                         }

@@ -48,7 +48,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
             {
                 if (m_RelatedHmiAlarm == null)
                 {
-                    m_RelatedHmiAlarm = (IHmiOnlyAlarm)PropertyOwner.BaseHmiObject;
+                    m_RelatedHmiAlarm = (IHmiOnlyAlarm)((IHmiObject)PropertyOwner).BaseHmiObject;
                 }
                 return m_RelatedHmiAlarm;
             }
@@ -156,7 +156,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
             m_ParameterPanel.Controls.Add(m_ProcessValueCombo);
 
             // add items to process value combo
-            ICoreObject targetCoreObject = PropertyOwner.Target;
+            ICoreObject targetCoreObject = ((IHmiObject)PropertyOwner).Target;
             if (targetCoreObject != null)
             {
                 IAlarmFormattedTextService alarmFormattedTextService = RelatedHmiAlarm.GetService(typeof(IAlarmFormattedTextService)) as IAlarmFormattedTextService;

@@ -58,7 +58,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
                                 filter = AlarmDataTypeHelper.BuildMasterDataTypeSelector(
                                     TagManager,
                                     hmiObject,
-                                    HMIAlarmTagFieldInfo.ValidDataTypesForTagDecimal,
+                                    TagFieldInfo.ValidDataTypesForTagDecimal,
                                     285u,
                                     false);
                                 break;
@@ -66,7 +66,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
                                 filter = AlarmDataTypeHelper.BuildMasterDataTypeSelector(
                                     TagManager,
                                     hmiObject,
-                                    HMIAlarmTagFieldInfo.ValidDataTypesForTagHexaDecimal,
+                                    TagFieldInfo.ValidDataTypesForTagHexaDecimal,
                                     285u,
                                     false);
                                 break;
@@ -74,7 +74,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
                                 filter = AlarmDataTypeHelper.BuildMasterDataTypeSelector(
                                     TagManager,
                                     hmiObject,
-                                    HMIAlarmTagFieldInfo.ValidDataTypesForTagBinary,
+                                    TagFieldInfo.ValidDataTypesForTagBinary,
                                     285u,
                                     false);
                                 break;
@@ -82,13 +82,13 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
                                 IHmiObjectMemberSelector dataTypeSelector = AlarmDataTypeHelper.BuildMasterDataTypeSelector(
                                     TagManager,
                                     hmiObject,
-                                    HMIAlarmTagFieldInfo.ValidDataTypesForTagText,
+                                    TagFieldInfo.ValidDataTypesForTagText,
                                     25u,
                                     false);
                                 IHmiObjectMemberSelector dataTypeSelectorArray = AlarmDataTypeHelper.BuildMasterDataTypeSelector(
                                     TagManager,
                                     hmiObject,
-                                    HMIAlarmTagFieldInfo.ValidArrayDataTypesForTagText,
+                                    TagFieldInfo.ValidArrayDataTypesForTagText,
                                     25u,
                                     true);
 
@@ -123,25 +123,25 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
                                 case DisplayType.Decimal:
                                     retVal = AlarmDataTypeHelper.IsMasterDataTypeValid(
                                         tagHandleToValidate,
-                                        HMIAlarmTagFieldInfo.ValidDataTypesForTagDecimal,
+                                        TagFieldInfo.ValidDataTypesForTagDecimal,
                                         false);
                                     break;
                                 case DisplayType.HexaDecimal:
                                     retVal = AlarmDataTypeHelper.IsMasterDataTypeValid(
                                         tagHandleToValidate,
-                                        HMIAlarmTagFieldInfo.ValidDataTypesForTagHexaDecimal,
+                                        TagFieldInfo.ValidDataTypesForTagHexaDecimal,
                                         false);
                                     break;
                                 case DisplayType.Binary:
                                     retVal = AlarmDataTypeHelper.IsMasterDataTypeValid(
                                         tagHandleToValidate,
-                                        HMIAlarmTagFieldInfo.ValidDataTypesForTagBinary,
+                                        TagFieldInfo.ValidDataTypesForTagBinary,
                                         false);
                                     break;
                                 default:
                                     retVal = AlarmDataTypeHelper.IsMasterDataTypeValid(
                                         tagHandleToValidate,
-                                        HMIAlarmTagFieldInfo.ValidDataTypesForTagText);
+                                        TagFieldInfo.ValidDataTypesForTagText);
                                     break;
                             }
                         }

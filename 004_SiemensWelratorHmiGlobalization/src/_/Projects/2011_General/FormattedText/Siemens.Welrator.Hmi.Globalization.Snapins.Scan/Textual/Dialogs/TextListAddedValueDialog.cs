@@ -76,7 +76,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
                     IHmiObject hmiObject = AddedValueDialog.PropertyOwner as IHmiObject;
 
                     filter = AlarmDataTypeHelper.BuildMasterDataTypeSelector(TagManager, hmiObject,
-                        HMICommonTextListFieldInfo.ValidDataTypesForTag,
+                        TextListFieldInfo.ValidDataTypesForTag,
                         (uint)(DisplayType.Decimal | DisplayType.HexaDecimal | DisplayType.Binary | DisplayType.Text), false);
                 }
 
@@ -94,7 +94,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
                     {
                         retVal = AlarmDataTypeHelper.IsMasterDataTypeValid(
                             tagHandleToValidate,
-                            HMICommonTextListFieldInfo.ValidDataTypesForTag);
+                            TextListFieldInfo.ValidDataTypesForTag);
                     }
                 }
                 return retVal;
