@@ -288,8 +288,25 @@ namespace Siemens.Automation.UI.Controls.Grid
     {
         public enum DragDropPaintings { None, TopLine }
 
-        /// <summary>The column of the cell (set by the grid that hands the cell out).</summary>
-        public Column AssociatedColumn { get; internal set; }
+        private Column m_AssociatedColumn;
+
+        /// <summary>The column of the cell (of the grid that shows the cell's view data).</summary>
+        public Column AssociatedColumn
+        {
+            get
+            {
+                if (m_AssociatedColumn == null && CellData != null)
+                {
+                    Grid grid = Grid.OfViewData(CellData.Content.ViewData);
+                    m_AssociatedColumn = grid != null ? grid.Columns[CellData.Content.ColumnIdentifier] as Column : null;
+                }
+                return m_AssociatedColumn;
+            }
+            internal set
+            {
+                m_AssociatedColumn = value;
+            }
+        }
 
         /// <summary>The editor of the cell's column.</summary>
         public UITypeCellEditor Editor
@@ -670,8 +687,32 @@ namespace Siemens.Automation.UI.Controls.Grid
             }
         }
 
+        private static readonly List<WeakReference> s_Grids = new List<WeakReference>();
+
+        /// <summary>The grid that shows the view data (null when none does).</summary>
+        internal static Grid OfViewData(ViewData viewData)
+        {
+            foreach (WeakReference reference in s_Grids.ToArray())
+            {
+                Grid grid = reference.Target as Grid;
+                if (grid == null)
+                {
+                    s_Grids.Remove(reference);
+                }
+                else if (grid.GridData == viewData)
+                {
+                    return grid;
+                }
+            }
+            return null;
+        }
+
         public Column AddColumn(CellPainter painter, UITypeCellEditor editor, string columnIdentifier, object parameters)
         {
+            if (!s_Grids.Exists(delegate(WeakReference reference) { return reference.Target == this; }))
+            {
+                s_Grids.Add(new WeakReference(this));
+            }
             Column column = new Column(columnIdentifier, painter, editor);
             Columns.Add(column);
             RowHeader.Owner = this;
@@ -715,7 +756,11 @@ namespace Siemens.Automation.UI.Controls.Grid
             return cell;
         }
 
-        /// <summary>The user edits a cell: its column's editor takes the text; a check box or combo box column tells its change.</summary>
+        /// <summary>
+        /// The user edits a cell: its column's editor takes the text and gives the cell's new value (null: refused),
+        /// which the grid writes into the cell (converted to the cell's type); a check box or combo box column
+        /// then tells its change (ButtonClicked, ComboItemChanged).
+        /// </summary>
         public object EditCell(string columnIdentifier, object rowIdentifier, string text)
         {
             Cell cell = CellAt(columnIdentifier, rowIdentifier);
@@ -726,14 +771,19 @@ namespace Siemens.Automation.UI.Controls.Grid
                 editor.AssociatedCell = cell;
                 value = editor.EndEdit(text);
             }
+            if (value != null && !(editor is CheckBoxCellEditor))
+            {
+                object current = cell.CellData.Content.ReadAttribute();
+                if (value is string && current != null && !(current is string))
+                {
+                    value = System.ComponentModel.TypeDescriptor.GetConverter(current.GetType()).ConvertFromInvariantString((string)value);
+                }
+                cell.CellData.Content.WriteAttribute(value);
+            }
             EditorEventHandler handler = editor is CheckBoxCellEditor ? ButtonClicked : (editor is ComboBoxCellEditor ? ComboItemChanged : null);
-            if (handler != null)
+            if (handler != null && value != null)
             {
                 handler(this, new EditorEventArgs(columnIdentifier, rowIdentifier, editor.EditorControl));
-            }
-            else if (value != null && !(editor is UITypeCellEditor && editor.GetType() != typeof(UITypeCellEditor) && !(editor is StringCellEditor)))
-            {
-                cell.CellData.Content.WriteAttribute(value);
             }
             Rebuild();
             return value;
@@ -999,6 +1049,18 @@ namespace Siemens.Automation.UI.Controls.Grid
                 RowHeader.Owner = this;
                 return RowHeader;
             }
+        }
+    }
+}
+
+namespace Siemens.Automation.UI.Controls.Grid
+{
+    public partial class ItemHashtable
+    {
+        /// <summary>Adds an item of a cell's list; an item added again stays once.</summary>
+        public new void Add(object key, object value)
+        {
+            this[key] = value;
         }
     }
 }

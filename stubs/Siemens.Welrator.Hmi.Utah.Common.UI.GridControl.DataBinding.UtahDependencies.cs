@@ -130,10 +130,17 @@ namespace Siemens.Welrator.Hmi.Utah.Common.UI.GridControl.DataBinding.UtahDepend
             }
         }
 
-        /// <summary>Reads the objects of the collection again (the rows).</summary>
+        /// <summary>Reads the rows again: the manager's objects below the parent (else the objects of the collection given).</summary>
         public void Refresh()
         {
-            Load(m_Collection);
+            if (Manager != null && !HmiObjectHandle.IsNullOrEmpty(Parent))
+            {
+                Load(Manager.GetHmiObjectCollection(new MemberSelector(new IMemberSelectorFilter[] { new ParentFilter(Parent) }, null)));
+            }
+            else
+            {
+                Load(m_Collection);
+            }
         }
 
         private void Load(IHmiObjectCollection collection)

@@ -36,8 +36,8 @@ namespace Siemens.Welrator.Hmi.Utah.Common.UI.SnapInBaseUI
             get { return m_Descriptors; }
         }
 
-        /// <summary>Opens the view of an object type on a base object (the folder of the objects): creates the view class by its name.</summary>
-        public GridViewBase OpenView(string objectTypeName, IHmiObject baseObject)
+        /// <summary>Opens the view of an object type on the objects of a manager below a parent (their folder): creates the view class by its name.</summary>
+        public GridViewBase OpenView(string objectTypeName, IHmiObjects manager, HmiObjectHandle parent)
         {
             foreach (ViewDescriptor descriptor in m_Descriptors)
             {
@@ -47,7 +47,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.UI.SnapInBaseUI
                     GridViewBase view = viewType != null ? Activator.CreateInstance(viewType) as GridViewBase : null;
                     if (view != null)
                     {
-                        view.Open(Context, baseObject, descriptor.ViewType.ViewId);
+                        view.Open(Context, manager, parent, descriptor.ViewType.ViewId);
                         ShowView(view, view.CaptionTextMultiLanguage != null ? view.CaptionTextMultiLanguage.ToString() : view.Name);
                     }
                     return view;

@@ -38,6 +38,12 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
             }
         }
 
+        /// <summary>The handle of the default image (the graphics editor's default image column shows it).</summary>
+        public HmiObjectHandle DefaultInternalImageHandle
+        {
+            get { return DefaultInternalImage != null ? DefaultInternalImage.Handle : HmiObjectHandle.Empty; }
+        }
+
         /// <summary>The default image's picture.</summary>
         public Image Image
         {

@@ -28,6 +28,19 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
             return base.IsResponsibleFor(coreObject) || coreObject.TypeName == HmiImage.InternalImageDataTypeName;
         }
 
+        /// <summary>Gives each image of the project the hash of its default image's content (images are found by it).</summary>
+        protected override void OnAttached()
+        {
+            base.OnAttached();
+            foreach (HmiImage image in Images)
+            {
+                if (image.CoreObject.GetAttributeValue("Identifier") == null && image.DefaultInternalImage != null && image.DefaultInternalImage.GenuineContent != null)
+                {
+                    image.CoreObject.SetAttributeValue("Identifier", ImageUtils.ComputeHashForImage(image.DefaultInternalImage.GenuineContent));
+                }
+            }
+        }
+
         protected override HmiObject CreateBusinessLogic(ICoreObject data, IHmiObject device)
         {
             return data.TypeName == HmiImage.InternalImageDataTypeName ? (HmiObject)new HmiInternalImage() : new HmiImage();

@@ -114,7 +114,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
         /// <summary>The memory state of the process.</summary>
         public static class MemoryUtils
         {
-            /// <summary>True when too little memory is left to load another picture (less than 16 MB can be had).</summary>
+            /// <summary>True when too little memory is left to load another picture (less than 16 MB can be had); false where the runtime cannot tell (Mono).</summary>
             public static bool MemoryTooLow
             {
                 get
@@ -129,6 +129,10 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
                     catch (InsufficientMemoryException)
                     {
                         return true;
+                    }
+                    catch (NotImplementedException)
+                    {
+                        return false;
                     }
                 }
             }

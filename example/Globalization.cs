@@ -1,0 +1,394 @@
+// The start of 004_SiemensWelratorHmiGlobalization: the Utah framework creates the part's [UtahManager],
+// [UtahSnapIn] and [UtahSnapInService] classes; the suite hands them the project's context and sends the
+// commands that open the part's editors (README: jobs G1-G4).
+namespace Example
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Globalization;
+    using System.IO;
+    using System.Windows.Forms;
+    using Siemens.Automation.Basics;
+    using Siemens.Automation.CommonServices;
+    using Siemens.Automation.ObjectFrame;
+    using Siemens.Automation.UI.Controls.Grid;
+    using Siemens.Welrator.Hmi.Utah.Common;
+    using Siemens.Welrator.Hmi.Utah.Common.Base;
+    using Siemens.Welrator.Hmi.Utah.Common.UI;
+    using Siemens.Welrator.Hmi.Utah.Framework;
+    using Siemens.Welrator.Hmi.Utah.Globalization;
+    using Siemens.Welrator.Hmi.Utah.Project;
+
+    /// <summary>The views the snap-ins open (the suite's editor area): kept, and shown in a window on request.</summary>
+    public sealed class ViewHost : IViewHost
+    {
+        private readonly List<KeyValuePair<string, Control>> m_Views = new List<KeyValuePair<string, Control>>();
+
+        public IList<KeyValuePair<string, Control>> Views
+        {
+            get { return m_Views; }
+        }
+
+        public void ShowView(Control view, string caption)
+        {
+            m_Views.RemoveAll(delegate(KeyValuePair<string, Control> shown) { return shown.Value == view; });
+            m_Views.Add(new KeyValuePair<string, Control>(caption, view));
+        }
+
+        /// <summary>Shows a control in a window; it closes itself after closeAfter ms (0: the user closes it).</summary>
+        public static void Run(Control view, string caption, int closeAfter)
+        {
+            using (Form form = new Form())
+            {
+                form.Text = caption;
+                form.ClientSize = new System.Drawing.Size(900, 600);
+                view.Dock = DockStyle.Fill;
+                form.Controls.Add(view);
+                if (closeAfter > 0)
+                {
+                    Timer timer = new Timer();
+                    timer.Interval = closeAfter;
+                    timer.Tick += delegate { timer.Stop(); form.Close(); };
+                    timer.Start();
+                }
+                Application.Run(form);
+            }
+        }
+    }
+
+    /// <summary>A project opened for the globalization part: the device framework, the Utah classes of the part, attached to the project's context.</summary>
+    public sealed class GlobSession
+    {
+        private GlobSession(string projectFile)
+        {
+            Devices = DeviceSession.Open(projectFile);
+            IWorkingContext workingContext = Context.PeWorkingContext;
+            Views = new ViewHost();
+            HmiObjectConstants.Register(Context);
+            workingContext.AddService(typeof(ICoreContext), Store);
+            workingContext.AddService(typeof(IContext), Context);
+            workingContext.AddService(typeof(IManagerHost), Context.ManagerHost);
+            workingContext.AddService(typeof(IViewHost), Views);
+            workingContext.AddService(typeof(IEventManager), new EventManager());
+            workingContext.AddService(typeof(IConfiguration), new Configuration(Path.GetDirectoryName(Path.GetFullPath(projectFile))));
+            Utah = new UtahFramework(workingContext);
+            Utah.Start(typeof(FontSettingsSnapIn).Assembly);
+            foreach (object manager in Utah.Managers)
+            {
+                if (IsOfThisPart(manager))
+                {
+                    ((HmiObjectManager)manager).Attach(Context);
+                }
+            }
+            foreach (object service in Utah.Services)
+            {
+                if (IsOfThisPart(service) && service is ILoadable)
+                {
+                    ((ILoadable)service).Attach(Context);
+                    ((ILoadable)service).PostAttach();
+                }
+            }
+            foreach (object snapIn in Utah.SnapIns)
+            {
+                if (IsOfThisPart(snapIn))
+                {
+                    ((SnapInBase)snapIn).Attach(Context);
+                }
+            }
+        }
+
+        public DeviceSession Devices { get; private set; }
+        public ProjectStore Store { get { return Devices.Store; } }
+        public HmiContext Context { get { return Devices.Context; } }
+        public UtahFramework Utah { get; private set; }
+        public ViewHost Views { get; private set; }
+
+        public static GlobSession Open(string projectFile)
+        {
+            return new GlobSession(projectFile);
+        }
+
+        private static bool IsOfThisPart(object utahObject)
+        {
+            string ns = utahObject.GetType().Namespace ?? string.Empty;
+            return ns.StartsWith("Siemens.Welrator.Hmi.Utah.Globalization", StringComparison.Ordinal) || utahObject is Siemens.Welrator.Hmi.Utah.Device.IDeviceTypeService;
+        }
+
+        public T SnapIn<T>() where T : class
+        {
+            foreach (object snapIn in Utah.SnapIns)
+            {
+                if (snapIn is T)
+                {
+                    return (T)snapIn;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>The suite sends "Project.OpenView" for the font list of the device: the snap-in opens the language and font editor.</summary>
+        public Control OpenFontEditor()
+        {
+            IHmiObject device = Devices.Device;
+            SnapIn<FontSettingsSnapIn>().ExecuteCommand(this, new OpenViewCommandArgs(device, "Globalization", "HmiFontListID", "Languages and fonts"));
+            return Views.Views.Count > 0 ? Views.Views[Views.Views.Count - 1].Value : null;
+        }
+
+        /// <summary>The image manager (the Utah manager of the images).</summary>
+        public ImageManager Images
+        {
+            get { return (ImageManager)Context.ManagerHost[typeof(HmiImage)]; }
+        }
+
+        /// <summary>The suite opens the graphics editor (the image snap-in's view) on the project's graphics folder.</summary>
+        public ImageEditor OpenGraphicsEditor()
+        {
+            ICoreObject folder = null;
+            foreach (ICoreObject candidate in Store.OfType(ImageManager.FolderDataTypeName))
+            {
+                folder = candidate;
+                break;
+            }
+            return (ImageEditor)SnapIn<ImageSnapIn>().OpenView(typeof(HmiImage).FullName, Images, folder != null ? new HmiObjectHandle(folder) : HmiObjectHandle.Empty);
+        }
+
+        /// <summary>The first control of that type in a control's tree.</summary>
+        public static T Find<T>(Control root) where T : Control
+        {
+            if (root is T)
+            {
+                return (T)root;
+            }
+            foreach (Control child in root.Controls)
+            {
+                T found = Find<T>(child);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>The rows of a grid as the texts of the given columns.</summary>
+        public static List<string[]> Rows(Grid grid, params string[] columns)
+        {
+            List<string[]> rows = new List<string[]>();
+            for (int row = 0; row < grid.GridData.GetRowCount(); row++)
+            {
+                string[] cells = new string[columns.Length];
+                for (int column = 0; column < columns.Length; column++)
+                {
+                    cells[column] = grid.CellText(columns[column], row);
+                }
+                rows.Add(cells);
+            }
+            return rows;
+        }
+
+        /// <summary>The identifier of the grid row whose column shows the text.</summary>
+        public static object RowOf(Grid grid, string column, string text)
+        {
+            for (int row = 0; row < grid.GridData.GetRowCount(); row++)
+            {
+                if (grid.CellText(column, row) == text)
+                {
+                    return grid.GridData.RowFromIndex(row);
+                }
+            }
+            throw new ArgumentException("No row shows " + text + " in " + column + ".");
+        }
+    }
+
+    public static partial class Program
+    {
+        /// <summary>The text of an image cell: the picture's size and how it was made; "(default)" where the language shows the default image.</summary>
+        private static string ImageCellText(object value)
+        {
+            HmiObjectHandle handle = value as HmiObjectHandle;
+            HmiInternalImage internalImage = HmiObjectHandle.IsNullOrEmpty(handle) ? null : handle.GetHmiObject() as HmiInternalImage;
+            if (internalImage == null)
+            {
+                return "(default)";
+            }
+            return internalImage.Image == null ? "(no image)" : internalImage.Image.Width + "x" + internalImage.Image.Height + " " + internalImage.ImageType;
+        }
+
+        private static void PrintImageRows(Grid grid)
+        {
+            List<string> columns = new List<string>();
+            foreach (GridColumn column in grid.Columns)
+            {
+                if (((Column)column).Visible)
+                {
+                    columns.Add(column.Identifier);
+                }
+            }
+            Console.WriteLine(string.Join(" | ", columns.ToArray()).Replace("DefaultInternalImageHandle", "Default"));
+            for (int row = 0; row < grid.GridData.GetRowCount(); row++)
+            {
+                List<string> cells = new List<string>();
+                foreach (string column in columns)
+                {
+                    object value = grid[column, grid.GridData.RowFromIndex(row)].CellData.Content.ReadAttribute();
+                    cells.Add(column == "Name" ? Convert.ToString(value, CultureInfo.InvariantCulture) : ImageCellText(value));
+                }
+                Console.WriteLine(string.Join(" | ", cells.ToArray()));
+            }
+        }
+
+        private static IDataObject FileData(string file)
+        {
+            DataObject data = new DataObject();
+            data.SetData(DataFormats.FileDrop, new List<string>(new string[] { Path.GetFullPath(file) }));
+            return data;
+        }
+
+        /// <summary>
+        /// G2: opens the graphics editor of the project's images (a row per image; the default image and a column per
+        /// project language) and runs the user's edits in order: "create &lt;file&gt;" (the image service; an image of
+        /// the same content is found by its hash), "paste &lt;file&gt; [&lt;image&gt; &lt;column&gt;]" (into the default row: a new
+        /// image; into a cell: that language's image), "delete &lt;image&gt;", "hide-languages", "preview-device".
+        /// </summary>
+        [Verb("glob-graphics")]
+        public static int GlobGraphics(string[] args)
+        {
+            if (args.Length < 1)
+            {
+                Console.Error.WriteLine("usage: glob-graphics <project.xml> [create <file> | paste <file> [<image> <column>] | delete <image> | hide-languages | preview-device ...] [--show [--close-after <ms>]]");
+                return 2;
+            }
+            GlobSession session = GlobSession.Open(args[0]);
+            ImageEditor editor = session.OpenGraphicsEditor();
+            Grid grid = editor.Grid;
+            ImageViewData viewData = (ImageViewData)grid.GridData;
+            ImageReproductionSupport support = (ImageReproductionSupport)editor.GridAdapter.Support;
+            PrintImageRows(grid);
+            for (int i = 1; i < args.Length; i++)
+            {
+                string undo = null;
+                switch (args[i])
+                {
+                    case "create":
+                        IImageHelperService service = (IImageHelperService)session.Context.GetService(typeof(IImageHelperService));
+                        IHmiImage created = service.CreateHmiImage(Path.GetFullPath(args[++i]));
+                        Console.WriteLine("create " + args[i] + ": " + (created != null ? created.Name : "refused"));
+                        break;
+                    case "paste":
+                        string file = args[++i];
+                        bool toCell = i + 2 < args.Length && !args[i + 1].StartsWith("-", StringComparison.Ordinal) && !IsGraphicsVerb(args[i + 1]);
+                        Selection target = new AreaCollection();
+                        ((AreaCollection)target.SelectedAreas).Add(toCell
+                            ? new AreaDescription(new object[] { session.Images.GetHmiObject(args[i + 1]).Handle }, new string[] { args[i + 2] })
+                            : new AreaDescription(new object[] { AreaDescription.DefaultRow }, new string[] { "Name" }));
+                        bool pasted = support.Paste(grid, target, FileData(file));
+                        Console.WriteLine("paste " + file + (toCell ? " into " + args[i + 1] + "/" + args[i + 2] : " into the default row") + ": " + (pasted ? "done" : "refused"));
+                        i += toCell ? 2 : 0;
+                        break;
+                    case "delete":
+                        Selection rows = new AreaCollection();
+                        ((AreaCollection)rows.SelectedAreas).Add(new AreaDescription(new object[] { session.Images.GetHmiObject(args[++i]).Handle }, viewData.ColumnIdentifiers));
+                        CommandArgs deleteArgs = new CommandArgs("Edit.Delete");
+                        bool deleted = support.DoEditDelete(grid.OwnedRowHeader, grid.OwnedRowHeader, rows, deleteArgs);
+                        undo = deleteArgs.SimpleDescription;
+                        Console.WriteLine("delete " + args[i] + ": " + (deleted ? "done" : "refused"));
+                        break;
+                    case "hide-languages":
+                        editor.OnCommand(editor, new CommandArgs("Image.ShowHideLanguageColumns"));
+                        Console.WriteLine("show/hide the language columns");
+                        break;
+                    case "preview-device":
+                        CommandArgs update = new CommandArgs("Image.PreviewDevice.UpdateCommandUI");
+                        CommandUIUpdateData data = new CommandUIUpdateData();
+                        update.PECommandUIUpdate = data;
+                        editor.OnCommand(new Siemens.Welrator.Hmi.Utah.Framework.Resources.Resource(update.CommandID), update);
+                        PreviewDevicePropertyWrapper wrapper = (PreviewDevicePropertyWrapper)data.PropertyContainer;
+                        Console.WriteLine(data.PropertyName + ": " + wrapper.TypeConverter.ConvertTo(new Siemens.Automation.Basics.DataBinding.PETypeDescriptorContext(wrapper), CultureInfo.CurrentCulture, wrapper.PropertyValue, typeof(string)));
+                        break;
+                    default:
+                        continue;
+                }
+                viewData.Refresh();
+                grid.Rebuild();
+                if (undo != null)
+                {
+                    Console.WriteLine("Undo: " + undo);
+                }
+            }
+            if (args.Length > 1)
+            {
+                PrintImageRows(grid);
+            }
+            if (Array.IndexOf(args, "--show") >= 0)
+            {
+                ViewHost.Run(editor, "Graphics", CloseAfter(args));
+            }
+            return 0;
+        }
+
+        private static bool IsGraphicsVerb(string word)
+        {
+            return word == "create" || word == "paste" || word == "delete" || word == "hide-languages" || word == "preview-device";
+        }
+
+        private static int CloseAfter(string[] args)
+        {
+            int index = Array.IndexOf(args, "--close-after");
+            return index >= 0 && index + 1 < args.Length ? int.Parse(args[index + 1], CultureInfo.InvariantCulture) : 0;
+        }
+
+        private static void PrintFontRows(Grid grid)
+        {
+            Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0,-5} {1,-24} {2,-8} {3,-14} {4,-24} {5,-14} {6}", "Order", "Language", "Runtime", "Fixed font", "Default font", "Custom font 1", "Custom font 2"));
+            foreach (string[] row in GlobSession.Rows(grid, FontSettings_Columns))
+            {
+                Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0,-5} {1,-24} {2,-8} {3,-14} {4,-24} {5,-14} {6}", (object[])row).TrimEnd());
+            }
+        }
+
+        private static readonly string[] FontSettings_Columns = new string[] { "Order", "Language", "Activate", "FixedFontFamily0", "DefaultFont", "CustomFontFamily0", "CustomFontFamily1" };
+
+        /// <summary>
+        /// G1: opens the language and font editor of the project's device ("Project.OpenView" with the font
+        /// list's resource id) and prints its rows; each "language=font" argument types the font into the
+        /// language's default font cell (the device takes it in a transaction).
+        /// </summary>
+        [Verb("glob-fonts")]
+        public static int GlobFonts(string[] args)
+        {
+            if (args.Length < 1)
+            {
+                Console.Error.WriteLine("usage: glob-fonts <project.xml> [<culture>=<font> | runtime:<culture>=True|False ...] [--show [--close-after <ms>]]");
+                return 2;
+            }
+            GlobSession session = GlobSession.Open(args[0]);
+            Control editor = session.OpenFontEditor();
+            Grid grid = GlobSession.Find<Grid>(editor);
+            Console.WriteLine("Device " + session.Devices.Device.Name + ": runtime languages " + session.Devices.Device.OnlineLanguageOrder);
+            PrintFontRows(grid);
+            for (int i = 1; i < args.Length; i++)
+            {
+                string[] pair = args[i].Split(new char[] { '=' }, 2);
+                if (pair.Length < 2)
+                {
+                    continue;
+                }
+                bool runtime = pair[0].StartsWith("runtime:", StringComparison.Ordinal);
+                string language = CultureInfo.GetCultureInfo(runtime ? pair[0].Substring(8) : pair[0]).DisplayName;
+                object result = grid.EditCell(runtime ? "Activate" : "DefaultFont", GlobSession.RowOf(grid, "Language", language), pair[1]);
+                Console.WriteLine(language + ": " + (runtime ? "runtime language " : "default font ") + pair[1] + " -> " + (result ?? "refused"));
+            }
+            if (args.Length > 1)
+            {
+                PrintFontRows(grid);
+                Console.WriteLine("Device " + session.Devices.Device.Name + ": runtime languages " + session.Devices.Device.OnlineLanguageOrder);
+                Console.WriteLine("Undo: " + string.Join(" | ", new List<string>(session.Context.UndoTexts).ToArray()));
+            }
+            if (Array.IndexOf(args, "--show") >= 0)
+            {
+                ViewHost.Run(editor, "Languages and fonts", CloseAfter(args));
+            }
+            return 0;
+        }
+    }
+}
