@@ -35,6 +35,34 @@ namespace Example
             m_Views.Add(new KeyValuePair<string, Control>(caption, view));
         }
 
+        /// <summary>Shows a control in a window (the suite's editor area or inspector window) for the user to work in.</summary>
+        public static Form Host(Control view, string caption)
+        {
+            Form form = new Form();
+            form.Text = caption;
+            form.ClientSize = new System.Drawing.Size(900, 600);
+            view.Dock = DockStyle.Fill;
+            form.Controls.Add(view);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>Keeps a hosted window open until the user closes it, or closes it after closeAfter ms (0: at once when not shown).</summary>
+        public static void Finish(Form form, bool show, int closeAfter)
+        {
+            if (show)
+            {
+                form.Controls[0].Dock = DockStyle.Fill;
+                Run(form, closeAfter);
+            }
+            if (!form.IsDisposed)
+            {
+                form.Close();
+                form.Dispose();
+            }
+        }
+
         /// <summary>Shows a control in a window; it closes itself after closeAfter ms (0: the user closes it).</summary>
         public static void Run(Control view, string caption, int closeAfter)
         {
@@ -44,15 +72,20 @@ namespace Example
                 form.ClientSize = new System.Drawing.Size(900, 600);
                 view.Dock = DockStyle.Fill;
                 form.Controls.Add(view);
-                if (closeAfter > 0)
-                {
-                    Timer timer = new Timer();
-                    timer.Interval = closeAfter;
-                    timer.Tick += delegate { timer.Stop(); form.Close(); };
-                    timer.Start();
-                }
-                Application.Run(form);
+                Run(form, closeAfter);
             }
+        }
+
+        private static void Run(Form form, int closeAfter)
+        {
+            if (closeAfter > 0)
+            {
+                Timer timer = new Timer();
+                timer.Interval = closeAfter;
+                timer.Tick += delegate { timer.Stop(); form.Close(); };
+                timer.Start();
+            }
+            Application.Run(form);
         }
     }
 
@@ -324,6 +357,161 @@ namespace Example
                 ViewHost.Run(editor, "Graphics", CloseAfter(args));
             }
             return 0;
+        }
+
+        private static void PrintNodes(System.Windows.Forms.TreeNodeCollection nodes, string indent)
+        {
+            foreach (System.Windows.Forms.TreeNode node in nodes)
+            {
+                Console.WriteLine(indent + node.Text + (node.Name.Length > 0 && node.Name != node.Text ? " [" + node.Name + "]" : string.Empty));
+                PrintNodes(node.Nodes, indent + "  ");
+            }
+        }
+
+        /// <summary>The property controls of a page: each control's property and the value it shows.</summary>
+        private static void PrintPage(Control page, string indent)
+        {
+            foreach (Control control in page.Controls)
+            {
+                Siemens.Welrator.Hmi.Utah.Common.UI.UITypeControl.UITypeControl typeControl = control as Siemens.Welrator.Hmi.Utah.Common.UI.UITypeControl.UITypeControl;
+                if (typeControl != null)
+                {
+                    Console.WriteLine(indent + typeControl.PropertyName + " = " + (typeControl.DisplayImage != null ? "picture " + typeControl.DisplayImage.Width + "x" + typeControl.DisplayImage.Height : typeControl.DisplayText));
+                }
+                else
+                {
+                    PrintPage(control, indent);
+                }
+            }
+        }
+
+        /// <summary>
+        /// G3: the inspector window's property view of an image: the image property control (a DLC, loaded by its
+        /// class name) shows its tree (General, the default graphic, the language-dependent graphics) and each page.
+        /// </summary>
+        [Verb("glob-image-properties")]
+        public static int GlobImageProperties(string[] args)
+        {
+            if (args.Length < 2)
+            {
+                Console.Error.WriteLine("usage: glob-image-properties <project.xml> <image> [--show [--close-after <ms>]]");
+                return 2;
+            }
+            GlobSession session = GlobSession.Open(args[0]);
+            HmiImage image = session.Images.GetHmiObject(args[1]) as HmiImage;
+            if (image == null)
+            {
+                Console.Error.WriteLine("The project has no image " + args[1] + ".");
+                return 1;
+            }
+            PropertyControl control = (PropertyControl)session.Context.PeWorkingContext.DlcManager.Load(typeof(Siemens.Welrator.Hmi.Utah.Globalization.PropertyView.ImagePropertyControl).FullName);
+            Form window = ViewHost.Host(control, "Properties - " + image.Name);
+            control.SetSelection(image, new object[] { image });
+            StandardPropertyTree tree = (StandardPropertyTree)control.Tree;
+            PrintNodes(((System.Windows.Forms.TreeView)tree.Tree).Nodes, string.Empty);
+            List<string> ids = new List<string>();
+            ids.Add("General");
+            ids.Add(HmiImage.DefaultImageName);
+            ids.AddRange(session.Context.LoadDlc(typeof(Siemens.Welrator.Hmi.Utah.Globalization.Dlc.LanguageDlc).ToString()) is Siemens.Welrator.Hmi.Utah.Globalization.Dlc.ILanguageDlc
+                ? ((Siemens.Welrator.Hmi.Utah.Globalization.Dlc.ILanguageDlc)session.Context.LoadDlc(typeof(Siemens.Welrator.Hmi.Utah.Globalization.Dlc.LanguageDlc).ToString())).ProjectLanguageNames
+                : new List<string>());
+            foreach (string id in ids)
+            {
+                if (tree.SelectNode(id))
+                {
+                    Console.WriteLine("Page " + id + " (" + tree.CurrentPage.GetType().Name + "):");
+                    PrintPage(tree.CurrentPage, "  ");
+                }
+            }
+            ViewHost.Finish(window, Array.IndexOf(args, "--show") >= 0, CloseAfter(args));
+            return 0;
+        }
+
+        /// <summary>
+        /// G4: the pickers. "image [&lt;name&gt;]": the image browser lists the project's images and chooses one (its handle is
+        /// the value); "device [&lt;catalogue entry&gt;]": the preview device picker shows the catalogue's HMI devices and
+        /// chooses one (its device type name is the value, shown by the preview device converter).
+        /// </summary>
+        [Verb("glob-pickers")]
+        public static int GlobPickers(string[] args)
+        {
+            if (args.Length < 2)
+            {
+                Console.Error.WriteLine("usage: glob-pickers <project.xml> image [<image>] | device [<catalogue entry>] [--show [--close-after <ms>]]");
+                return 2;
+            }
+            GlobSession session = GlobSession.Open(args[0]);
+            string choice = args.Length > 2 && !args[2].StartsWith("--", StringComparison.Ordinal) ? args[2] : null;
+            Form window;
+            if (args[1] == "image")
+            {
+                ImageBrowserControl browser = new ImageBrowserControl(ImageBrowserControl.ImageBrowserType.InPlace);
+                window = ViewHost.Host(browser, "Image");
+                browser.Start(null, session.Context, HmiObjectHandle.Empty);
+                Siemens.Automation.FrameApplication.ObjectPicker.ObjectPickerControl picker = GlobSession.Find<Siemens.Automation.FrameApplication.ObjectPicker.ObjectPickerControl>(browser);
+                List<string> names = new List<string>();
+                foreach (Siemens.Automation.Basics.Browsing.IBrowsable item in picker.Items)
+                {
+                    names.Add(((ICoreObject)item).Name);
+                }
+                Console.WriteLine("Images: " + string.Join(", ", names.ToArray()));
+                if (choice != null)
+                {
+                    picker.SelectBrowsableInList((Siemens.Automation.Basics.Browsing.IBrowsable)session.Images.GetHmiObject(choice).CoreObject);
+                    picker.ChooseSelected();
+                    HmiObjectHandle value = browser.Value as HmiObjectHandle;
+                    Console.WriteLine("Chosen: " + (HmiObjectHandle.IsNullOrEmpty(value) ? "none" : value.GetHmiObject().Name));
+                }
+            }
+            else
+            {
+                PreviewDevicePropertyWrapper wrapper = new PreviewDevicePropertyWrapper(session.Context, ImageHelperService_PreviewDevice(session));
+                Console.WriteLine("Preview device: " + PreviewDeviceText(wrapper));
+                PreviewDeviceSelectionControl picker = new PreviewDeviceSelectionControl();
+                window = ViewHost.Host(picker, "Preview device");
+                picker.Start(null, session.Context, wrapper.PropertyValue);
+                System.Windows.Forms.TreeView tree = GlobSession.Find<System.Windows.Forms.TreeView>(picker);
+                PrintNodes(tree.Nodes, "  ");
+                if (choice != null)
+                {
+                    foreach (System.Windows.Forms.TreeNode node in FindByText(tree.Nodes, choice))
+                    {
+                        tree.SelectedNode = node;
+                    }
+                    Control ok = picker.Controls.Find("m_OkButton", true)[0];
+                    ((System.Windows.Forms.Button)ok).PerformClick();
+                    wrapper.PropertyValue = picker.Value;
+                    Console.WriteLine("Chosen: " + PreviewDeviceText(wrapper) + " (" + picker.Value + ")");
+                }
+            }
+            ViewHost.Finish(window, Array.IndexOf(args, "--show") >= 0, CloseAfter(args));
+            return 0;
+        }
+
+        private static string ImageHelperService_PreviewDevice(GlobSession session)
+        {
+            Siemens.Automation.CommonServices.SettingsService.SettingsService settings = new Siemens.Automation.CommonServices.SettingsService.SettingsService();
+            return settings.GetValue<string>("Welrator-Hmi-Utah/Globalization/DeviceType");
+        }
+
+        private static string PreviewDeviceText(PreviewDevicePropertyWrapper wrapper)
+        {
+            return Convert.ToString(wrapper.TypeConverter.ConvertTo(new Siemens.Automation.Basics.DataBinding.PETypeDescriptorContext(wrapper), CultureInfo.CurrentCulture, wrapper.PropertyValue, typeof(string)), CultureInfo.InvariantCulture);
+        }
+
+        private static IEnumerable<System.Windows.Forms.TreeNode> FindByText(System.Windows.Forms.TreeNodeCollection nodes, string text)
+        {
+            foreach (System.Windows.Forms.TreeNode node in nodes)
+            {
+                if (node.Text == text)
+                {
+                    yield return node;
+                }
+                foreach (System.Windows.Forms.TreeNode child in FindByText(node.Nodes, text))
+                {
+                    yield return child;
+                }
+            }
         }
 
         private static bool IsGraphicsVerb(string word)

@@ -214,7 +214,8 @@ namespace Siemens.Automation.UI.Controls.Grid
 
         public virtual int IndexFromRow(object rowIdentifier)
         {
-            return m_RowIdentOrder.IndexOf(rowIdentifier);
+            // 004_SiemensWelratorHmiGlobalization: the bottom row stands after the last row
+            return rowIdentifier == AreaDescription.BottomRow ? m_RowIdentOrder.Count - 1 : m_RowIdentOrder.IndexOf(rowIdentifier);
         }
 
         public object RowFromIndex(int index)

@@ -1,0 +1,218 @@
+namespace Tests
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Globalization;
+    using System.IO;
+    using System.Windows.Forms;
+    using Example;
+    using Siemens.Automation.Basics.Browsing;
+    using Siemens.Automation.FrameApplication.ObjectPicker;
+    using Siemens.Automation.ObjectFrame;
+    using Siemens.Automation.UI.Controls.Grid;
+    using Siemens.Welrator.Hmi.Utah.Common.Base;
+    using Siemens.Welrator.Hmi.Utah.Common.UI.UITypeControl;
+    using Siemens.Welrator.Hmi.Utah.Framework;
+    using Siemens.Welrator.Hmi.Utah.Globalization;
+    using Siemens.Welrator.Hmi.Utah.Globalization.PropertyView;
+    using Xunit;
+
+    public class GlobalizationTests
+    {
+        private static string Data(string name)
+        {
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "glob", name);
+        }
+
+        private static string Row(Grid grid, string language, string column)
+        {
+            object row = GlobSession.RowOf(grid, "Language", CultureInfo.GetCultureInfo(language).DisplayName);
+            return grid.CellText(column, grid.GridData.IndexFromRow(row));
+        }
+
+        private static object ObjectRow(GlobSession session, string image)
+        {
+            return session.Images.GetHmiObject(image).Handle;
+        }
+
+        private static string Cell(Grid grid, object row, string column)
+        {
+            HmiObjectHandle handle = grid[column, row].CellData.Content.ReadAttribute() as HmiObjectHandle;
+            HmiInternalImage image = HmiObjectHandle.IsNullOrEmpty(handle) ? null : handle.GetHmiObject() as HmiInternalImage;
+            return image == null ? "(default)" : image.Image.Width + "x" + image.Image.Height;
+        }
+
+        private static Selection Area(object row, string column)
+        {
+            Selection selection = new AreaCollection();
+            ((AreaCollection)selection.SelectedAreas).Add(new AreaDescription(new object[] { row }, new string[] { column }));
+            return selection;
+        }
+
+        private static IDataObject FileData(string file)
+        {
+            DataObject data = new DataObject();
+            data.SetData(DataFormats.FileDrop, new List<string>(new string[] { file }));
+            return data;
+        }
+
+        // G1: "Project.OpenView" of the font list opens the editor of the device's languages and fonts; a default
+        // font typed into a language's cell is written to the device in a transaction.
+        [Fact]
+        public void G1_FontEditorShowsTheLanguagesAndWritesTheDefaultFont()
+        {
+            GlobSession session = GlobSession.Open(Data("project.xml"));
+            Grid grid = GlobSession.Find<Grid>(session.OpenFontEditor());
+            Assert.Equal(new[] { "English (United States)", "German (Germany)", "French (France)" }, GlobSession.Rows(grid, "Language").ConvertAll(delegate(string[] row) { return row[0]; }));
+            Assert.Equal("True", Row(grid, "de-DE", "Activate"));
+            Assert.Equal("False", Row(grid, "fr-FR", "Activate"));
+            Assert.Equal("DejaVu Sans, 12pt", Row(grid, "en-US", "DefaultFont"));
+            Assert.Equal("DejaVu Serif", Row(grid, "de-DE", "CustomFontFamily0"));
+
+            grid.EditCell("DefaultFont", GlobSession.RowOf(grid, "Language", "German (Germany)"), "DejaVu Serif, 14pt");
+
+            Assert.Equal("DejaVu Serif, 14pt", Row(grid, "de-DE", "DefaultFont"));
+            Assert.Equal("DejaVu Serif", session.Devices.Device.GetDefaultFont(CultureInfo.GetCultureInfo("de-DE")).FontFamily.Name);
+            Assert.Equal(new[] { "Change default font" }, session.Context.UndoTexts);
+        }
+
+        // Checking a project language's runtime box appends it to the device's runtime languages with the next
+        // order number; unchecking a runtime language removes it.
+        [Fact]
+        public void G1_RuntimeLanguagesFollowTheCheckBoxes()
+        {
+            GlobSession session = GlobSession.Open(Data("project.xml"));
+            Grid grid = GlobSession.Find<Grid>(session.OpenFontEditor());
+
+            grid.EditCell("Activate", GlobSession.RowOf(grid, "Language", "French (France)"), "True");
+            Assert.Equal("en-US;de-DE;fr-FR", session.Devices.Device.OnlineLanguageOrder);
+            Assert.Equal("2", Row(grid, "fr-FR", "Order"));
+
+            grid.EditCell("Activate", GlobSession.RowOf(grid, "Language", "German (Germany)"), "False");
+            Assert.Equal("en-US;fr-FR", session.Devices.Device.OnlineLanguageOrder);
+            Assert.Equal(string.Empty, Row(grid, "de-DE", "Order"));
+        }
+
+        // G2: the graphics editor shows an image per row and its image per language; a file pasted into a cell
+        // becomes that language's image, a file pasted into the default row a new image; deleting rows deletes
+        // the images with the undo text of the change.
+        [Fact]
+        public void G2_GraphicsEditorPastesAndDeletesImages()
+        {
+            GlobSession session = GlobSession.Open(Data("project.xml"));
+            ImageEditor editor = session.OpenGraphicsEditor();
+            Grid grid = editor.Grid;
+            ImageReproductionSupport support = (ImageReproductionSupport)editor.GridAdapter.Support;
+            Assert.Equal(new[] { "Logo", "Valve" }, GlobSession.Rows(grid, "Name").ConvertAll(delegate(string[] row) { return row[0]; }));
+            Assert.Equal("40x40", Cell(grid, ObjectRow(session, "Logo"), "de-DE"));
+            Assert.Equal("(default)", Cell(grid, ObjectRow(session, "Logo"), "fr-FR"));
+
+            Assert.True(support.Paste(grid, Area(ObjectRow(session, "Valve"), "fr-FR"), FileData(Data("logo.png"))));
+            Assert.True(support.Paste(grid, Area(AreaDescription.DefaultRow, "Name"), FileData(Data("pump.png"))));
+            CommandArgs delete = new CommandArgs("Edit.Delete");
+            Assert.True(support.DoEditDelete(grid.OwnedRowHeader, grid.OwnedRowHeader, Area(ObjectRow(session, "Logo"), "Name"), delete));
+            ((ImageViewData)grid.GridData).Refresh();
+
+            Assert.Equal("48x32", Cell(grid, ObjectRow(session, "Valve"), "fr-FR"));
+            Assert.Equal(new[] { "Valve", "pump" }, GlobSession.Rows(grid, "Name").ConvertAll(delegate(string[] row) { return row[0]; }));
+            Assert.Equal("Delete graphics", delete.SimpleDescription.ToString());
+        }
+
+        // The image service finds an image of the same content by its hash instead of creating it again.
+        [Fact]
+        public void G2_CreatingAnImageOfAKnownContentGivesTheKnownImage()
+        {
+            GlobSession session = GlobSession.Open(Data("project.xml"));
+            IImageHelperService service = (IImageHelperService)session.Context.GetService(typeof(IImageHelperService));
+            Assert.Equal("Valve", service.CreateHmiImage(Data("valve.png")).Name);
+            Assert.Equal("pump", service.CreateHmiImage(Data("pump.png")).Name);
+            Assert.Equal(3, session.Images.Images.Count);
+        }
+
+        // G3: the image property control (a DLC) shows General, the default graphic and a page per project language;
+        // a language without its own image shows the default one.
+        [Fact]
+        public void G3_ImagePropertiesShowAPagePerLanguage()
+        {
+            GlobSession session = GlobSession.Open(Data("project.xml"));
+            PropertyControl control = (PropertyControl)session.Context.PeWorkingContext.DlcManager.Load(typeof(ImagePropertyControl).FullName);
+            Form window = ViewHost.Host(control, "Properties");
+            try
+            {
+                HmiImage logo = (HmiImage)session.Images.GetHmiObject("Logo");
+                control.SetSelection(logo, new object[] { logo });
+                StandardPropertyTree tree = (StandardPropertyTree)control.Tree;
+                Assert.True(tree.SelectNode("de-DE"));
+                Assert.Equal("ImageSettings", tree.CurrentPage.GetType().Name);
+                Assert.Equal("40, 40", Property(tree.CurrentPage, "ImageSize"));
+                Assert.Equal("True", Property(tree.CurrentPage, "Smoothness"));
+                Assert.True(tree.SelectNode("fr-FR"));
+                Assert.Equal("48, 32", Property(tree.CurrentPage, "ImageSize"));
+                Assert.True(tree.SelectNode("General"));
+                Assert.Equal("Logo", Property(tree.CurrentPage, "Name"));
+            }
+            finally
+            {
+                ViewHost.Finish(window, false, 0);
+            }
+        }
+
+        private static string Property(Control page, string name)
+        {
+            foreach (Control control in page.Controls)
+            {
+                UITypeControl typeControl = control as UITypeControl;
+                if (typeControl != null && typeControl.PropertyName == name)
+                {
+                    return typeControl.DisplayText;
+                }
+                string found = Property(control, name);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
+        // G4: the image browser lists the project's images and chooses one; the preview device picker shows the
+        // catalogue's HMI devices and gives the chosen device's type, which the converter shows by its name.
+        [Fact]
+        public void G4_PickersChooseAnImageAndAPreviewDevice()
+        {
+            GlobSession session = GlobSession.Open(Data("project.xml"));
+            ImageBrowserControl browser = new ImageBrowserControl(ImageBrowserControl.ImageBrowserType.InPlace);
+            Form window = ViewHost.Host(browser, "Image");
+            try
+            {
+                browser.Start(null, session.Context, HmiObjectHandle.Empty);
+                ObjectPickerControl picker = GlobSession.Find<ObjectPickerControl>(browser);
+                Assert.Equal(new[] { "Logo", "Valve" }, new List<IBrowsable>(picker.Items).ConvertAll(delegate(IBrowsable item) { return ((ICoreObject)item).Name; }));
+                picker.SelectBrowsableInList((IBrowsable)session.Images.GetHmiObject("Valve").CoreObject);
+                picker.ChooseSelected();
+                Assert.Equal("Valve", ((HmiObjectHandle)browser.Value).GetHmiObject().Name);
+            }
+            finally
+            {
+                ViewHost.Finish(window, false, 0);
+            }
+
+            PreviewDeviceSelectionControl devices = new PreviewDeviceSelectionControl();
+            window = ViewHost.Host(devices, "Preview device");
+            try
+            {
+                devices.Start(null, session.Context, null);
+                TreeView tree = GlobSession.Find<TreeView>(devices);
+                tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0];
+                ((Button)devices.Controls.Find("m_OkButton", true)[0]).PerformClick();
+                PreviewDevicePropertyWrapper wrapper = new PreviewDevicePropertyWrapper(session.Context, (string)devices.Value);
+                Assert.Equal("Siemens.Welrator.Hmi.Utah.Device.Lean15pnColor_PE0604", wrapper.PropertyValue);
+                Assert.Equal("Lean15pnColor_PE0604", wrapper.TypeConverter.ConvertTo(new Siemens.Automation.Basics.DataBinding.PETypeDescriptorContext(wrapper), CultureInfo.InvariantCulture, wrapper.PropertyValue, typeof(string)));
+            }
+            finally
+            {
+                ViewHost.Finish(window, false, 0);
+            }
+        }
+    }
+}
