@@ -28,7 +28,7 @@ namespace Siemens.Automation.ObjectFrame.Meta
         IDictionary<string, IAttributeSetInfo> AttributeSets { get; }
     }
 
-    internal class AttributeSetInfo : IAttributeSetInfo
+    internal partial class AttributeSetInfo : IAttributeSetInfo
     {
         public AttributeSetInfo(string name)
         {

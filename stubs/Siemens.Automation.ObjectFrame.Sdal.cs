@@ -113,7 +113,7 @@ namespace Siemens.Automation.ObjectFrame
 namespace Siemens.Automation.ObjectFrame.Runtime
 {
     /// <summary>The persistence of a core context.</summary>
-    public interface ICorePersistence
+    public partial interface ICorePersistence
     {
         bool IsOpen { get; }
     }

@@ -8,11 +8,25 @@ namespace Siemens.Welrator.AlarmServices.EventArgs
     using System.ComponentModel;
     using System.Globalization;
 
+    /// <summary>A change of a PLC alarm's property.</summary>
     public partial class AlarmEventArgs : System.EventArgs
     {
+        public AlarmEventArgs(string propertyName)
+        {
+            PropertyName = propertyName;
+        }
+
+        public string PropertyName { get; private set; }
     }
 
+    /// <summary>A change of one of a PLC alarm's texts (by its index).</summary>
     public partial class TextEventArgs : System.EventArgs
     {
+        public TextEventArgs(int index)
+        {
+            Index = index;
+        }
+
+        public int Index { get; private set; }
     }
 }

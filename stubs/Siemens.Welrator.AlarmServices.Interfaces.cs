@@ -11,10 +11,34 @@ namespace Siemens.Welrator.AlarmServices.Interfaces
     /// <summary>The PLC alarm services of a project (loaded as the DLC "Siemens.Welrator.AlarmServices").</summary>
     public partial interface IAlarmServices
     {
+        IPlcAlarmClassManager AlarmClassManager { get; }
+        IAlarmDataConverter AlarmDataConverter { get; }
+        IPlcAlarmManager AlarmManager { get; }
     }
 
     /// <summary>The description of a PLC norm DLL (the alarm texts of a PLC family).</summary>
     public partial interface IPlcNormDllDesc
     {
+        string DisplayName { get; }
+    }
+
+    /// <summary>The PLC alarm classes of a project.</summary>
+    public partial interface IPlcAlarmClassManager
+    {
+        Siemens.Welrator.AlarmServices.Interfaces.AlarmClasses.IAlarmClass[] GetAlarmClasses(Siemens.Automation.ObjectFrame.ICoreObject projectRoot);
+        Siemens.Welrator.AlarmServices.Interfaces.AlarmClasses.IAlarmClass CreateAlarmClass(Siemens.Automation.ObjectFrame.ICoreObject parent, string name);
+    }
+
+    /// <summary>The PLC alarms of a controller.</summary>
+    public partial interface IPlcAlarmManager
+    {
+        Siemens.Automation.ObjectFrame.ICoreObjectCollection GetAlarmsForRuntime(Siemens.Automation.ObjectFrame.ICoreObject controllerTarget, Siemens.Automation.ObjectFrame.ICoreObject[] connections, object filter, Siemens.Automation.ObjectFrame.Filter.CollectionFlag flags);
+    }
+
+    /// <summary>Texts of PLC alarm data (producers, text names).</summary>
+    public partial interface IAlarmDataConverter
+    {
+        Siemens.Automation.ObjectFrame.ICoreText GetProducer(int producer);
+        string GetTextName(int id);
     }
 }

@@ -11,17 +11,25 @@ namespace Siemens.Welrator.AlarmServices.ObjectFrame
     /// <summary>The attributes of a PLC alarm's core object.</summary>
     public partial interface IAlarmData
     {
+        int AlarmId { get; set; }
+        int Priority { get; set; }
+        short Report { get; set; }
+        Siemens.Automation.ObjectFrame.ICoreObject AlarmClass { get; set; }
     }
 
     /// <summary>The attributes of a PLC alarm class's core object.</summary>
     public partial interface IAlarmClassData
     {
+        int Id { get; set; }
+        int GlobalId { get; set; }
+        bool Acknowledgement { get; set; }
     }
 
     /// <summary>The core data of a PLC alarm class.</summary>
     public partial class AlarmClassData
     {
         public const string FullName = "Siemens.Welrator.AlarmServices.ObjectFrame.AlarmClassData";
+        public const string Alarms = "AlarmClass_Inverse";
     }
 
     public enum AlarmType

@@ -82,7 +82,13 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         OK = 0,
         InvalidPropertyName = 1,
         ReadOnly = 2,
-        InvalidValue = 3
+        InvalidValue = 3,
+        Ok = 0,
+        Succeeded = 0,
+        Failed = 4,
+        Forbidden = 5,
+        NotAvailableOrNoAuthorization = 6,
+        Undefined = 7
     }
 
     public partial interface IHmiObject : IServiceProvider
@@ -1592,6 +1598,10 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
     /// <summary>A dictionary of keys and values.</summary>
     public partial interface ISimpleDictionary
     {
+        void Add(object key, object value);
+        void Remove(object key);
+        ICollection Keys { get; }
+        ICollection Values { get; }
     }
 
     /// <summary>A change of a record of a collection.</summary>
@@ -1731,6 +1741,59 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
                 }
             }
             return Target == null;
+        }
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Base
+{
+    using System;
+    using System.Globalization;
+
+    public partial class Limit
+    {
+        public Limit()
+        {
+            Constant = string.Empty;
+            Tag = HmiObjectHandle.Empty;
+        }
+
+        public Limit(LimitType limitType, string constant, HmiObjectHandle tag)
+        {
+            LimitType = limitType;
+            Constant = constant;
+            Tag = tag;
+        }
+
+        public override string ToString()
+        {
+            return LimitType == LimitType.Tag ? Convert.ToString(Tag, CultureInfo.InvariantCulture) : Constant;
+        }
+    }
+
+    /// <summary>A constant value (of a limit) as the limit editor hands it.</summary>
+    public partial class ConstValue
+    {
+        public object Value { get; set; }
+    }
+
+    public partial struct Limits
+    {
+        public int Minimum { get { return Convert.ToInt32(Lower, CultureInfo.InvariantCulture); } }
+        public int Maximum { get { return Convert.ToInt32(Upper, CultureInfo.InvariantCulture); } }
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Base
+{
+    using Siemens.Automation.ObjectFrame;
+
+    public abstract partial class HmiObject
+    {
+        /// <summary>The common attributes of the core object (name, subtype, target...).</summary>
+        protected ICoreAttributes CoreAttributes
+        {
+            get { return CoreObject != null ? CoreObject.GetAttributeSet(typeof(ICoreAttributes)) as ICoreAttributes : null; }
         }
     }
 }

@@ -69,8 +69,8 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
     /// <summary>A limit given as a constant or as a tag.</summary>
     public partial class Limit
     {
-        public LimitType Type { get; set; }
-        public double Constant { get; set; }
+        public LimitType LimitType { get; set; }
+        public string Constant { get; set; }
         public HmiObjectHandle Tag { get; set; }
     }
 

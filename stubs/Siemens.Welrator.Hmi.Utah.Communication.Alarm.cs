@@ -12,11 +12,21 @@ namespace Siemens.Welrator.Hmi.Utah.Communication
     /// <summary>A connection of the HMI device to a PLC.</summary>
     public partial interface IHmiConnection : IHmiObject
     {
+        /// <summary>The PLC (its core object) the connection leads to.</summary>
+        Siemens.Automation.ObjectFrame.ICoreObject Partner { get; }
+        string PartnerName { get; }
+        string PartnerSubtype { get; }
+        string PlcId { get; }
+        bool IsIntegrated { get; }
+        bool IsPrototype { get; }
+        Siemens.Welrator.AlarmServices.PlcAlarmTypes SupportedAlarmType { get; }
     }
 
     /// <summary>The manager of the connections.</summary>
     public partial interface IConnectionManager
     {
+        /// <summary>The connection of the device whose partner is the given PLC (or one of its parts).</summary>
+        HmiObjectHandle FindMatchingConnection(HmiObjectHandle device, Siemens.Automation.ObjectFrame.ICoreObject partner);
     }
 
     /// <summary>The core data of a connection.</summary>
@@ -24,5 +34,24 @@ namespace Siemens.Welrator.Hmi.Utah.Communication
     {
         public const string FullName = "Siemens.Welrator.Hmi.Utah.Communication.HmiConnectionData";
         public const string RawDataTags = "RawDataTags";
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Communication
+{
+    using System.Collections.Generic;
+    using Siemens.Welrator.AlarmServices.Interfaces;
+
+    /// <summary>The PLC service: the normalization DLLs of a PLC driver.</summary>
+    public partial interface IPlcService
+    {
+        IList<IPlcNormDllDesc> GetPlcNormDlls(string plcId);
+    }
+
+    /// <summary>The attributes of a connection's core object.</summary>
+    public partial interface IHmiConnectionAttributes
+    {
+        string PlcId { get; set; }
+        Siemens.Automation.ObjectFrame.ICoreObject Partner { get; set; }
     }
 }

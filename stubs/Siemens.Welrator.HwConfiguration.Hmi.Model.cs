@@ -7,7 +7,7 @@ namespace Siemens.Welrator.HwConfiguration.Hmi.Model
     {
         TimeFormatLocal = 0,
         TimeFormatWinCC = 1,
-        hh = 2
+        hh_colon_mm_dot_ss_dot_ffffff = 2
     }
 
     /// <summary>Which time a device shows.</summary>
@@ -16,5 +16,30 @@ namespace Siemens.Welrator.HwConfiguration.Hmi.Model
         TimeDisplayLocal = 0,
         TimeDisplayUTC = 1,
         TimeDisplayUTCOffset = 2
+    }
+}
+
+namespace Siemens.Welrator.HwConfiguration.Hmi.Model
+{
+    /// <summary>The runtime of an HMI application.</summary>
+    public enum HmiApplicationRtId
+    {
+        None = 0,
+        HTP = 1,
+        RTAdvanced = 2,
+        RTProfessional = 3
+    }
+
+    /// <summary>The attributes of an HMI application (the runtime of a device) in the hardware configuration.</summary>
+    public partial interface IHmiApplicationAttributes
+    {
+        HmiApplicationRtId Runtime { get; set; }
+        string RuntimeType { get; set; }
+    }
+
+    /// <summary>The core data of an HMI application.</summary>
+    public static partial class HmiApplicationData
+    {
+        public const string FullName = "Siemens.Welrator.HwConfiguration.Hmi.Model.HmiApplicationData";
     }
 }

@@ -8,5 +8,28 @@ namespace Siemens.Welrator.Hmi.Utah.Device
     {
         /// <summary>The time the system events of the device were imported ("yyyy.MM.dd HH:mm:ss").</summary>
         string SystemEventCreationTime { get; set; }
+
+        /// <summary>The device's languages in the order the runtime uses them online, separated by ';'.</summary>
+        string OnlineLanguageOrder { get; }
+
+        /// <summary>How the device formats times and which time it shows.</summary>
+        Siemens.Welrator.HwConfiguration.Hmi.Model.TimeFormattingEnum TimeFormatting { get; }
+        Siemens.Welrator.HwConfiguration.Hmi.Model.TimeDisplayEnum TimeDisplay { get; }
+
+        /// <summary>The runtime of the device and its runtime type name.</summary>
+        Siemens.Welrator.HwConfiguration.Hmi.Model.HmiApplicationRtId Runtime { get; }
+        string RuntimeType { get; }
+
+        /// <summary>The device's type (its device type identifier).</summary>
+        object DeviceType { get; }
+
+        /// <summary>True while the device is migrated.</summary>
+        bool DeviceInMigration { get; }
+
+        /// <summary>The number of a communication partner (a PLC) of the device; registers the partner when it is new.</summary>
+        int GetPartnerId(Siemens.Automation.ObjectFrame.ICoreObject partner);
+
+        /// <summary>Forgets the partners that no connection of the device names any more.</summary>
+        void CleanUpPartners();
     }
 }

@@ -10,7 +10,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
     /// <summary>
     /// SystemParameterFieldInfo
     /// </summary>
-    public sealed class SystemParameterFieldInfo : ReferenceFieldInfo
+    public sealed class SystemParameterFieldInfo : ReferenceFieldInfo, Siemens.Welrator.Hmi.Utah.Globalization.FormattedText.IFieldInfo
     {
         #region Construction
 

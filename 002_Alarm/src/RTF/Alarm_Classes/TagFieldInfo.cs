@@ -16,7 +16,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
     /// <summary>
     /// TagFieldInfo
     /// </summary>
-    public sealed class TagFieldInfo : ReferenceFieldInfo
+    public sealed class TagFieldInfo : ReferenceFieldInfo, Siemens.Welrator.Hmi.Utah.Globalization.FormattedText.IFieldInfo
     {
         /// <summary>
         /// The valid data types for a tag decimal link

@@ -15,7 +15,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
     /// <summary>
     /// TextListFieldInfo
     /// </summary>
-    public sealed class TextListFieldInfo : ReferenceFieldInfo
+    public sealed class TextListFieldInfo : ReferenceFieldInfo, Siemens.Welrator.Hmi.Utah.Globalization.FormattedText.IFieldInfo
     {
         /// <summary>
         /// The valid data types for a tag

@@ -470,7 +470,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
                 if (handle == null)
                 {
                     IHmiText hmiText = null;
-                    hmiText = base.CreateHmiText(temp, string.Empty, string.Empty, true);
+                    hmiText = (IHmiText)base.CreateHmiText(temp, string.Empty, string.Empty, true);
                     if (hmiText != null)
                     {
                         HmiObjectHandle textHandle = ((IHmiObject)hmiText).Handle;

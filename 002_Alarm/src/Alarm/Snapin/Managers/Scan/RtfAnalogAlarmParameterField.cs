@@ -12,7 +12,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
     /// <summary>
     /// Implementation of the additional field info for parameter field.
     /// </summary>
-    public sealed class AnalogAlarmParameterFieldInfo : ReferenceFieldInfo
+    public sealed class AnalogAlarmParameterFieldInfo : ReferenceFieldInfo, Siemens.Welrator.Hmi.Utah.Globalization.FormattedText.IFieldInfo
     {
         /// <summary>
         /// Initializes a new instance of <see cref="AnalogAlarmParameterFieldInfo"/>.

@@ -15,7 +15,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
     /// <summary>
     /// Implementation of the additional field info for parameter field.
     /// </summary>
-    public sealed class ParameterFieldInfo : ReferenceFieldInfo
+    public sealed class ParameterFieldInfo : ReferenceFieldInfo, Siemens.Welrator.Hmi.Utah.Globalization.FormattedText.IFieldInfo
     {
         /// <summary>
         /// The collection of data types <see cref="IHmiProcessValue.ProcessValueTag"/> can be bound to when the Display format is decimal.

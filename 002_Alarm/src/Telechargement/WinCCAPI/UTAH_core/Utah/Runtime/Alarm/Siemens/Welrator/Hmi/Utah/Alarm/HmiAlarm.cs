@@ -37,6 +37,8 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
         private const HmiAlarmInvalidFlags TriggerBitNumberInvalid = (HmiAlarmInvalidFlags)4;
         private const HmiAlarmInvalidFlags PlcAcknowledgementBitNumberInvalid = (HmiAlarmInvalidFlags)8;
         private const HmiAlarmInvalidFlags ValidityStatesNotInitialized = (HmiAlarmInvalidFlags)0x40000000;
+        internal const int minimumDelayTimeSt300 = 250;
+        internal const string IdString = "Id", NameString = "Name", AlarmIdString = "AlarmId", UniqueIdString = "UniqueId", AlarmClassString = "AlarmClass", AlarmGroupString = "AlarmGroup", PriorityString = "Priority", ReportString = "Report", AlarmText1String = "AlarmText1", AlarmAlertString = "AlarmAlert", SingleAcknowledgeString = "SingleAcknowledge", DisplaySuppressionMaskString = "DisplaySuppressionMask", TriggerTagString = "TriggerTag", StatusTagString = "StatusTag", StatusBitNumberString = "StatusBitNumber", AcknowledgementTagString = "AcknowledgementTag", AcknowledgementBitNumberString = "AcknowledgementBitNumber", PlcNumberString = "PlcNumber", CpuNumberString = "CpuNumber", DelayString = "Delay", DelayTimeUnitString = "DelayTimeUnit", DelayTimeUnitDependentString = "DelayTimeUnitDependent", LimitValueString = "LimitValue", LimitValueTypeString = "LimitValueType", LimitValueTagString = "LimitValueTag", LimitValueConstantString = "LimitValueConstant", LimitModeString = "LimitMode", HysteresisString = "Hysteresis", HysteresisModeString = "HysteresisMode", HysteresisInPercentString = "HysteresisInPercent";
 
         public abstract int Id { get; set; }
 
@@ -687,7 +689,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
             }
         }
 
-        internal bool HmiOnlyAlarm
+        internal bool IsHmiOnlyAlarm
         {
             get { return this is IHmiOnlyAlarm; }
         }
