@@ -1797,3 +1797,519 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         }
     }
 }
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Base
+{
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Globalization;
+    using System.Reflection;
+    using Siemens.Automation.ObjectFrame;
+    using Siemens.Automation.ObjectFrame.Events;
+    using Siemens.Automation.ObjectFrame.Filter;
+    using Siemens.Automation.ObjectFrame.Meta;
+
+    public partial class HmiObjectHandle
+    {
+        /// <summary>The name of the object the handle stands for.</summary>
+        public string ObjName
+        {
+            get { return CoreObject != null ? CoreObject.Name : null; }
+        }
+
+        public bool IsDeleted
+        {
+            get { return CoreObject == null || CoreObject.IsDeleted; }
+        }
+    }
+
+    public partial interface IHmiObject
+    {
+        /// <summary>The project (its root object's business object or handle holder).</summary>
+        IHmiObject Environment { get; }
+    }
+
+    public abstract partial class HmiObject
+    {
+        /// <summary>The project the object is in: a business object over the project's root object.</summary>
+        public IHmiObject Environment
+        {
+            get { return CoreObject != null ? new EnvironmentObject(CoreObject.Store.EnvironmentRootObject) : null; }
+        }
+
+        /// <summary>The events of this object.</summary>
+        public virtual IHmiObjectEvents GetObjectEvents()
+        {
+            return this;
+        }
+
+        /// <summary>True when the device's proxy of this object has the property (or the object has no proxy).</summary>
+        protected bool IsPropertyAvailableOnCurrentDevice(string propertyName)
+        {
+            return Proxy == null || Proxy.GetType().GetProperty(propertyName) != null;
+        }
+
+        /// <summary>The project's root object as a business object (only its core object and name are used).</summary>
+        private sealed class EnvironmentObject : HmiObject
+        {
+            public EnvironmentObject(ICoreObject root)
+            {
+                SetupBusinessLogic(root, null, null);
+            }
+        }
+    }
+
+    public partial interface IPropertyAccess
+    {
+        PropertyDescriptor GetPropertyDescriptor(string propertyName);
+    }
+
+    public abstract partial class HmiObject
+    {
+        public PropertyDescriptor GetPropertyDescriptor(string propertyName)
+        {
+            return TypeDescriptor.GetProperties(this)[propertyName];
+        }
+    }
+
+    public partial interface IContext
+    {
+        /// <summary>Runs the action as one transaction with the undo text (the stand-in runs it and keeps the text).</summary>
+        Siemens.Automation.CommonServices.CommandResult ExecuteInTransaction(Siemens.Automation.Basics.MultiLanguageString undoText, Func<Siemens.Automation.CommonServices.CommandResult> action);
+    }
+
+    public partial class HmiContext
+    {
+        private readonly List<string> m_UndoTexts = new List<string>();
+
+        /// <summary>The undo texts of the transactions run in this context.</summary>
+        public IList<string> UndoTexts { get { return m_UndoTexts; } }
+
+        public Siemens.Automation.CommonServices.CommandResult ExecuteInTransaction(Siemens.Automation.Basics.MultiLanguageString undoText, Func<Siemens.Automation.CommonServices.CommandResult> action)
+        {
+            m_UndoTexts.Add(undoText != null ? undoText.ToString() : string.Empty);
+            return action();
+        }
+    }
+
+    public partial interface IHmiObjectMemberSelector
+    {
+        IHmiObject Device { get; set; }
+        IList<IMemberSelectorFilter> Filters { get; }
+    }
+
+    public partial class MemberSelector
+    {
+        public MemberSelector()
+        {
+        }
+
+        public MemberSelector(IMemberSelectorFilter filter)
+        {
+            AddFilter(filter);
+        }
+
+        public MemberSelector(IMemberSelectorFilter filter, IMemberSelectorFilter secondFilter)
+        {
+            AddFilter(filter);
+            if (secondFilter != null)
+            {
+                AddFilter(secondFilter);
+            }
+        }
+
+        public IHmiObject Device { get; set; }
+        public bool ReturnBase { get; set; }
+        public CollectionFlag CollectionFlag { get; set; }
+    }
+
+    /// <summary>An attribute filter's comparison.</summary>
+    public abstract partial class BaseAttributeFilter : IMemberSelectorFilter
+    {
+        public enum Operation
+        {
+            Eq = 0,
+            Equal = 0,
+            Equals = 0,
+            NotEqual = 1,
+            is_set = 2
+        }
+
+        protected BaseAttributeFilter(object value, Operation operation, string attributeName, Type attributeSetType)
+        {
+            Value = value;
+            FilterOperation = operation;
+            AttributeName = attributeName;
+            AttributeSetType = attributeSetType;
+        }
+
+        public object Value { get; private set; }
+        public Operation FilterOperation { get; private set; }
+        public string AttributeName { get; private set; }
+        public Type AttributeSetType { get; private set; }
+
+        /// <summary>Compares the object's attribute (as text; IsDeleting and Name from the object itself) with the value.</summary>
+        public virtual bool IsMember(ICoreObject coreObject)
+        {
+            object actual = AttributeName == "Name" ? coreObject.Name
+                : AttributeName == "IsDeleting" ? (object)(coreObject.IsDeleted || coreObject.IsDeleting)
+                : coreObject.GetAttributeValue(AttributeName);
+            if (FilterOperation == Operation.is_set)
+            {
+                return actual != null && !string.Empty.Equals(actual);
+            }
+            bool equal = string.Equals(Convert.ToString(actual, CultureInfo.InvariantCulture) ?? string.Empty, Convert.ToString(Value, CultureInfo.InvariantCulture) ?? string.Empty, StringComparison.OrdinalIgnoreCase);
+            return FilterOperation == Operation.NotEqual ? !equal : equal;
+        }
+    }
+
+    /// <summary>Keeps the objects whose attribute compares with the value.</summary>
+    public partial class AttributeFilter : BaseAttributeFilter
+    {
+        public AttributeFilter(object value, Operation operation, string attributeName, Type attributeSetType)
+            : base(value, operation, attributeName, attributeSetType)
+        {
+        }
+    }
+
+    /// <summary>Keeps the objects whose integer attribute compares with the value.</summary>
+    public partial class ArithmeticIntFilter : IMemberSelectorFilter
+    {
+        public enum Operation
+        {
+            Eq = 0,
+            NotEq = 1,
+            Less = 2,
+            Greater = 3
+        }
+
+        private readonly int m_Value;
+        private readonly Operation m_Operation;
+        private readonly string m_AttributeName;
+
+        public ArithmeticIntFilter(int value, Operation operation, string attributeName, Type attributeSetType)
+        {
+            m_Value = value;
+            m_Operation = operation;
+            m_AttributeName = attributeName;
+        }
+
+        public bool IsMember(ICoreObject coreObject)
+        {
+            int actual = (int)CoreTypes.Convert(coreObject.GetAttributeValue(m_AttributeName), typeof(int));
+            switch (m_Operation)
+            {
+                case Operation.NotEq: return actual != m_Value;
+                case Operation.Less: return actual < m_Value;
+                case Operation.Greater: return actual > m_Value;
+                default: return actual == m_Value;
+            }
+        }
+    }
+
+    /// <summary>Keeps the objects below a parent.</summary>
+    public partial class ParentFilter : IMemberSelectorFilter
+    {
+        public ParentFilter(HmiObjectHandle parent)
+        {
+            Parent = parent;
+        }
+
+        public HmiObjectHandle Parent { get; private set; }
+
+        public bool IsMember(ICoreObject coreObject)
+        {
+            return !HmiObjectHandle.IsNullOrEmpty(Parent) && coreObject.Parent != null && ReferenceEquals(coreObject.Parent, Parent.CoreObject);
+        }
+    }
+
+    /// <summary>Keeps the objects of a device.</summary>
+    public partial class DeviceFilter : IMemberSelectorFilter
+    {
+        public DeviceFilter(IHmiObject device)
+        {
+            Device = device;
+        }
+
+        public IHmiObject Device { get; private set; }
+
+        public bool IsMember(ICoreObject coreObject)
+        {
+            for (ICoreObject obj = coreObject; obj != null; obj = obj.Parent)
+            {
+                if (Device != null && ReferenceEquals(obj, Device.CoreObject))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+    }
+
+    /// <summary>Keeps the objects the inner filter drops.</summary>
+    public partial class NotFilter : IMemberSelectorFilter
+    {
+        private readonly IMemberSelectorFilter m_Inner;
+
+        public NotFilter(IMemberSelectorFilter inner)
+        {
+            m_Inner = inner;
+        }
+
+        public bool IsMember(ICoreObject coreObject)
+        {
+            return !m_Inner.IsMember(coreObject);
+        }
+    }
+
+    /// <summary>Keeps the objects that one of the selectors keeps.</summary>
+    public partial class OrFilter : IMemberSelectorFilter
+    {
+        private readonly IHmiObjectMemberSelector[] m_Selectors;
+
+        public OrFilter(params IHmiObjectMemberSelector[] selectors)
+        {
+            m_Selectors = selectors;
+        }
+
+        public bool IsMember(ICoreObject coreObject)
+        {
+            foreach (IHmiObjectMemberSelector selector in m_Selectors)
+            {
+                if (selector.IsMember(coreObject))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+    }
+
+    /// <summary>Keeps the objects whose relation has no target.</summary>
+    public partial class PropertyLinkNullFilter : IMemberSelectorFilter
+    {
+        private readonly string m_Relation;
+
+        public PropertyLinkNullFilter(string relationName, Type attributeSetType)
+        {
+            m_Relation = relationName;
+        }
+
+        public bool IsMember(ICoreObject coreObject)
+        {
+            return coreObject.GetLinkedObject(m_Relation) == null;
+        }
+    }
+
+    /// <summary>Drops deleted objects, references (TRefs) and prototypes as asked.</summary>
+    public partial class ExcludeFilter : IMemberSelectorFilter
+    {
+        private readonly bool m_Deleted;
+        private readonly bool m_TRefs;
+        private readonly bool m_Prototypes;
+
+        public ExcludeFilter(bool excludeDeleted, bool excludeTRefs, bool excludePrototypes)
+        {
+            m_Deleted = excludeDeleted;
+            m_TRefs = excludeTRefs;
+            m_Prototypes = excludePrototypes;
+        }
+
+        public bool IsMember(ICoreObject coreObject)
+        {
+            return !(m_Deleted && (coreObject.IsDeleted || coreObject.IsDeleting)) && !(m_TRefs && coreObject.IsTRef)
+                && !(m_Prototypes && (bool)CoreTypes.Convert(coreObject.GetAttributeValue("IsPrototype"), typeof(bool)));
+        }
+    }
+
+    public partial interface IHmiObjectCollection : IDisposable
+    {
+        int Count { get; }
+        IHmiObjectMemberSelector MemberSelector { get; }
+        void Remove(IHmiObject hmiObject);
+    }
+
+    public partial class HmiObjectCollection
+    {
+        private MemberSelector m_MemberSelector;
+
+        /// <summary>The selector of the collection: a filter added later drops the objects it does not keep.</summary>
+        public IHmiObjectMemberSelector MemberSelector
+        {
+            get
+            {
+                if (m_MemberSelector == null)
+                {
+                    m_MemberSelector = new FilteringSelector(this);
+                }
+                return m_MemberSelector;
+            }
+        }
+
+        public void Remove(IHmiObject hmiObject)
+        {
+            if (hmiObject != null)
+            {
+                m_CoreObjects.Remove(hmiObject.CoreObject);
+            }
+        }
+
+        public void Dispose()
+        {
+        }
+
+        private sealed class FilteringSelector : MemberSelector, IHmiObjectMemberSelector
+        {
+            private readonly HmiObjectCollection m_Owner;
+
+            public FilteringSelector(HmiObjectCollection owner)
+            {
+                m_Owner = owner;
+            }
+
+            public new void AddFilter(IMemberSelectorFilter filter)
+            {
+                base.AddFilter(filter);
+                m_Owner.m_CoreObjects.RemoveAll(obj => !filter.IsMember(obj));
+            }
+        }
+    }
+
+    public partial interface IHmiObjects
+    {
+        IHmiObject CreateHmiObject(HmiObjectHandle parent, CreateHmiObjectParameterObject parameters);
+        IHmiObject CreateTextualReference(HmiObjectHandle parent, string name, object data);
+        IHmiObject GetDefaultParent(IHmiObject hmiObject);
+        IHmiObjectCollection GetHmiObjectCollection(IHmiObjectMemberSelector memberSelector, bool returnBase);
+        bool GetStaticPropertyValue<T>(IHmiObject hmiObject, string subType, string propertyName, out T value);
+    }
+
+    public abstract partial class HmiObjectManager
+    {
+        /// <summary>The core object type this manager creates (its data type).</summary>
+        public virtual IObjectTypeInfo PeCreationObjectTypeInfo
+        {
+            get { return new ObjectTypeInfo(DataTypeName); }
+        }
+
+        /// <summary>More core object types whose objects this manager follows.</summary>
+        public virtual IObjectTypeInfo[] AdditionalPECoreObjectTypes
+        {
+            get { return null; }
+        }
+
+        protected virtual void HandleCoreObjectDeleted(object sender, CoreObjectEventArgs e)
+        {
+            RemoveObjectFromRegistry(e.Object);
+        }
+
+        /// <summary>Creates a core object of this manager's type below the parent and gives its business object.</summary>
+        public virtual IHmiObject CreateHmiObject(HmiObjectHandle parent, CreateHmiObjectParameterObject parameters)
+        {
+            HmiContext context = Context as HmiContext;
+            if (context == null)
+            {
+                return null;
+            }
+            ICreateParams createParams = DoConvertToCreateParams(parent, parameters);
+            if (parameters.Name != null)
+            {
+                createParams["Name"] = parameters.Name;
+            }
+            ICoreObject created = context.Store.CreateInstance(PeCreationObjectTypeInfo, HmiObjectHandle.IsNullOrEmpty(parent) ? null : parent.CoreObject, createParams);
+            HmiObject hmiObject = context.GetHmiObject(created);
+            if (hmiObject != null)
+            {
+                hmiObject.InitializeForCreate(new InitializeParams(createParams.CustomInitializer, null));
+            }
+            return hmiObject;
+        }
+
+        /// <summary>Creates an object that refers to another object by name (a textual reference) below the parent.</summary>
+        public virtual IHmiObject CreateTextualReference(HmiObjectHandle parent, string name, object data)
+        {
+            CreateHmiObjectParameterObject parameters = new CreateHmiObjectParameterObject();
+            parameters.Name = name;
+            return CreateHmiObject(parent, parameters);
+        }
+
+        /// <summary>The default parent of new objects of this manager for the object: its device.</summary>
+        public virtual IHmiObject GetDefaultParent(IHmiObject hmiObject)
+        {
+            return hmiObject != null ? hmiObject.Device : null;
+        }
+
+        public virtual IHmiObjectCollection GetHmiObjectCollection(IHmiObjectMemberSelector memberSelector, bool returnBase)
+        {
+            return GetHmiObjectCollection(memberSelector);
+        }
+
+        /// <summary>A static property of the object's device proxy class (e.g. AllowedDataTypes_TriggerTag); false when it has none of that type.</summary>
+        public bool GetStaticPropertyValue<T>(IHmiObject hmiObject, string subType, string propertyName, out T value)
+        {
+            value = default(T);
+            object proxy = hmiObject != null ? hmiObject.Proxy : null;
+            PropertyInfo property = proxy != null ? proxy.GetType().GetProperty(propertyName, BindingFlags.Public | BindingFlags.Static) : null;
+            object found = property != null ? property.GetValue(null, null) : null;
+            if (found is T)
+            {
+                value = (T)found;
+                return true;
+            }
+            return false;
+        }
+    }
+
+    public static partial class HmiObjectConstants
+    {
+        /// <summary>The business object of a browsable object (a core object or a business object).</summary>
+        public static IHmiObject GetHmiBaseObjectFromBrowsable(object browsable)
+        {
+            IHmiObject hmiObject = browsable as IHmiObject;
+            if (hmiObject != null)
+            {
+                return hmiObject.BaseHmiObject;
+            }
+            ICoreObject coreObject = browsable as ICoreObject;
+            return coreObject != null ? GetHmiBaseObjectFromCoreObject(coreObject) : null;
+        }
+
+        /// <summary>The HMI device of a hardware object (the device below it or above it).</summary>
+        public static IHmiObject GetHmiDeviceFromTarget(ICoreObject target)
+        {
+            if (target == null)
+            {
+                return null;
+            }
+            if (target.IsTypeOf("Siemens.Welrator.Hmi.Utah.Device.HmiDeviceData"))
+            {
+                return GetHmiBaseObjectFromCoreObject(target);
+            }
+            foreach (ICoreObject child in target.Children)
+            {
+                if (child.IsTypeOf("Siemens.Welrator.Hmi.Utah.Device.HmiDeviceData"))
+                {
+                    return GetHmiBaseObjectFromCoreObject(child);
+                }
+            }
+            return GetHmiDeviceFromCoreObject(target);
+        }
+    }
+}
+
+namespace Siemens.Automation.Basics.DataBinding
+{
+    using System;
+
+    public static partial class PropertyAdapterServices
+    {
+        /// <summary>A service of a property adapter (when it provides services).</summary>
+        public static object GetService(this IPropertyAdapter adapter, Type serviceType)
+        {
+            IServiceProvider provider = adapter as IServiceProvider;
+            return provider != null ? provider.GetService(serviceType) : null;
+        }
+    }
+}

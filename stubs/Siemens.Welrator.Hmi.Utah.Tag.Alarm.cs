@@ -343,3 +343,73 @@ namespace Siemens.Welrator.Hmi.Utah.Tag
         public const string FullName = "Siemens.Welrator.Hmi.Utah.Tag.HmiTagData";
     }
 }
+
+namespace Siemens.Welrator.Hmi.Utah.Tag
+{
+    using System;
+    using Siemens.Welrator.Hmi.Utah.Common.Base;
+
+    /// <summary>The kinds of tags a tag picker offers (bits of a selection mask).</summary>
+    [Flags]
+    public enum SupportedObjectTypeKind : uint
+    {
+        INTERNAL_TAG_KIND = 1,
+        REFERENCEABLE_TAG_KIND = 4,
+        INTERNAL_TAG_ARRAY_KIND = 8,
+        REFERENCEABLE_TAG_ARRAY_KIND = 0x10
+    }
+
+    /// <summary>Checks a tag's data type (attribute "DataType") against the platform's data types.</summary>
+    public static partial class DataTypeHelper
+    {
+        public static bool IsMasterDataTypeValid(HmiObjectHandle tag, InternalDataTypes[] dataTypes)
+        {
+            return !HmiObjectHandle.IsNullOrEmpty(tag) && IsMasterDataTypeValid(tag.GetHmiBaseObject() as IHmiTag, dataTypes);
+        }
+
+        public static bool IsMasterDataTypeValid(HmiObjectHandle tag, InternalDataTypes[] dataTypes, bool allowArrays)
+        {
+            IHmiTag hmiTag = HmiObjectHandle.IsNullOrEmpty(tag) ? null : tag.GetHmiBaseObject() as IHmiTag;
+            return hmiTag != null && (allowArrays || hmiTag.ArrayCount == 0) && IsMasterDataTypeValid(hmiTag, dataTypes);
+        }
+
+        /// <summary>True when the tag's data type (by name, e.g. "Int" for Integer16, "Bool", "String") is one of the data types.</summary>
+        public static bool IsMasterDataTypeValid(IHmiTag tag, InternalDataTypes[] dataTypes)
+        {
+            if (tag == null || dataTypes == null)
+            {
+                return false;
+            }
+            string name = TagHelper.GetDataType(tag);
+            foreach (InternalDataTypes dataType in dataTypes)
+            {
+                if (string.Equals(name, dataType.ToString(), StringComparison.OrdinalIgnoreCase) || string.Equals(name, PlcName(dataType), StringComparison.OrdinalIgnoreCase))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        private static string PlcName(InternalDataTypes dataType)
+        {
+            switch (dataType)
+            {
+                case InternalDataTypes.SInteger8: case InternalDataTypes.Integer8: return "SInt";
+                case InternalDataTypes.SInteger16: case InternalDataTypes.Integer16: case InternalDataTypes.Integer: return "Int";
+                case InternalDataTypes.SInteger32: case InternalDataTypes.Integer32: return "DInt";
+                case InternalDataTypes.SInteger64: case InternalDataTypes.Integer64: return "LInt";
+                case InternalDataTypes.UInteger8: case InternalDataTypes.Unsigned8: return "USInt";
+                case InternalDataTypes.UInteger16: case InternalDataTypes.Unsigned16: return "UInt";
+                case InternalDataTypes.UInteger32: case InternalDataTypes.Unsigned32: return "UDInt";
+                case InternalDataTypes.UInteger64: case InternalDataTypes.Unsigned64: return "ULInt";
+                case InternalDataTypes.Floating32: case InternalDataTypes.Float: return "Real";
+                case InternalDataTypes.Floating64: case InternalDataTypes.Double: return "LReal";
+                case InternalDataTypes.Boolean: return "Bool";
+                case InternalDataTypes.PlcWord: return "Word";
+                case InternalDataTypes.PlcByte: return "Byte";
+            }
+            return dataType.ToString();
+        }
+    }
+}

@@ -398,7 +398,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
 				if (IsScadaDevice)
 				{
 					limits = DoGetLimitsServiceLimits("Delay");
-					if (!limits.Equals(Limits.Empty) 
+					if (!limits.Equals(default(Limits)) 
 						&& limits.Minimum < HmiAlarm.minimumDelayTimeSt300
 						&& (convertedValue > limits.Minimum && convertedValue < HmiAlarm.minimumDelayTimeSt300))
 					{
@@ -635,13 +635,13 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
 
 		protected override Limits DoGetLimitsServiceLimits(string propertyName)
 		{
-			Limits returnLimits = Limits.Empty;
+			Limits returnLimits = default(Limits);
 			// first: do HmiAnalogAlarmLimit specific properties
 			if (propertyName != null && IsPropertyOfHmiAnalogAlarmLimit(propertyName))
 			{
 				returnLimits = DefaultHmiAnalogAlarmLimit.DoGetLimitsServiceLimitsInternal(propertyName);
 			}
-			if (returnLimits.Equals(Limits.Empty))
+			if (returnLimits.Equals(default(Limits)))
 			{
 				if (propertyName.Equals(DelayTimeUnitDependentString))
 				{
@@ -658,9 +658,9 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
 
 		private Limits GetLimitsForDelayTimeUnitDependent()
 		{
-			Limits returnLimits = Limits.Empty;
+			Limits returnLimits = default(Limits);
 			Limits delayPropertyLimits = base.DoGetLimitsServiceLimits(DelayString);
-			if (!delayPropertyLimits.Equals(Limits.Empty))
+			if (!delayPropertyLimits.Equals(default(Limits)))
 			{
 				returnLimits = new Limits(delayPropertyLimits.Minimum, GetDelayTimeUnitDependent(delayPropertyLimits.Maximum, this.DelayTimeUnit));
 			}
@@ -1148,7 +1148,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
 				//because if we increase it in UI, it should be set to the ST300 maximum right away. 
 				// Setting external trags max value also to the value would not disable the up-arrow.
 				Limits limits = DoGetLimitsServiceLimits(DelayString);
-				if (!limits.Equals(Limits.Empty) 
+				if (!limits.Equals(default(Limits)) 
 					&& (newValue > limits.Minimum && newValue < HmiAlarm.minimumDelayTimeSt300))
 				{
 					isOk = false;
