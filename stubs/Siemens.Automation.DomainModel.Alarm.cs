@@ -15,3 +15,13 @@ namespace Siemens.Automation.DomainModel
         ICoreText DisplayName { get; set; }
     }
 }
+
+namespace Siemens.Automation.DomainModel
+{
+    /// <summary>The core data of a project: its relation to its devices.</summary>
+    public partial class ProjectData
+    {
+        public const string FullName = "Siemens.Automation.DomainModel.ProjectData";
+        public const string Devices = "Devices";
+    }
+}

@@ -63,7 +63,9 @@ namespace Siemens.Automation.ObjectFrame
         bool IsTypeOf(string typeName);
         IObjectTypeInfo GetObjectType();
         ICoreObject GetParent();
-        object GetAttributeSet(Type attributeSetType);
+        IAttributeSet GetAttributeSet(Type attributeSetType);
+        IAttributeSet GetAttributeSet(Type attributeSetType, bool create);
+        ICoreObjectCollection TryGetLinkedObjects(RelationId relation, GetLinkedObjectsFlags flags);
         ICoreObject GetLinkedObject(string relationName);
         ICoreObjectCollection GetLinkedObjects(string relationName);
         ICoreObjectCollection GetLinkedObjects(string relationName, GetLinkedObjectsFlags flags);
@@ -102,7 +104,17 @@ namespace Siemens.Automation.ObjectFrame
         }
 
         /// <summary>An attribute set: an object of the given interface whose properties read and write this object's attributes.</summary>
-        public object GetAttributeSet(Type attributeSetType)
+        public IAttributeSet GetAttributeSet(Type attributeSetType, bool create)
+        {
+            return GetAttributeSet(attributeSetType);
+        }
+
+        public ICoreObjectCollection TryGetLinkedObjects(RelationId relation, GetLinkedObjectsFlags flags)
+        {
+            return GetLinkedObjects(relation.Name, flags);
+        }
+
+        public IAttributeSet GetAttributeSet(Type attributeSetType)
         {
             if (attributeSetType.IsInstanceOfType(this))
             {
@@ -114,7 +126,7 @@ namespace Siemens.Automation.ObjectFrame
                 set = AttributeSetProxy.Create(this, attributeSetType);
                 m_AttributeSets[attributeSetType] = set;
             }
-            return set;
+            return (IAttributeSet)set;
         }
 
         private readonly Dictionary<Type, object> m_AttributeSets = new Dictionary<Type, object>();
@@ -328,7 +340,7 @@ namespace Siemens.Automation.ObjectFrame
     }
 
     /// <summary>An attribute set: the properties of an interface read and write the attributes of the same name.</summary>
-    internal sealed class AttributeSetProxy : RealProxy
+    internal sealed class AttributeSetProxy : RealProxy, System.Runtime.Remoting.IRemotingTypeInfo
     {
         private readonly CoreObject m_Owner;
 
@@ -336,6 +348,18 @@ namespace Siemens.Automation.ObjectFrame
             : base(attributeSetType)
         {
             m_Owner = owner;
+        }
+
+        /// <summary>The proxy can be seen as its attribute set's interface and as an attribute set.</summary>
+        public bool CanCastTo(Type fromType, object o)
+        {
+            return fromType.IsAssignableFrom(GetProxiedType()) || fromType == typeof(IAttributeSet);
+        }
+
+        public string TypeName
+        {
+            get { return GetProxiedType().FullName; }
+            set { }
         }
 
         public static object Create(CoreObject owner, Type attributeSetType)
@@ -441,7 +465,7 @@ namespace Siemens.Automation.ObjectFrame
         }
     }
 
-    public partial class CoreObject
+    public partial class CoreObject : IAttributeSet
     {
         /// <summary>Keeps a converted value without raising a change (the stored text is the same value).</summary>
         internal void SetAttributeValueSilent(string name, object value)
@@ -734,6 +758,16 @@ namespace Siemens.Automation.ObjectFrame.Meta
         }
 
         public string Name { get; private set; }
+
+        public static implicit operator RelationId(string name)
+        {
+            return new RelationId(name);
+        }
+
+        public static implicit operator string(RelationId relation)
+        {
+            return relation.Name;
+        }
     }
 }
 
@@ -763,9 +797,10 @@ namespace Siemens.Automation.ObjectFrame
     {
         event UtahObjectChangedEventHandler ObjectChangedEvent;
         event CoreObjectEventHandler ObjectDeletedEvent;
+        event CoreObjectEventHandler ObjectCreatedEvent;
     }
 
-    public partial interface ICoreObject : ICoreObjectEvents
+    public partial interface ICoreObject : ICoreObjectEvents, Siemens.Automation.Basics.Browsing.IBrowsable
     {
         void InsertLink(string relationName, ICoreObject target, int index);
     }
@@ -1003,6 +1038,7 @@ namespace Siemens.Automation.ObjectFrame
     public partial class ProjectStore
     {
         private readonly Dictionary<string, ObjectManagerEvents> m_ManagerEvents = new Dictionary<string, ObjectManagerEvents>();
+        private readonly HashSet<ICoreObject> m_Announced = new HashSet<ICoreObject>();
 
         /// <summary>The project's language: the attribute "DefaultLanguage" of the first root object, else the UI culture.</summary>
         public CultureInfo DefaultLanguage
@@ -1060,7 +1096,17 @@ namespace Siemens.Automation.ObjectFrame
         {
             foreach (KeyValuePair<string, ObjectManagerEvents> pair in new List<KeyValuePair<string, ObjectManagerEvents>>(m_ManagerEvents))
             {
-                if (e.Object != null && e.Object.IsTypeOf(pair.Key))
+                if (e.Object != null && e.MemberName == "Children")
+                {
+                    foreach (ICoreObject child in e.Object.Children)
+                    {
+                        if (child.IsTypeOf(pair.Key) && m_Announced.Add(child))
+                        {
+                            pair.Value.RaiseCreated(child);
+                        }
+                    }
+                }
+                else if (e.Object != null && e.Object.IsTypeOf(pair.Key))
                 {
                     pair.Value.RaiseChanged(e.Object, e.MemberName);
                 }
@@ -1117,6 +1163,16 @@ namespace Siemens.Automation.ObjectFrame
         {
             public event UtahObjectChangedEventHandler ObjectChangedEvent;
             public event CoreObjectEventHandler ObjectDeletedEvent;
+            public event CoreObjectEventHandler ObjectCreatedEvent;
+
+            public void RaiseCreated(ICoreObject obj)
+            {
+                CoreObjectEventHandler handler = ObjectCreatedEvent;
+                if (handler != null)
+                {
+                    handler(obj, new CoreObjectEventArgs(obj));
+                }
+            }
 
             public void RaiseChanged(ICoreObject obj, string memberName)
             {

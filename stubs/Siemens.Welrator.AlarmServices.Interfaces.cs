@@ -16,12 +16,6 @@ namespace Siemens.Welrator.AlarmServices.Interfaces
         IPlcAlarmManager AlarmManager { get; }
     }
 
-    /// <summary>The description of a PLC norm DLL (the alarm texts of a PLC family).</summary>
-    public partial interface IPlcNormDllDesc
-    {
-        string DisplayName { get; }
-    }
-
     /// <summary>The PLC alarm classes of a project.</summary>
     public partial interface IPlcAlarmClassManager
     {
@@ -39,6 +33,6 @@ namespace Siemens.Welrator.AlarmServices.Interfaces
     public partial interface IAlarmDataConverter
     {
         Siemens.Automation.ObjectFrame.ICoreText GetProducer(int producer);
-        string GetTextName(int id);
+        Siemens.Automation.ObjectFrame.ICoreText GetTextName(int id);
     }
 }

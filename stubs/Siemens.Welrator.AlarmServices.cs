@@ -7,16 +7,6 @@ namespace Siemens.Welrator.AlarmServices
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Globalization;
-
-    /// <summary>The kinds of PLC alarms.</summary>
-    [Flags]
-    public enum PlcAlarmTypes
-    {
-        None = 0,
-        ControllerAlarm = 1,
-        InOrOut = 2,
-        Bidirectional = 4
-    }
 }
 
 namespace Siemens.Welrator.AlarmServices
@@ -124,11 +114,10 @@ namespace Siemens.Welrator.AlarmServices
             return FindText("ProducerText", producer);
         }
 
-        /// <summary>The name of a text: the object of type "...TextName" whose attribute Id is the id.</summary>
-        public string GetTextName(int id)
+        /// <summary>The text of a name: the object of type "...TextName" whose attribute Id is the id.</summary>
+        public ICoreText GetTextName(int id)
         {
-            ICoreText text = FindText("TextName", id);
-            return text != null ? text.Name : null;
+            return FindText("TextName", id);
         }
 
         private ICoreText FindText(string typeName, int id)

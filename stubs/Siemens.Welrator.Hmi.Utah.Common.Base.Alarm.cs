@@ -91,7 +91,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         Undefined = 7
     }
 
-    public partial interface IHmiObject : IServiceProvider
+    public partial interface IHmiObject : IServiceProvider, ICachedObject
     {
         ICoreObject CoreObject { get; }
         HmiObjectHandle Handle { get; }
@@ -100,7 +100,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         IHmiObjects Manager { get; }
         IContext Context { get; }
         string Name { get; set; }
-        object Proxy { get; }
+        IHmiInstanceProxy Proxy { get; }
         bool IsDeleted { get; }
         ICoreObject Target { get; }
         IManagerHost ManagerHost { get; }
@@ -108,7 +108,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         bool IsUndeletable { get; set; }
         Type HmiType { get; }
         string SubType { get; }
-        object InstanceProxy { get; }
+        IHmiInstanceProxy InstanceProxy { get; }
         string DisplayNameLocalized { get; }
         void Delete();
     }
@@ -189,7 +189,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
                 m_Context = context;
             }
 
-            public object this[Type businessLogicType]
+            public IHmiObjects this[Type businessLogicType]
             {
                 get
                 {
@@ -301,14 +301,14 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         public IContext Context { get { return Manager != null ? Manager.Context : null; } }
         public HmiObjectHandle Handle { get { return new HmiObjectHandle(CoreObject); } }
         public IHmiObject BaseHmiObject { get { return this; } }
-        public object Proxy { get; set; }
+        public IHmiInstanceProxy Proxy { get; set; }
         public virtual ICoreObject Target { get { return Device != null ? Device.CoreObject : CoreObject; } }
         public IManagerHost ManagerHost { get { return Context != null ? Context.ManagerHost : null; } }
         public virtual bool IsDeleted { get { return CoreObject == null || CoreObject.IsDeleted; } }
         public virtual bool IsPrototype { get { return false; } }
         public Type HmiType { get { return GetType(); } }
         public virtual string SubType { get { return CoreObject != null ? CoreObject.GetAttributeValue("Subtype") as string : null; } }
-        public object InstanceProxy { get { return Proxy; } }
+        public IHmiInstanceProxy InstanceProxy { get { return Proxy; } }
         public virtual string DisplayNameLocalized { get { return Name; } }
 
         /// <summary>Deletes the object (its core object).</summary>
@@ -623,7 +623,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         EventDescriptorCollection ICustomTypeDescriptor.GetEvents() { return EventDescriptorCollection.Empty; }
         EventDescriptorCollection ICustomTypeDescriptor.GetEvents(Attribute[] attributes) { return EventDescriptorCollection.Empty; }
         PropertyDescriptorCollection ICustomTypeDescriptor.GetProperties() { return ((ICustomTypeDescriptor)this).GetProperties(null); }
-        object ICustomTypeDescriptor.GetPropertyOwner(PropertyDescriptor pd) { return Proxy ?? this; }
+        object ICustomTypeDescriptor.GetPropertyOwner(PropertyDescriptor pd) { return Proxy ?? (object)this; }
 
         /// <summary>The browsable properties of the object (of its device proxy where it has one), as the object modifies them.</summary>
         PropertyDescriptorCollection ICustomTypeDescriptor.GetProperties(Attribute[] attributes)
@@ -1436,9 +1436,9 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
     /// <summary>The values an HMI object is created with.</summary>
     public partial class CreateHmiObjectParameterObject
     {
-        private readonly Hashtable m_InitData = new Hashtable();
+        private IDictionary m_InitData = new Hashtable();
 
-        public IDictionary InitData { get { return m_InitData; } }
+        public IDictionary InitData { get { return m_InitData; } set { m_InitData = value; } }
         public string Name { get; set; }
         public string SubType { get; set; }
         public bool ReturnBase { get; set; }
@@ -1481,13 +1481,19 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         public IHmiObject Device { get; private set; }
     }
 
-    [Flags]
-    public enum ObjectEvents
+    /// <summary>The listeners of one business object's events (handed to its manager when listeners come or go).</summary>
+    public partial class ObjectEvents : IHmiObjectEvents
     {
-        None = 0,
-        Changed = 1,
-        Created = 2,
-        Deleted = 4
+        public event ObjectChangedEventHandler ObjectChangedEvent;
+
+        public void RaiseObjectChanged(object sender, ObjectChangedEventArgs e)
+        {
+            ObjectChangedEventHandler handler = ObjectChangedEvent;
+            if (handler != null)
+            {
+                handler(sender, e);
+            }
+        }
     }
 
     /// <summary>The property holds XML.</summary>
@@ -1561,7 +1567,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
     /// <summary>The managers of a project, by business-object type or by name.</summary>
     public partial interface IManagerHost
     {
-        object this[Type businessLogicType] { get; }
+        IHmiObjects this[Type businessLogicType] { get; }
         object this[string managerName] { get; }
     }
 
@@ -1620,8 +1626,86 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
     }
 
     /// <summary>A collection of business objects over a collection of core objects.</summary>
-    public abstract partial class CoreCollectionWrapper : IDisposable, IEnumerable
+    public abstract partial class CoreCollectionWrapper : IDisposable, IEnumerable, IHmiObjectCollection
     {
+        protected CoreCollectionWrapper()
+        {
+        }
+
+        /// <summary>A collection of the manager's objects that the member selector chooses.</summary>
+        protected CoreCollectionWrapper(IHmiObjects manager, IHmiObjectMemberSelector memberSelector)
+        {
+            Manager = manager;
+            MemberSelector = memberSelector;
+            MemberSelector selector = memberSelector as MemberSelector;
+            if (selector != null)
+            {
+                ReturnBase = selector.ReturnBase;
+                CollectionParams = new HmiObjectCollectionParams(selector.CollectionFlag);
+            }
+            else
+            {
+                CollectionParams = new HmiObjectCollectionParams(Siemens.Automation.ObjectFrame.Filter.CollectionFlag.None);
+            }
+            Device = memberSelector != null ? memberSelector.Device : null;
+        }
+
+        public IHmiObjectMemberSelector MemberSelector { get; protected set; }
+        public bool ReturnHandles { get; set; }
+        protected IHmiObjectCollectionParams CollectionParams { get; set; }
+
+        public int Count
+        {
+            get
+            {
+                if (CoreCollection == null)
+                {
+                    CreateCoreCollection();
+                }
+                return CoreCollection != null ? CoreCollection.Count : 0;
+            }
+        }
+
+        public IHmiObject this[int index]
+        {
+            get
+            {
+                if (CoreCollection == null)
+                {
+                    CreateCoreCollection();
+                }
+                return GetHmiObjectFromCoreObject(CoreCollection[index]);
+            }
+        }
+
+        public void Remove(IHmiObject hmiObject)
+        {
+            if (CoreCollection != null && hmiObject != null)
+            {
+                int index = CoreCollection.IndexOf(hmiObject.CoreObject);
+                if (index >= 0)
+                {
+                    CoreCollection.RemoveAt(index);
+                }
+            }
+        }
+
+        /// <summary>Builds the core collection again.</summary>
+        public void Refresh()
+        {
+            CoreCollection = null;
+            CreateCoreCollection();
+        }
+
+        protected virtual void HandleCollectionChanged(object sender, CoreObjectCollectionChangedEventArgs e)
+        {
+            Refresh();
+        }
+
+        protected virtual void HandleDelayedCollectionChanged(object sender, RecordEventArgs e)
+        {
+        }
+
         public ICoreObjectCollection CoreCollection { get; protected set; }
         public IHmiObjects Manager { get; protected set; }
         public IHmiObject Device { get; protected set; }
@@ -1686,6 +1770,18 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         {
             m_CoreEnumerator = coreEnumerator;
         }
+
+        /// <summary>An enumerator that gives handles (or, for a business-object enumerator, base objects) when the flag is set.</summary>
+        protected CoreEnumeratorWrapper(IEnumerator coreEnumerator, bool returnHandlesOrBase)
+        {
+            m_CoreEnumerator = coreEnumerator;
+            ReturnHandles = returnHandlesOrBase && typeof(T) == typeof(HmiObjectHandle);
+            ReturnBase = returnHandlesOrBase && typeof(T) != typeof(HmiObjectHandle);
+        }
+
+        protected bool ReturnHandles { get; set; }
+        protected bool ReturnBase { get; set; }
+        protected IHmiObject Device { get; set; }
 
         protected IEnumerator CoreEnumerator { get { return m_CoreEnumerator; } }
         public T Current { get { return (T)GetCurrent(); } }
@@ -2310,6 +2406,117 @@ namespace Siemens.Automation.Basics.DataBinding
         {
             IServiceProvider provider = adapter as IServiceProvider;
             return provider != null ? provider.GetService(serviceType) : null;
+        }
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Base
+{
+    /// <summary>
+    /// The instance proxy of a business object: what the property grid shows for it on its device (the device's
+    /// proxy of the object); the framework sets it when the object's device has a proxy for its type.
+    /// </summary>
+    public partial interface IHmiInstanceProxy : IHmiObject, System.ComponentModel.ITypeDescriptorContext
+    {
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Base
+{
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using Siemens.Automation.ObjectFrame;
+    using Siemens.Automation.ObjectFrame.Filter;
+
+    /// <summary>The parameters of a collection of business objects.</summary>
+    public partial interface IHmiObjectCollectionParams
+    {
+        CollectionFlag CollectionFlag { get; }
+    }
+
+    public partial class HmiObjectCollectionParams : IHmiObjectCollectionParams
+    {
+        public HmiObjectCollectionParams(CollectionFlag flag)
+        {
+            CollectionFlag = flag;
+        }
+
+        public CollectionFlag CollectionFlag { get; private set; }
+    }
+
+    /// <summary>The business objects of a relation of a core object.</summary>
+    public partial class LinkedHmiObjects : CoreCollectionWrapper, Siemens.Welrator.Hmi.Utah.Common.Base.Collections.IGetHmiCollection
+    {
+        private readonly ICoreObject m_Owner;
+        private readonly string m_Relation;
+
+        public LinkedHmiObjects(ICoreObject owner, string relationName, IHmiObjects manager, IHmiObject device)
+        {
+            m_Owner = owner;
+            m_Relation = relationName;
+            Manager = manager;
+            Device = device;
+        }
+
+        protected override void CreateCoreCollection()
+        {
+            CoreCollection = m_Owner.GetLinkedObjects(m_Relation);
+        }
+    }
+
+    /// <summary>An object that refers to another object by its name only (the name is resolved later).</summary>
+    public partial class HmiTextualReference : HmiObject
+    {
+    }
+
+    /// <summary>The dynamic attributes (expando attributes of the dynamics) of an object.</summary>
+    public partial interface IDynamicAttributes
+    {
+    }
+
+    /// <summary>The dynamic links (links of the dynamics) of an object.</summary>
+    public partial interface IDynamicLinkAttributes
+    {
+    }
+
+    public abstract partial class HmiObjectManager
+    {
+        /// <summary>The managers of the context.</summary>
+        public IManagerHost ManagerHost
+        {
+            get { return Context != null ? Context.ManagerHost : null; }
+        }
+
+        /// <summary>The business object of a core object (created by this manager when the context has none).</summary>
+        public object CreateBusinessLogicObject(ICoreObject data, IHmiObject device)
+        {
+            HmiContext context = Context as HmiContext;
+            return context != null && device == null ? context.GetHmiObject(data) : CreateHmiObject(data, device);
+        }
+
+        /// <summary>The properties the device's proxy of this manager's type shows (all properties of the business type when there is no proxy).</summary>
+        protected PropertyDescriptorCollection GetDeviceDependentProperties(IHmiObject device)
+        {
+            return TypeDescriptor.GetProperties(BusinessLogicType);
+        }
+    }
+
+    public abstract partial class HmiObject
+    {
+        /// <summary>Binds the business object to another core object (the manager keeps its device and registry).</summary>
+        protected void SetCoreObjectInternal(ICoreObject coreObject)
+        {
+            CoreObject = coreObject;
+        }
+    }
+
+    public static partial class HmiObjectConstants
+    {
+        public static HmiObjectHandle GetHandleFromCoreObject(this ICoreObject coreObject, IHmiObject device)
+        {
+            return coreObject != null ? new HmiObjectHandle(coreObject) : HmiObjectHandle.Empty;
         }
     }
 }

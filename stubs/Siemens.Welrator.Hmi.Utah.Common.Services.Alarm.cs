@@ -24,6 +24,14 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Services
     /// <summary>The project's languages (cultures) as the HMI uses them.</summary>
     public partial interface IGlobalizationService
     {
+        /// <summary>The language DLC of the project (its languages).</summary>
+        ILanguageDlc LanguageDlc { get; }
+    }
+
+    /// <summary>The languages of the open project.</summary>
+    public partial interface ILanguageDlc
+    {
+        IList<CultureInfo> ProjectLanguages { get; }
     }
 
     /// <summary>Merges objects into a project (copy and paste between projects).</summary>

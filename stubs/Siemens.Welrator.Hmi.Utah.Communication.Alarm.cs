@@ -19,7 +19,7 @@ namespace Siemens.Welrator.Hmi.Utah.Communication
         string PlcId { get; }
         bool IsIntegrated { get; }
         bool IsPrototype { get; }
-        Siemens.Welrator.AlarmServices.PlcAlarmTypes SupportedAlarmType { get; }
+        PlcAlarmTypes SupportedAlarmType { get; }
     }
 
     /// <summary>The manager of the connections.</summary>
@@ -40,8 +40,7 @@ namespace Siemens.Welrator.Hmi.Utah.Communication
 namespace Siemens.Welrator.Hmi.Utah.Communication
 {
     using System.Collections.Generic;
-    using Siemens.Welrator.AlarmServices.Interfaces;
-
+    
     /// <summary>The PLC service: the normalization DLLs of a PLC driver.</summary>
     public partial interface IPlcService
     {
@@ -53,5 +52,26 @@ namespace Siemens.Welrator.Hmi.Utah.Communication
     {
         string PlcId { get; set; }
         Siemens.Automation.ObjectFrame.ICoreObject Partner { get; set; }
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Communication
+{
+    using System;
+
+    /// <summary>The kinds of alarms a PLC connection supports.</summary>
+    [Flags]
+    public enum PlcAlarmTypes
+    {
+        None = 0,
+        ControllerAlarm = 1,
+        InOrOut = 2,
+        Bidirectional = 4
+    }
+
+    /// <summary>The description of a PLC norm DLL (the alarm texts of a PLC family).</summary>
+    public partial interface IPlcNormDllDesc
+    {
+        string DisplayName { get; }
     }
 }

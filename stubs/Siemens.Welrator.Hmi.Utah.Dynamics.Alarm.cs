@@ -12,3 +12,20 @@ namespace Siemens.Welrator.Hmi.Utah.Dynamics
     {
     }
 }
+
+namespace Siemens.Welrator.Hmi.Utah.Dynamics
+{
+    using System.Collections.Generic;
+    using Siemens.Welrator.Hmi.Utah.Common.Base;
+
+    /// <summary>An event of a business object that a script or function list can be attached to.</summary>
+    public partial interface IHmiBLMOEvent : Siemens.Automation.Basics.Browsing.IBrowsable
+    {
+    }
+
+    /// <summary>The dynamics service of a project: the events of business objects.</summary>
+    public partial interface IDynamicServiceLocal
+    {
+        IList<IHmiBLMOEvent> GetBLMOEventsFromObject(IHmiObject hmiObject);
+    }
+}

@@ -1,7 +1,7 @@
 using System;
 using Siemens.Welrator.Hmi.Utah.Common.Base;
 
-namespace Siemens.Welrator.Hmi.Utah.Alarm.XmlConfig
+namespace Siemens.Welrator.Hmi.Utah.Alarm
 {
     /// <summary>A button of a view's toolbar: its id and whether it is shown.</summary>
     public class ToolbarButton<T> where T : struct
@@ -28,6 +28,12 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm.XmlConfig
 
         /// <summary>Whether the button is shown.</summary>
         public bool Visible { get; set; }
+
+        /// <summary>The key that triggers the button at runtime.</summary>
+        public System.Windows.Forms.Keys Hotkey { get; set; }
+
+        /// <summary>The authorization (user right) the button needs; null when it needs none.</summary>
+        public HmiObjectHandle Authorization { get; set; }
 
         public override string ToString()
         {

@@ -21,7 +21,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
         string RuntimeType { get; }
 
         /// <summary>The device's type (its device type identifier).</summary>
-        object DeviceType { get; }
+        Type DeviceType { get; }
 
         /// <summary>True while the device is migrated.</summary>
         bool DeviceInMigration { get; }
