@@ -34,6 +34,7 @@ namespace Siemens.Automation.Basics.Browsing
     /// <summary>Objects handed to a browser.</summary>
     public partial interface IBrowsableCollection
     {
+        BrowsableCollectionBehavior Behavior { get; }
     }
 
     public partial class BrowsableCollection
@@ -42,6 +43,16 @@ namespace Siemens.Automation.Basics.Browsing
             : this(items, BrowsableCollectionBehavior.Default)
         {
         }
+
+        /// <summary>The items (IBrowsable) that the filter keeps, in the sorter's order.</summary>
+        public BrowsableCollection(IEnumerable items, IBrowsingSorter sorter, IBrowsingFilter filter, BrowsableCollectionBehavior behavior)
+            : this(items, behavior)
+        {
+            Behavior = behavior;
+            ApplyFilter(filter);
+        }
+
+        public BrowsableCollectionBehavior Behavior { get; private set; }
 
         public BrowsableCollection(IEnumerable items, BrowsableCollectionBehavior behavior)
         {

@@ -30,7 +30,8 @@ namespace Siemens.Automation.Basics.DataBinding
 
     public enum PropertyChangedReason
     {
-        PropertyValueChanged
+        PropertyValueChanged,
+        Default
     }
 
     public enum ErrorState

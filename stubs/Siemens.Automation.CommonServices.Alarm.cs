@@ -10,5 +10,33 @@ namespace Siemens.Automation.CommonServices
     /// <summary>The project manager of the engineering suite (open project, its cultures).</summary>
     public partial interface IProjectManager
     {
+        /// <summary>Raised when the open project is closed.</summary>
+        event EventHandler Closed;
+    }
+
+    public sealed partial class ProjectManager
+    {
+        public event EventHandler Closed;
+
+        /// <summary>Closes the open project.</summary>
+        public void Close()
+        {
+            CurrentProject = null;
+            if (Closed != null)
+            {
+                Closed(this, EventArgs.Empty);
+            }
+        }
+    }
+
+    /// <summary>Cultures of the project were added or removed.</summary>
+    public partial class CultureEventArgs : EventArgs
+    {
+        public CultureEventArgs(IList<CultureInfo> cultures)
+        {
+            Cultures = cultures;
+        }
+
+        public IList<CultureInfo> Cultures { get; private set; }
     }
 }

@@ -17,6 +17,7 @@ namespace Siemens.Automation.CommonServices
         Unhandled = 0,
         Responsible = 1,
         OK = Responsible,
+        Success = Responsible,
         Failed = 2
     }
 

@@ -35,7 +35,13 @@ namespace Siemens.Automation.CommonServices.Rtf.FieldInfo
         protected System.Resources.ResourceManager m_ResourceManager;
 
         /// <summary>The kind of the format as it is serialized.</summary>
-        public string FieldFormatType { get { return GetType().FullName; } }
+        public string FieldFormatType
+        {
+            get { return m_FieldFormatType ?? GetType().FullName; }
+            set { m_FieldFormatType = value; }
+        }
+
+        private string m_FieldFormatType;
 
         /// <summary>The number of characters the field takes.</summary>
         public int Length { get; set; }
@@ -125,6 +131,18 @@ namespace Siemens.Automation.CommonServices.Rtf.FieldInfo
         public abstract IDlc Clone(IWorkingContext workingContext);
         public abstract void ReadData(string addedValue);
         protected abstract string SerializeFieldInfo(bool forUI);
+
+        /// <summary>Whether the field refers to an object (its main link has an object id).</summary>
+        public virtual bool IsValid(out MultiLanguageString invalidReason)
+        {
+            invalidReason = null;
+            if (ReferenceLinkList != null && ReferenceLinkList.Count > 0 && string.IsNullOrEmpty(ReferenceLinkList.GetObjectId()))
+            {
+                invalidReason = new MultiLanguageString("The field refers to no object.");
+                return false;
+            }
+            return true;
+        }
 
         /// <summary>Whether the objects the field refers to are valid for it.</summary>
         public virtual bool IsValid(out MultiLanguageString invalidReason, IList<Siemens.Automation.ObjectFrame.ICoreObject> valueToValidate)

@@ -10,7 +10,7 @@ namespace Siemens.Automation.CommonServices.Text
     using Siemens.Automation.ObjectFrame.Events;
 
     /// <summary>A change of a text (a core text object).</summary>
-    public partial class CoreTextChangedEventArgs : CoreObjectEventArgs
+    public partial class CoreTextChangedEventArgs : TextsChangedEventArgs
     {
         public CoreTextChangedEventArgs(ObjectChangedEventArgs e)
             : base(e.Object)
@@ -19,5 +19,8 @@ namespace Siemens.Automation.CommonServices.Text
         }
 
         public ObjectChangedEventArgs ChangedArgs { get; private set; }
+
+        /// <summary>The text before the change.</summary>
+        public override object OldValue { get { return ChangedArgs.OldValue; } }
     }
 }

@@ -25,3 +25,39 @@ namespace Siemens.Automation.DomainModel
         public const string Devices = "Devices";
     }
 }
+
+namespace Siemens.Automation.DomainModel
+{
+    using System;
+
+    /// <summary>The core data of a hardware object: its relation to its device items.</summary>
+    public partial class HWObjectData
+    {
+        public const string DeviceItems = "DeviceItems";
+    }
+
+    /// <summary>What changed in the project's data model.</summary>
+    [Flags]
+    public enum ProjectDataModelChangeType
+    {
+        None = 0,
+        ObjectCreated = 1,
+        ObjectDeleted = 2,
+        PropertyValueChanged = 4
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Services
+{
+    public partial class PEEventProxyEventArgs
+    {
+        /// <summary>What changed for the affected objects.</summary>
+        public Siemens.Automation.DomainModel.ProjectDataModelChangeType ModelChangeTypes { get; set; }
+    }
+
+    /// <summary>The device types the platform knows (the runtime's operating system of a runtime type).</summary>
+    public partial interface IDeviceTypeService
+    {
+        string GetDeviceTypeInfoRuntimeOS(string runtimeType);
+    }
+}

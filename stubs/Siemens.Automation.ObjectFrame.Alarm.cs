@@ -409,6 +409,14 @@ namespace Siemens.Automation.ObjectFrame
             {
                 result = m_Owner.ToString();
             }
+            else if (name == "GetAttribute" && call.ArgCount == 1 && call.GetArg(0) is string)
+            {
+                result = m_Owner.GetAttributeValue((string)call.GetArg(0));
+            }
+            else if (name == "SetAttribute" && call.ArgCount == 2 && call.GetArg(0) is string)
+            {
+                m_Owner.SetAttributeValue((string)call.GetArg(0), call.GetArg(1));
+            }
             else if (name == "get_Item" && call.ArgCount == 1)
             {
                 result = m_Owner.GetAttributeValue(System.Convert.ToString(call.GetArg(0), CultureInfo.InvariantCulture));
@@ -642,22 +650,20 @@ namespace Siemens.Automation.ObjectFrame.Events
     using Siemens.Automation.ObjectFrame.Meta;
 
     /// <summary>A change of an attribute of a core object (also the Utah framework's object-changed arguments).</summary>
-    public partial class ObjectChangedEventArgs : EventArgs
+    public partial class ObjectChangedEventArgs : CoreObjectEventArgs
     {
         public ObjectChangedEventArgs(ICoreObject obj, IAttributeSetInfo attributeSet, string attribute, object oldValue)
+            : base(obj)
         {
-            Object = obj;
             AttributeSet = attributeSet;
             Attribute = attribute;
             OldValue = oldValue;
         }
 
-        public ICoreObject Object { get; private set; }
         public IAttributeSetInfo AttributeSet { get; private set; }
         public string Attribute { get; private set; }
         public string PropertyName { get { return Attribute; } }
         public object OldValue { get; private set; }
-        public bool CreatedDuringUndo { get; set; }
     }
 
     /// <summary>An event of a core object raised to the business logic (change, creation, deletion).</summary>
@@ -702,7 +708,7 @@ namespace Siemens.Automation.ObjectFrame
         string Name { get; set; }
         string Subtype { get; set; }
         ICoreObject Parent { get; }
-        DateTime ModifiedTime { get; }
+        DateTime ModifiedTime { get; set; }
         bool IsDeleted { get; }
         bool IsUndeletable { get; set; }
         ICoreObject Target { get; }
@@ -1817,5 +1823,164 @@ namespace Siemens.Automation.ObjectFrame
             }
             return businessLogic;
         }
+    }
+}
+
+namespace Siemens.Automation.ObjectFrame.Events
+{
+    /// <summary>A change of the texts of an object (the base of a text's change arguments).</summary>
+    public abstract partial class TextsChangedEventArgs : CoreObjectEventArgs
+    {
+        protected TextsChangedEventArgs(ICoreObject obj)
+            : base(obj)
+        {
+        }
+
+        public abstract object OldValue { get; }
+    }
+}
+
+namespace Siemens.Automation.ObjectFrame
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Globalization;
+
+    /// <summary>Whether a value is unique among the objects the name service compares.</summary>
+    public enum NameServiceResultType
+    {
+        Unique = -1,
+        NotUnique = 0
+    }
+
+    /// <summary>The answer of the name service: whether the value is unique, and the value it proposes.</summary>
+    public partial class NameServiceResult
+    {
+        public NameServiceResultType Return { get; set; }
+        public object Value { get; set; }
+    }
+
+    public partial interface ICoreObject
+    {
+        /// <summary>The business-object handle of this object (a handle over the core object).</summary>
+        Siemens.Welrator.Hmi.Utah.Common.Base.HmiObjectHandle Handle { get; }
+    }
+
+    public partial class CoreObject
+    {
+        public Siemens.Welrator.Hmi.Utah.Common.Base.HmiObjectHandle Handle
+        {
+            get { return new Siemens.Welrator.Hmi.Utah.Common.Base.HmiObjectHandle(this); }
+        }
+
+        /// <summary>The objects of a relation that have the type (type name) given.</summary>
+        public ICoreObjectCollection GetLinkedObjects(string relationName, Siemens.Automation.ObjectFrame.Meta.IObjectTypeInfo type, GetLinkedObjectsFlags flags)
+        {
+            List<ICoreObject> result = new List<ICoreObject>();
+            foreach (object obj in GetLinkedObjects(relationName, flags))
+            {
+                if (type == null || ((ICoreObject)obj).IsTypeOf(type.FullName))
+                {
+                    result.Add((ICoreObject)obj);
+                }
+            }
+            return new CoreObjectCollection(result);
+        }
+    }
+
+    public partial interface ICoreObject
+    {
+        ICoreObjectCollection GetLinkedObjects(string relationName, Siemens.Automation.ObjectFrame.Meta.IObjectTypeInfo type, GetLinkedObjectsFlags flags);
+    }
+}
+
+namespace Siemens.Automation.ObjectFrame.NameService
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Globalization;
+    using Siemens.Automation.ObjectFrame.Meta;
+
+    /// <summary>The answer of the name service (the name service's own name of the result).</summary>
+    public partial class NameServiceResult : Siemens.Automation.ObjectFrame.NameServiceResult
+    {
+    }
+
+    /// <summary>Keeps attribute values unique among the objects of the same type below the same parent.</summary>
+    public partial interface INameService
+    {
+        NameServiceResult IsUniqueValue(ICoreObject obj, string attributeId, object value, bool sameParent);
+        NameServiceResult GetUniqueValueInt(ICoreObject obj, string attributeId, object value, bool sameParent, int first, int last);
+        void CommitValue(ICoreObject obj, IAttributeInfo attribute, object value, object oldValue);
+    }
+
+    /// <summary>
+    /// The name service over the project's objects: a value is unique when no other object of the same type (below
+    /// the same parent when asked) has it in the attribute (the last part of the attribute id).
+    /// </summary>
+    public partial class CoreNameService : INameService
+    {
+        public NameServiceResult IsUniqueValue(ICoreObject obj, string attributeId, object value, bool sameParent)
+        {
+            bool unique = !IsUsed(obj, Attribute(attributeId), value, sameParent);
+            return new NameServiceResult { Return = unique ? NameServiceResultType.Unique : NameServiceResultType.NotUnique, Value = value };
+        }
+
+        /// <summary>The first number from first to last that no other object uses (the value itself when it is free and in range).</summary>
+        public NameServiceResult GetUniqueValueInt(ICoreObject obj, string attributeId, object value, bool sameParent, int first, int last)
+        {
+            string attribute = Attribute(attributeId);
+            int wanted = Convert.ToInt32(value, CultureInfo.InvariantCulture);
+            if (wanted >= first && wanted <= last && !IsUsed(obj, attribute, wanted, sameParent))
+            {
+                return new NameServiceResult { Return = NameServiceResultType.Unique, Value = wanted };
+            }
+            for (int candidate = first; candidate <= last; candidate++)
+            {
+                if (!IsUsed(obj, attribute, candidate, sameParent))
+                {
+                    return new NameServiceResult { Return = NameServiceResultType.Unique, Value = candidate };
+                }
+            }
+            return new NameServiceResult { Return = NameServiceResultType.NotUnique, Value = value };
+        }
+
+        public void CommitValue(ICoreObject obj, IAttributeInfo attribute, object value, object oldValue)
+        {
+            obj.SetAttributeValue(attribute.Name, value);
+        }
+
+        private static string Attribute(string attributeId)
+        {
+            return attributeId.Substring(attributeId.LastIndexOf('.') + 1);
+        }
+
+        private static bool IsUsed(ICoreObject obj, string attribute, object value, bool sameParent)
+        {
+            string text = Convert.ToString(value, CultureInfo.InvariantCulture);
+            IEnumerable<ICoreObject> candidates = sameParent && obj.Parent != null ? (IEnumerable<ICoreObject>)obj.Parent.Children : obj.Store.AllObjects();
+            foreach (ICoreObject other in candidates)
+            {
+                if (!ReferenceEquals(other, obj) && other.TypeName == obj.TypeName && !other.IsDeleted
+                    && Convert.ToString(attribute == "Name" ? other.Name : other.GetAttributeValue(attribute), CultureInfo.InvariantCulture) == text)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+    }
+}
+
+namespace Siemens.Automation.ObjectFrame
+{
+    using System;
+
+    /// <summary>How a collection of core objects is built.</summary>
+    [Flags]
+    public enum CollectionFlag
+    {
+        None = 0,
+        HmiUtahData = 1
     }
 }

@@ -47,7 +47,7 @@ namespace Siemens.Automation.ObjectFrame
             set { SetAttributeValue("Subtype", value); }
         }
 
-        public DateTime ModifiedTime { get; private set; }
+        public DateTime ModifiedTime { get; set; }
 
         public IBrowsableCollection GetRelatedObjects(string[] relationNames, IBrowsingFilter filter, IBrowsingSorter sorter, string[] preloadAttributes, BrowsableCollectionBehavior collectionBehavior)
         {

@@ -21,10 +21,4 @@ namespace Siemens.Automation.ObjectFrame.Filter
         public string Text { get; private set; }
     }
 
-    [Flags]
-    public enum CollectionFlag
-    {
-        None = 0,
-        HmiUtahData = 1
-    }
 }

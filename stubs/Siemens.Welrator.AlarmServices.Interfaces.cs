@@ -26,7 +26,7 @@ namespace Siemens.Welrator.AlarmServices.Interfaces
     /// <summary>The PLC alarms of a controller.</summary>
     public partial interface IPlcAlarmManager
     {
-        Siemens.Automation.ObjectFrame.ICoreObjectCollection GetAlarmsForRuntime(Siemens.Automation.ObjectFrame.ICoreObject controllerTarget, Siemens.Automation.ObjectFrame.ICoreObject[] connections, object filter, Siemens.Automation.ObjectFrame.Filter.CollectionFlag flags);
+        Siemens.Automation.ObjectFrame.ICoreObjectCollection GetAlarmsForRuntime(Siemens.Automation.ObjectFrame.ICoreObject controllerTarget, Siemens.Automation.ObjectFrame.ICoreObject[] connections, object filter, Siemens.Automation.ObjectFrame.CollectionFlag flags);
     }
 
     /// <summary>Texts of PLC alarm data (producers, text names).</summary>

@@ -888,6 +888,16 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
             Id = coreObject != null ? coreObject.Id.Value : null;
         }
 
+        /// <summary>A handle of the core object for a business object of the given HMI type.</summary>
+        public HmiObjectHandle(ICoreObject coreObject, string hmiTypeFullName)
+            : this(coreObject)
+        {
+            HmiTypeFullName = hmiTypeFullName;
+        }
+
+        /// <summary>The full name of the HMI type the handle stands for (null when it is the core object's own business type).</summary>
+        public string HmiTypeFullName { get; protected set; }
+
         /// <summary>The core object of the handle (looked up by the id when the handle was made from an id).</summary>
         public ICoreObject CoreObject { get; private set; }
 
@@ -1411,6 +1421,14 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
     /// <summary>Texts of a type's resources (by key), or the key itself when the type has none.</summary>
     public static partial class StringLocalizer
     {
+        /// <summary>The display name of a property: its DisplayName attribute, else its name.</summary>
+        public static string GetPropertyDisplayName(Type type, string propertyName, params object[] args)
+        {
+            System.Reflection.PropertyInfo property = type != null ? type.GetProperty(propertyName) : null;
+            object[] names = property != null ? property.GetCustomAttributes(typeof(DisplayNameAttribute), true) : new object[0];
+            return names.Length > 0 ? ((DisplayNameAttribute)names[0]).DisplayName : propertyName;
+        }
+
         public static string GetString(Type type, string key)
         {
             try
@@ -1430,6 +1448,22 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         protected HmiAlienHandle(ICoreObject coreObject)
             : base(coreObject)
         {
+        }
+
+        /// <summary>A handle of an object of another kind (e.g. a PLC alarm) that stands for a business object of the HMI type, on the device.</summary>
+        protected HmiAlienHandle(ICoreObject coreObject, string hmiTypeFullName, IHmiObject device)
+            : base(coreObject, hmiTypeFullName)
+        {
+            AlienDevice = device;
+        }
+
+        /// <summary>The device the handle's business object belongs to.</summary>
+        public IHmiObject AlienDevice { get; private set; }
+
+        /// <summary>The core object the handle stands for.</summary>
+        protected ICoreObject InternalCoreObject
+        {
+            get { return CoreObject; }
         }
     }
 
@@ -1458,6 +1492,21 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
             BlmoTypeId = blmoTypeId;
             Parent = parent;
         }
+
+        /// <summary>An object of a business object's list: its type id, parent, owner, index and name, and whether it is read-only.</summary>
+        protected BusinessLogicManagedObject(short blmoTypeId, object parent, object owner, int index, string name, bool readOnly)
+            : this(blmoTypeId, parent)
+        {
+            Owner = owner;
+            Index = index;
+            BlmoName = name;
+            IsReadOnly = readOnly;
+        }
+
+        public object Owner { get; private set; }
+        public int Index { get; private set; }
+        public string BlmoName { get; private set; }
+        public bool IsReadOnly { get; private set; }
 
         public short BlmoTypeId { get; private set; }
         public object Parent { get; private set; }
@@ -1598,7 +1647,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         public object MaxValue { get; private set; }
 
         /// <summary>The values allowed on the device (for enum properties), or null when all are.</summary>
-        public IList ValidObjects { get; set; }
+        public object[] ValidObjects { get; set; }
     }
 
     /// <summary>A dictionary of keys and values.</summary>
@@ -1645,7 +1694,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
             }
             else
             {
-                CollectionParams = new HmiObjectCollectionParams(Siemens.Automation.ObjectFrame.Filter.CollectionFlag.None);
+                CollectionParams = new HmiObjectCollectionParams(Siemens.Automation.ObjectFrame.CollectionFlag.None);
             }
             Device = memberSelector != null ? memberSelector.Device : null;
         }
@@ -2517,6 +2566,340 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         public static HmiObjectHandle GetHandleFromCoreObject(this ICoreObject coreObject, IHmiObject device)
         {
             return coreObject != null ? new HmiObjectHandle(coreObject) : HmiObjectHandle.Empty;
+        }
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Base
+{
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using Siemens.Automation.Basics;
+    using Siemens.Automation.ObjectFrame;
+    using Siemens.Automation.ObjectFrame.Filter;
+    using Siemens.Automation.ObjectFrame.NameService;
+
+    public abstract partial class HmiObject
+    {
+        /// <summary>The name service of the project (unique ids and names).</summary>
+        protected INameService PeNameService
+        {
+            get { return new CoreNameService(); }
+        }
+
+        /// <summary>The subtype of the core object.</summary>
+        protected string PeSubType
+        {
+            get { return SubType ?? string.Empty; }
+        }
+
+        /// <summary>The handle of the object's device.</summary>
+        public HmiObjectHandle DeviceHandle
+        {
+            get { return Device != null ? Device.Handle : HmiObjectHandle.Empty; }
+        }
+
+        /// <summary>The business objects of the given business type below this object (chosen by the selector, if any).</summary>
+        protected IHmiObjectCollection GetChildCollection(IHmiObjectMemberSelector memberSelector, Type businessType)
+        {
+            IHmiObjects manager = ManagerHost != null ? ManagerHost[businessType] : null;
+            if (manager == null)
+            {
+                return null;
+            }
+            MemberSelector selector = new MemberSelector(new ParentFilter(Handle));
+            if (memberSelector != null)
+            {
+                selector.AddFilter(new SelectorFilter(memberSelector));
+            }
+            return manager.GetHmiObjectCollection(selector);
+        }
+
+        private sealed class SelectorFilter : IMemberSelectorFilter
+        {
+            private readonly IHmiObjectMemberSelector m_Selector;
+
+            public SelectorFilter(IHmiObjectMemberSelector selector)
+            {
+                m_Selector = selector;
+            }
+
+            public bool IsMember(ICoreObject coreObject)
+            {
+                return m_Selector.IsMember(coreObject);
+            }
+        }
+    }
+
+    /// <summary>A manager's access to its objects.</summary>
+    public partial interface IHmiObjectManagerDataAccess
+    {
+        IHmiObjectCollection GetHmiObjectCollection(IHmiObjectMemberSelector memberSelector, bool returnBase);
+    }
+
+    /// <summary>A manager's collections of objects below a parent.</summary>
+    public partial interface IHmiObjectManagerCollections
+    {
+        IHmiObjectCollection GetHmiObjectCollection(HmiObjectHandle parent, IHmiObjectMemberSelector memberSelector);
+    }
+
+    /// <summary>The base interface of the managers.</summary>
+    public partial interface IBaseHmiObjects : IHmiObjects
+    {
+    }
+
+    public abstract partial class HmiObjectManager : IHmiObjectManagerDataAccess, IHmiObjectManagerCollections, IBaseHmiObjects
+    {
+        /// <summary>The objects of this manager below the parent that the selector chooses.</summary>
+        public IHmiObjectCollection GetHmiObjectCollection(HmiObjectHandle parent, IHmiObjectMemberSelector memberSelector)
+        {
+            MemberSelector selector = new MemberSelector();
+            if (!HmiObjectHandle.IsNullOrEmpty(parent))
+            {
+                selector.AddFilter(new DeviceFilter(parent.GetHmiBaseObject() ?? new HandleObject(parent)));
+            }
+            if (memberSelector != null)
+            {
+                foreach (IMemberSelectorFilter filter in memberSelector.Filters)
+                {
+                    selector.AddFilter(filter);
+                }
+            }
+            return GetHmiObjectCollection(selector);
+        }
+
+        /// <summary>The objects of this manager on a device (below the device's object).</summary>
+        public IHmiObjectCollection GetHmiObjectCollection(HmiObjectHandle device)
+        {
+            return GetHmiObjectCollection(device, null);
+        }
+
+        /// <summary>The number of this manager's objects the selector chooses.</summary>
+        public int GetObjectCount(IHmiObjectMemberSelector memberSelector)
+        {
+            return GetHmiObjectCollection(memberSelector).Count;
+        }
+
+        /// <summary>Stands for an object that has no business object (only its core object is used).</summary>
+        private sealed class HandleObject : HmiObject
+        {
+            public HandleObject(HmiObjectHandle handle)
+            {
+                SetupBusinessLogic(handle.CoreObject, null, null);
+            }
+        }
+    }
+
+    public partial interface IHmiObjectCollectionParams
+    {
+        bool ReturnHandles { get; set; }
+        IHmiObject Device { get; set; }
+    }
+
+    public partial class HmiObjectCollectionParams
+    {
+        public HmiObjectCollectionParams()
+        {
+        }
+
+        public bool ReturnHandles { get; set; }
+        public IHmiObject Device { get; set; }
+    }
+
+    /// <summary>Business objects (or their handles) over a given collection of core objects.</summary>
+    public partial class SimpleCoreCollectionWrapper : CoreCollectionWrapper
+    {
+        public SimpleCoreCollectionWrapper(ICoreObjectCollection coreCollection, IHmiObjectCollectionParams parameters)
+        {
+            CoreCollection = coreCollection;
+            CollectionParams = parameters;
+            ReturnHandles = parameters.ReturnHandles;
+            Device = parameters.Device;
+        }
+
+        public override IEnumerator GetEnumerator()
+        {
+            if (!ReturnHandles)
+            {
+                return base.GetEnumerator();
+            }
+            ArrayList handles = new ArrayList();
+            foreach (object coreObject in CoreCollection)
+            {
+                handles.Add(new HmiObjectHandle((ICoreObject)coreObject));
+            }
+            return handles.GetEnumerator();
+        }
+    }
+
+    /// <summary>The context of a type converter call: the object and the property.</summary>
+    public partial class HmiTypeDescriptorContext : ITypeDescriptorContext
+    {
+        public HmiTypeDescriptorContext(object instance, PropertyDescriptor propertyDescriptor)
+        {
+            Instance = instance;
+            PropertyDescriptor = propertyDescriptor;
+        }
+
+        public IContainer Container { get { return null; } }
+        public object Instance { get; private set; }
+        public PropertyDescriptor PropertyDescriptor { get; private set; }
+
+        public object GetService(Type serviceType)
+        {
+            IServiceProvider provider = Instance as IServiceProvider;
+            return provider != null ? provider.GetService(serviceType) : null;
+        }
+
+        public bool OnComponentChanging()
+        {
+            return true;
+        }
+
+        public void OnComponentChanged()
+        {
+        }
+    }
+
+    /// <summary>The services of the Utah framework by name.</summary>
+    public partial interface IUtahServiceContainer
+    {
+        object GetService(string serviceName);
+    }
+
+    public partial class HmiContext : IUtahServiceContainer
+    {
+        /// <summary>A service by its type's full name (looked up among the services of the working and core context).</summary>
+        public object GetService(string serviceName)
+        {
+            Type type = TypeResolver.Resolve(serviceName);
+            return type != null ? GetService(type) : null;
+        }
+    }
+
+    /// <summary>Where an object of a handle lives.</summary>
+    public enum EnvironmentType
+    {
+        NullValue = 0,
+        Project = 1,
+        Library = 2
+    }
+
+    /// <summary>A handle that a type converter plug-in gives for another object than the business object it names (resolved later).</summary>
+    public partial class HmiTempHandle : HmiObjectHandle
+    {
+        public HmiTempHandle(object plugin, ITypeDescriptorContext context, object value, string hmiTypeFullName, object owner, object data, EnvironmentType environment, object environmentObject, bool isTemplate, string displayName)
+            : base(value is HmiObjectHandle ? ((HmiObjectHandle)value).CoreObject : null, hmiTypeFullName)
+        {
+            DisplayName = displayName;
+        }
+        public string DisplayName { get; private set; }
+
+        public override string ToString()
+        {
+            return DisplayName ?? base.ToString();
+        }
+    }
+
+    /// <summary>Gives the core type of a business type.</summary>
+    public partial interface IHmiObjectFactory
+    {
+        string GetPrimaryCoreTypeFullName(string hmiTypeName);
+    }
+
+    public partial class HmiObjectFactory : IHmiObjectFactory
+    {
+        /// <summary>The core type of a business type: its name plus "Data" (the stand-in framework's convention).</summary>
+        public string GetPrimaryCoreTypeFullName(string hmiTypeName)
+        {
+            return string.IsNullOrEmpty(hmiTypeName) ? null : hmiTypeName + "Data";
+        }
+    }
+
+    public partial class ParentFilter
+    {
+        /// <summary>The parents (one) the filter keeps the children of.</summary>
+        public IList<HmiObjectHandle> Handles
+        {
+            get { return new List<HmiObjectHandle> { Parent }; }
+        }
+    }
+
+    /// <summary>The failure priority of a system alarm (created by its type's CreateInstance).</summary>
+    public partial class HmiFailurePriority
+    {
+        public virtual object CreateInstance()
+        {
+            return Activator.CreateInstance(GetType());
+        }
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Base
+{
+    using System;
+    using System.Globalization;
+    using System.Reflection;
+    using Siemens.Automation.ObjectFrame;
+
+    /// <summary>
+    /// Texts of business objects: a text is a core object of type "Siemens.Welrator.Hmi.Utah.Globalization.HmiTextData"
+    /// below its owner, linked by the owner's attribute name; its category (a "...HmiTextCategoryData" object below the device) is linked as "Category".
+    /// </summary>
+    public static partial class HmiTextHelper
+    {
+        public const string TextType = "Siemens.Welrator.Hmi.Utah.Globalization.HmiTextData";
+        public const string CategoryType = "Siemens.Welrator.Hmi.Utah.Globalization.HmiTextCategoryData";
+
+        /// <summary>The text category of that name of the project (below its root object).</summary>
+        public static ICoreObject GetCategory(string name, ICoreContext coreContext)
+        {
+            return GetCategory(name, coreContext, coreContext.Store.EnvironmentRootObject);
+        }
+
+        /// <summary>The text category of that name below the device (created when the device has none).</summary>
+        public static ICoreObject GetCategory(string name, ICoreContext coreContext, ICoreObject device)
+        {
+            if (device == null)
+            {
+                return null;
+            }
+            foreach (ICoreObject child in device.Children)
+            {
+                if (child.IsTypeOf(CategoryType) && child.Name == name)
+                {
+                    return child;
+                }
+            }
+            return device.Store.Create(CategoryType, name, device);
+        }
+
+        /// <summary>Creates the text of the owner's attribute (full name "Interface.Attribute") with the text in the UI culture.</summary>
+        public static ICoreText CreateInstance(ICoreObject owner, string attributeFullName, string text, ICoreObject category)
+        {
+            string attribute = attributeFullName.Substring(attributeFullName.LastIndexOf('.') + 1);
+            ICoreText coreText = (ICoreText)owner.Store.Create(TextType, attribute, owner);
+            coreText[CultureInfo.CurrentUICulture] = text;
+            if (category != null)
+            {
+                coreText.AddLink("Category", category);
+            }
+            foreach (ICoreObject old in new System.Collections.Generic.List<ICoreObject>(owner.GetRelation(attribute)))
+            {
+                owner.RemoveLink(attribute, old);
+            }
+            owner.AddLink(attribute, coreText);
+            return coreText;
+        }
+
+        /// <summary>The text category of a property: its TextCategory attribute.</summary>
+        public static string GetCategoryNameFromHmiObject(IHmiObject hmiObject, string propertyName)
+        {
+            PropertyInfo property = hmiObject != null ? hmiObject.GetType().GetProperty(propertyName) : null;
+            object[] categories = property != null ? property.GetCustomAttributes(typeof(TextCategoryAttribute), true) : new object[0];
+            return categories.Length > 0 ? ((TextCategoryAttribute)categories[0]).CategoryName : null;
         }
     }
 }

@@ -75,3 +75,106 @@ namespace Siemens.Welrator.Hmi.Utah.Communication
         string DisplayName { get; }
     }
 }
+
+namespace Siemens.Welrator.Hmi.Utah.Communication
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Globalization;
+    using Siemens.Automation.Basics;
+    using Siemens.Automation.ObjectFrame;
+    using Siemens.Welrator.Hmi.Utah.Common.Base;
+
+    public partial interface IPlcNormDllDesc
+    {
+        string RtNormDll { get; }
+    }
+
+    public partial interface IPlcService
+    {
+        string[] GetAlarmPlcIds(IHmiObject device, PlcAlarmTypes alarmType);
+    }
+
+    /// <summary>
+    /// The PLC service DLC: the normalization DLLs of a PLC driver (objects of type "...PlcNormDll" with the attributes
+    /// PlcId, DisplayName, RtNormDll) and the drivers of a device's connections that support an alarm type.
+    /// </summary>
+    public partial class PlcService : IDlc, IPlcService
+    {
+        public IWorkingContext WorkingContext { get; private set; }
+        public IDlc Clone(IWorkingContext workingContext) { return new PlcService(); }
+        public bool Attach(IWorkingContext workingContext) { WorkingContext = workingContext; return true; }
+        public void PostAttach() { }
+        public PreDetachResults CanUnload { get { return PreDetachResults.Ok; } }
+        public void PreDetach() { }
+        public void Detach() { }
+
+        private ProjectStore Store
+        {
+            get { return WorkingContext != null ? WorkingContext.GetService(typeof(ProjectStore)) as ProjectStore : null; }
+        }
+
+        public IList<IPlcNormDllDesc> GetPlcNormDlls(string plcId)
+        {
+            List<IPlcNormDllDesc> dlls = new List<IPlcNormDllDesc>();
+            if (Store != null)
+            {
+                foreach (ICoreObject obj in Store.AllObjects())
+                {
+                    if (obj.IsTypeOf("PlcNormDll") && string.Equals(obj.GetAttributeValue("PlcId") as string, plcId, StringComparison.Ordinal))
+                    {
+                        dlls.Add(new PlcNormDllDesc(obj));
+                    }
+                }
+            }
+            return dlls;
+        }
+
+        /// <summary>The drivers (PlcId) of the device's connections whose SupportedAlarmType includes the alarm type.</summary>
+        public string[] GetAlarmPlcIds(IHmiObject device, PlcAlarmTypes alarmType)
+        {
+            List<string> ids = new List<string>();
+            if (device != null && device.CoreObject != null)
+            {
+                foreach (ICoreObject obj in device.CoreObject.Store.AllObjects())
+                {
+                    if (obj.IsTypeOf(HmiConnectionData.FullName) && IsBelow(obj, device.CoreObject))
+                    {
+                        PlcAlarmTypes supported = (PlcAlarmTypes)CoreTypes.Convert(obj.GetAttributeValue("SupportedAlarmType"), typeof(PlcAlarmTypes));
+                        string plcId = obj.GetAttributeValue("PlcId") as string;
+                        if ((supported & alarmType) != 0 && !string.IsNullOrEmpty(plcId) && !ids.Contains(plcId))
+                        {
+                            ids.Add(plcId);
+                        }
+                    }
+                }
+            }
+            return ids.ToArray();
+        }
+
+        private static bool IsBelow(ICoreObject obj, ICoreObject ancestor)
+        {
+            for (ICoreObject parent = obj.Parent; parent != null; parent = parent.Parent)
+            {
+                if (ReferenceEquals(parent, ancestor))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        private sealed class PlcNormDllDesc : IPlcNormDllDesc
+        {
+            private readonly ICoreObject m_Object;
+
+            public PlcNormDllDesc(ICoreObject obj)
+            {
+                m_Object = obj;
+            }
+
+            public string DisplayName { get { return m_Object.GetAttributeValue("DisplayName") as string ?? m_Object.Name; } }
+            public string RtNormDll { get { return m_Object.GetAttributeValue("RtNormDll") as string; } }
+        }
+    }
+}

@@ -12,3 +12,12 @@ namespace Siemens.Welrator.Hmi.Utah.CrossReference
     {
     }
 }
+
+namespace Siemens.Welrator.Hmi.Utah.CrossReference
+{
+    /// <summary>Gives the names under which the cross reference lists an object's properties.</summary>
+    public partial interface ICrossRefPropertyNameProvider
+    {
+        string GetPropertyName(string propertyName);
+    }
+}

@@ -34,7 +34,7 @@ namespace Siemens.Welrator.Hmi.Utah.GraphX
         public bool DisableFitToContentsForTexts { get; set; }
 
         /// <summary>The rectangle scaled from the old device size to the new one (when the mode scales).</summary>
-        public System.Drawing.Rectangle CalcAdaptedRect(System.Drawing.Rectangle rect)
+        public System.Drawing.RectangleF CalcAdaptedRect(System.Drawing.RectangleF rect)
         {
             if (AdaptionMode != AdaptionMode.Scale || OldDeviceSize.Width <= 0 || OldDeviceSize.Height <= 0)
             {
@@ -42,7 +42,7 @@ namespace Siemens.Welrator.Hmi.Utah.GraphX
             }
             float x = NewDeviceSize.Width / OldDeviceSize.Width;
             float y = NewDeviceSize.Height / OldDeviceSize.Height;
-            return new System.Drawing.Rectangle((int)(rect.X * x), (int)(rect.Y * y), (int)(rect.Width * x), (int)(rect.Height * y));
+            return new System.Drawing.RectangleF(rect.X * x, rect.Y * y, rect.Width * x, rect.Height * y);
         }
     }
 
@@ -158,6 +158,14 @@ namespace Siemens.Welrator.Hmi.Utah.GraphX
     /// <summary>A screen item that is shown by an ActiveX control at runtime.</summary>
     public abstract partial class HmiActiveXScreenItem : HmiScreenItem
     {
+        protected HmiActiveXScreenItem()
+        {
+        }
+
+        protected HmiActiveXScreenItem(Siemens.Automation.ObjectFrame.ICoreObject coreObject)
+            : base(coreObject)
+        {
+        }
     }
 }
 
@@ -209,6 +217,31 @@ namespace Siemens.Welrator.Hmi.Utah.GraphX
 
     public abstract partial class HmiScreenItem : IPropertyTable
     {
+        protected HmiScreenItem()
+        {
+        }
+
+        protected HmiScreenItem(ICoreObject coreObject)
+        {
+        }
+
+        /// <summary>A property of the screen item by name (see IPropertyTable).</summary>
+        public object this[string propertyName]
+        {
+            get { return ((IPropertyTable)this)[propertyName]; }
+            set { ((IPropertyTable)this)[propertyName] = value; }
+        }
+
+        protected void SetScreenItemProperty<T>(string propertyName, T value)
+        {
+            SetScreenItemProperty(propertyName, (object)value);
+        }
+
+        /// <summary>Tells the runtime control (OCX) that a property changed: the stand-in has no control, nothing to do.</summary>
+        public void ForceOcxStateUpdate(string propertyName)
+        {
+        }
+
         /// <summary>The screen (or report section) the item is on: its parent.</summary>
         public HmiObjectHandle Container
         {
@@ -437,5 +470,35 @@ namespace Siemens.Welrator.Hmi.Utah.GraphX
         public const string VisibleColumns = "VisibleColumns";
         public const string AlarmClasses = "AlarmClasses";
         public const string AlarmClassesLink = "AlarmClassesLink";
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.GraphX
+{
+    using Siemens.Automation.Basics.DataBinding;
+    using Siemens.Welrator.Hmi.Utah.Common.Base;
+
+    /// <summary>The manager of the screens.</summary>
+    public abstract partial class ScreenManager : HmiObjectManager
+    {
+        protected ScreenManager()
+            : base(typeof(HmiScreen))
+        {
+        }
+
+        /// <summary>The property adapter of a screen item's property (for the undo of a change made in the screen's object model).</summary>
+        public IPropertyAdapter GetPropertyAdapterForEOM(IHmiObject container, object screenItem, string propertyName)
+        {
+            HmiScreenItem item = screenItem as HmiScreenItem;
+            return item != null ? item.GetPropertyAdapter(propertyName) : null;
+        }
+    }
+
+    public abstract partial class HmiScreenItem
+    {
+        internal IPropertyAdapter GetPropertyAdapter(string propertyName)
+        {
+            return DoGetExtendedPropertyAdapter(propertyName);
+        }
     }
 }

@@ -8,6 +8,6 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
     public interface IAlarmView
     {
         /// <summary>Makes the view's control take over the view's current state.</summary>
-        void ForceOcxStateUpdate();
+        void ForceOcxStateUpdate(string propertyName);
     }
 }

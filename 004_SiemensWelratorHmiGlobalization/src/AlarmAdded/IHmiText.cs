@@ -8,5 +8,8 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
     {
         /// <summary>The text in a language.</summary>
         string this[CultureInfo culture] { get; set; }
+
+        /// <summary>The text in each language it has.</summary>
+        System.Collections.Generic.IDictionary<CultureInfo, string> TextDictionary { get; }
     }
 }

@@ -714,6 +714,26 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
             }
         }
 
+        public static Dictionary<AlarmBlockID, XmlConfig.AlarmBlockDataType> AlarmColumnIDAndDataTypes
+        {
+            get {
+                Dictionary<AlarmBlockID, XmlConfig.AlarmBlockDataType> dataTypes = new Dictionary<AlarmBlockID, XmlConfig.AlarmBlockDataType>();
+                foreach (KeyValuePair<AlarmBlockID, string> column in AlarmColumnIDAndFilterColumnNames)
+                {
+                    switch (column.Value)
+                    {
+                        case "": dataTypes.Add(column.Key, XmlConfig.AlarmBlockDataType.NoEdit); break;
+                        case "DATETIME": dataTypes.Add(column.Key, XmlConfig.AlarmBlockDataType.Date); break;
+                        case "TIMEDATE": dataTypes.Add(column.Key, XmlConfig.AlarmBlockDataType.Time); break;
+                        case "STATE": dataTypes.Add(column.Key, XmlConfig.AlarmBlockDataType.MaskedWord); break;
+                        case "MSGNR": case "AGNR": case "PRIORITY": dataTypes.Add(column.Key, XmlConfig.AlarmBlockDataType.Integers); break;
+                        default: dataTypes.Add(column.Key, column.Value.StartsWith("PVALUE") ? XmlConfig.AlarmBlockDataType.Integers : XmlConfig.AlarmBlockDataType.TextList); break;
+                    }
+                }
+                return dataTypes;
+            }
+        }
+
         public static string DefaultAlarmMessageConfig
         {
             get {

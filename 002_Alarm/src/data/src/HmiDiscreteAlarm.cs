@@ -50,7 +50,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
             }
             else if (propertyName == "TriggerTag")
             {
-                AlarmDataTypes[] validDataTypesForProperty = Common.Utils.Helper.GetAllowedDataTypesForProperty(this, propertyName, false);
+                AlarmDataTypes[] validDataTypesForProperty = Helper.GetAllowedDataTypesForProperty(this, propertyName, false);
                 if (validDataTypesForProperty != null)
                 {
                     uint num2 = 9;
@@ -63,7 +63,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
             }
             else if ((propertyName == "AcknowledgementTag") || (propertyName == "StatusTag"))
             {
-                AlarmDataTypes[] types2 = Common.Utils.Helper.GetAllowedDataTypesForProperty(this, propertyName, false);
+                AlarmDataTypes[] types2 = Helper.GetAllowedDataTypesForProperty(this, propertyName, false);
                 if (types2 != null)
                 {
                     uint num3 = 9;

@@ -316,7 +316,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
                                         {
                                             IPropertyAccess propertyAccess = systemEvent;
                                             PropertyResults propertyResult = PropertyResults.Undefined;
-                                            HmiObjectHandle textHandle = (HmiObjectHandle)propertyAccess.GetProperty(attributeName, ref propertyResult);
+                                            HmiObjectHandle textHandle = (HmiObjectHandle)propertyAccess.GetProperty(attributeName, out propertyResult);
                                             ICoreText coreText = null;
 
                                             if (textHandle.IsEmpty)

@@ -349,7 +349,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
                         HmiAnalogAlarm analogAlarm = this.Parent.GetHmiBaseObject() as HmiAnalogAlarm;
                         if (analogAlarm != null)
                         {
-                            coreObjects = this.Helper.GetAllSiblingAnalogAlarmLimits(analogAlarm);
+                            coreObjects = Helper.GetAllSiblingAnalogAlarmLimits(analogAlarm);
                         }
                     }
                 }
@@ -442,7 +442,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
             else if (propertyName.Equals("LimitValueTag"))
             {
                 // check, if there is any allowed data type for this SNAP-IN
-                AlarmDataTypes[] dataTypesToUse = Helper.GetAllowedDataTypesForProperty(this, propertyName, throwExceptionIfNoPropertyConstraintInDictionary: false);
+                AlarmDataTypes[] dataTypesToUse = Helper.GetAllowedDataTypesForProperty(this, propertyName, false);
                 if (dataTypesToUse != null)
                 {
                     uint limitFilterOptions = (uint)AlarmDataTypeFilterOptions.DontIncludeBoolean | // for Limits 8 bit datatypes are needed, but BOOL has no representation as constant value
@@ -544,7 +544,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
                 }
                 else
                 {
-                    isScadaDevice = this.Helper.IsScadaFamilyMemberInMigration(this.Device);
+                    isScadaDevice = Helper.IsScadaFamilyMemberInMigration(this.Device);
                 }
                 return isScadaDevice;
             }
