@@ -294,21 +294,36 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         {
         }
 
+        [Browsable(false)]
         public ICoreObject CoreObject { get; private set; }
         private IHmiObject m_Device;
+        [Browsable(false)]
         public virtual IHmiObject Device { get { return m_Device; } }
+        [Browsable(false)]
         public IHmiObjects Manager { get; private set; }
+        [Browsable(false)]
         public IContext Context { get { return Manager != null ? Manager.Context : null; } }
+        [Browsable(false)]
         public HmiObjectHandle Handle { get { return new HmiObjectHandle(CoreObject); } }
+        [Browsable(false)]
         public IHmiObject BaseHmiObject { get { return this; } }
+        [Browsable(false)]
         public IHmiInstanceProxy Proxy { get; set; }
+        [Browsable(false)]
         public virtual ICoreObject Target { get { return Device != null ? Device.CoreObject : CoreObject; } }
+        [Browsable(false)]
         public IManagerHost ManagerHost { get { return Context != null ? Context.ManagerHost : null; } }
+        [Browsable(false)]
         public virtual bool IsDeleted { get { return CoreObject == null || CoreObject.IsDeleted; } }
+        [Browsable(false)]
         public virtual bool IsPrototype { get { return false; } }
+        [Browsable(false)]
         public Type HmiType { get { return GetType(); } }
+        [Browsable(false)]
         public virtual string SubType { get { return CoreObject != null ? CoreObject.GetAttributeValue("Subtype") as string : null; } }
+        [Browsable(false)]
         public IHmiInstanceProxy InstanceProxy { get { return Proxy; } }
+        [Browsable(false)]
         public virtual string DisplayNameLocalized { get { return Name; } }
 
         /// <summary>Deletes the object (its core object).</summary>
@@ -316,8 +331,11 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         {
             CoreObject.Delete();
         }
+        [Browsable(false)]
         public virtual bool IsUndeletable { get { return false; } set { } }
+        [Browsable(false)]
         public virtual DateTime CreationTime { get { return DateTime.MinValue; } }
+        [Browsable(false)]
         public virtual DateTime ModifiedTime { get { return DateTime.MinValue; } }
 
         /// <summary>The parent business object (the core object's parent).</summary>
@@ -327,7 +345,9 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
             set { CoreObject.Store.Move(CoreObject, HmiObjectHandle.IsNullOrEmpty(value) ? null : value.CoreObject); }
         }
 
+        [Browsable(false)]
         public virtual IGenericAttributeSet DynamicAttributes { get { return null; } }
+        [Browsable(false)]
         public virtual IGenericAttributeSet DynamicLinkAttributes { get { return null; } }
 
         protected virtual void AttachCoreObject(ICoreObject coreObject)
@@ -599,6 +619,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         }
 
         // ---- the properties a property grid shows (through the device proxy where the object has one)
+        [Browsable(false)]
         public PropertyDescriptorScenario PropertyDescriptorScenario { get; set; }
 
         public virtual string GetPropertyUserKey(Attribute[] attributes, PropertyDescriptorCollection proxyProperties)
@@ -1979,6 +2000,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
     public abstract partial class HmiObject
     {
         /// <summary>The project the object is in: a business object over the project's root object.</summary>
+        [Browsable(false)]
         public IHmiObject Environment
         {
             get { return CoreObject != null ? new EnvironmentObject(CoreObject.Store.EnvironmentRootObject) : null; }
@@ -1990,10 +2012,11 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
             return this;
         }
 
-        /// <summary>True when the device's proxy of this object has the property (or the object has no proxy).</summary>
+        /// <summary>True when the object's device offers the property: its proxy of the object has it (without a proxy, the object's own type); false without a device.</summary>
         protected bool IsPropertyAvailableOnCurrentDevice(string propertyName)
         {
-            return Proxy == null || Proxy.GetType().GetProperty(propertyName) != null;
+            object owner = Proxy ?? (Device != null ? (object)this : null);
+            return owner != null && owner.GetType().GetProperty(propertyName) != null;
         }
 
         /// <summary>The project's root object as a business object (only its core object and name are used).</summary>
@@ -2596,6 +2619,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         }
 
         /// <summary>The handle of the object's device.</summary>
+        [Browsable(false)]
         public HmiObjectHandle DeviceHandle
         {
             get { return Device != null ? Device.Handle : HmiObjectHandle.Empty; }
