@@ -2518,25 +2518,6 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         public CollectionFlag CollectionFlag { get; private set; }
     }
 
-    /// <summary>The business objects of a relation of a core object.</summary>
-    public partial class LinkedHmiObjects : CoreCollectionWrapper, Siemens.Welrator.Hmi.Utah.Common.Base.Collections.IGetHmiCollection
-    {
-        private readonly ICoreObject m_Owner;
-        private readonly string m_Relation;
-
-        public LinkedHmiObjects(ICoreObject owner, string relationName, IHmiObjects manager, IHmiObject device)
-        {
-            m_Owner = owner;
-            m_Relation = relationName;
-            Manager = manager;
-            Device = device;
-        }
-
-        protected override void CreateCoreCollection()
-        {
-            CoreCollection = m_Owner.GetLinkedObjects(m_Relation);
-        }
-    }
 
     /// <summary>An object that refers to another object by its name only (the name is resolved later).</summary>
     public partial class HmiTextualReference : HmiObject
@@ -2732,31 +2713,6 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         public IHmiObject Device { get; set; }
     }
 
-    /// <summary>Business objects (or their handles) over a given collection of core objects.</summary>
-    public partial class SimpleCoreCollectionWrapper : CoreCollectionWrapper
-    {
-        public SimpleCoreCollectionWrapper(ICoreObjectCollection coreCollection, IHmiObjectCollectionParams parameters)
-        {
-            CoreCollection = coreCollection;
-            CollectionParams = parameters;
-            ReturnHandles = parameters.ReturnHandles;
-            Device = parameters.Device;
-        }
-
-        public override IEnumerator GetEnumerator()
-        {
-            if (!ReturnHandles)
-            {
-                return base.GetEnumerator();
-            }
-            ArrayList handles = new ArrayList();
-            foreach (object coreObject in CoreCollection)
-            {
-                handles.Add(new HmiObjectHandle((ICoreObject)coreObject));
-            }
-            return handles.GetEnumerator();
-        }
-    }
 
     /// <summary>The context of a type converter call: the object and the property.</summary>
     public partial class HmiTypeDescriptorContext : ITypeDescriptorContext
@@ -2924,6 +2880,58 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
             PropertyInfo property = hmiObject != null ? hmiObject.GetType().GetProperty(propertyName) : null;
             object[] categories = property != null ? property.GetCustomAttributes(typeof(TextCategoryAttribute), true) : new object[0];
             return categories.Length > 0 ? ((TextCategoryAttribute)categories[0]).CategoryName : null;
+        }
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Base.Collections
+{
+    using System.Collections;
+    using Siemens.Automation.ObjectFrame;
+
+    /// <summary>The business objects of a relation of a core object.</summary>
+    public partial class LinkedHmiObjects : CoreCollectionWrapper, IGetHmiCollection
+    {
+        private readonly ICoreObject m_Owner;
+        private readonly string m_Relation;
+
+        public LinkedHmiObjects(ICoreObject owner, string relationName, IHmiObjects manager, IHmiObject device)
+        {
+            m_Owner = owner;
+            m_Relation = relationName;
+            Manager = manager;
+            Device = device;
+        }
+
+        protected override void CreateCoreCollection()
+        {
+            CoreCollection = m_Owner.GetLinkedObjects(m_Relation);
+        }
+    }
+
+    /// <summary>Business objects (or their handles) over a given collection of core objects.</summary>
+    public partial class SimpleCoreCollectionWrapper : CoreCollectionWrapper
+    {
+        public SimpleCoreCollectionWrapper(ICoreObjectCollection coreCollection, IHmiObjectCollectionParams parameters)
+        {
+            CoreCollection = coreCollection;
+            CollectionParams = parameters;
+            ReturnHandles = parameters.ReturnHandles;
+            Device = parameters.Device;
+        }
+
+        public override IEnumerator GetEnumerator()
+        {
+            if (!ReturnHandles)
+            {
+                return base.GetEnumerator();
+            }
+            ArrayList handles = new ArrayList();
+            foreach (object coreObject in CoreCollection)
+            {
+                handles.Add(new HmiObjectHandle((ICoreObject)coreObject));
+            }
+            return handles.GetEnumerator();
         }
     }
 }
