@@ -28,3 +28,18 @@ namespace Siemens.Automation.Basics.DataBinding
     {
     }
 }
+
+namespace Siemens.Automation.Basics.DataBinding
+{
+    using System;
+
+    public static partial class PropertyAdapterServices
+    {
+        /// <summary>A service of a property adapter (when it provides services).</summary>
+        public static object GetService(this IPropertyAdapter adapter, Type serviceType)
+        {
+            IServiceProvider provider = adapter as IServiceProvider;
+            return provider != null ? provider.GetService(serviceType) : null;
+        }
+    }
+}

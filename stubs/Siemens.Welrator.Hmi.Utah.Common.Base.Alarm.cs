@@ -2467,21 +2467,6 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
     }
 }
 
-namespace Siemens.Automation.Basics.DataBinding
-{
-    using System;
-
-    public static partial class PropertyAdapterServices
-    {
-        /// <summary>A service of a property adapter (when it provides services).</summary>
-        public static object GetService(this IPropertyAdapter adapter, Type serviceType)
-        {
-            IServiceProvider provider = adapter as IServiceProvider;
-            return provider != null ? provider.GetService(serviceType) : null;
-        }
-    }
-}
-
 namespace Siemens.Welrator.Hmi.Utah.Common.Base
 {
     /// <summary>

@@ -56,3 +56,18 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Services
         public IList<ObjectId> AffectedObjects { get { return m_AffectedObjects; } }
     }
 }
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Services
+{
+    public partial class PEEventProxyEventArgs
+    {
+        /// <summary>What changed for the affected objects.</summary>
+        public Siemens.Automation.DomainModel.ProjectDataModelChangeType ModelChangeTypes { get; set; }
+    }
+
+    /// <summary>The device types the platform knows (the runtime's operating system of a runtime type).</summary>
+    public partial interface IDeviceTypeService
+    {
+        string GetDeviceTypeInfoRuntimeOS(string runtimeType);
+    }
+}
