@@ -82,7 +82,7 @@ namespace Example
         public static string RangeText(IHmiDeviceProxy proxy, string propertyName)
         {
             IRangeAttribute range = proxy.GetRangeValues(propertyName);
-            IList list = range is Siemens.Welrator.Hmi.Utah.Device.RangeAttribute ? ((Siemens.Welrator.Hmi.Utah.Device.RangeAttribute)range).ValidObjects : ((Siemens.Welrator.Hmi.Utah.Common.Base.RangeAttribute)range).ValidObjects;
+            IList list = ((Siemens.Welrator.Hmi.Utah.Common.Base.RangeAttribute)range).ValidObjects;
             if (list != null)
             {
                 List<string> items = new List<string>();

@@ -130,10 +130,15 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         HmiConversionRuleDoesNotExist = InvalidValue,
         RuntimeObject = InvalidValue,
         UseDefaultValue = InvalidValue,
-        Set = InvalidValue
+        Set = InvalidValue,
+        // added for 002_Alarm
+        Succeeded = OK,
+        Forbidden = 5,
+        NotAvailableOrNoAuthorization = 6,
+        Undefined = 7
     }
 
-    public partial interface IHmiObject : IServiceProvider
+    public partial interface IHmiObject : IServiceProvider, ICachedObject
     {
         ICoreObject CoreObject { get; }
         HmiObjectHandle Handle { get; }
@@ -142,7 +147,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         IHmiObjects Manager { get; }
         IContext Context { get; }
         string Name { get; set; }
-        object Proxy { get; }
+        IHmiInstanceProxy Proxy { get; }
         bool IsDeleted { get; }
         ICoreObject Target { get; }
         IManagerHost ManagerHost { get; }
@@ -150,7 +155,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         bool IsUndeletable { get; set; }
         Type HmiType { get; }
         string SubType { get; }
-        object InstanceProxy { get; }
+        IHmiInstanceProxy InstanceProxy { get; }
         string DisplayNameLocalized { get; }
         void Delete();
     }
@@ -231,7 +236,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
                 m_Context = context;
             }
 
-            public object this[Type businessLogicType]
+            public IHmiObjects this[Type businessLogicType]
             {
                 get
                 {
@@ -336,21 +341,36 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         {
         }
 
+        [Browsable(false)]
         public ICoreObject CoreObject { get; private set; }
         private IHmiObject m_Device;
+        [Browsable(false)]
         public virtual IHmiObject Device { get { return m_Device; } }
+        [Browsable(false)]
         public IHmiObjects Manager { get; private set; }
+        [Browsable(false)]
         public IContext Context { get { return Manager != null ? Manager.Context : null; } }
+        [Browsable(false)]
         public HmiObjectHandle Handle { get { return new HmiObjectHandle(CoreObject); } }
+        [Browsable(false)]
         public IHmiObject BaseHmiObject { get { return this; } }
-        public object Proxy { get; set; }
+        [Browsable(false)]
+        public IHmiInstanceProxy Proxy { get; set; }
+        [Browsable(false)]
         public virtual ICoreObject Target { get { return Device != null ? Device.CoreObject : CoreObject; } }
+        [Browsable(false)]
         public IManagerHost ManagerHost { get { return Context != null ? Context.ManagerHost : null; } }
+        [Browsable(false)]
         public virtual bool IsDeleted { get { return CoreObject == null || CoreObject.IsDeleted; } }
+        [Browsable(false)]
         public virtual bool IsPrototype { get { return false; } }
+        [Browsable(false)]
         public Type HmiType { get { return GetType(); } }
+        [Browsable(false)]
         public virtual string SubType { get { return CoreObject != null ? CoreObject.GetAttributeValue("Subtype") as string : null; } }
-        public object InstanceProxy { get { return Proxy; } }
+        [Browsable(false)]
+        public IHmiInstanceProxy InstanceProxy { get { return Proxy; } }
+        [Browsable(false)]
         public virtual string DisplayNameLocalized { get { return Name; } }
 
         /// <summary>Deletes the object (its core object).</summary>
@@ -358,8 +378,11 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         {
             CoreObject.Delete();
         }
+        [Browsable(false)]
         public virtual bool IsUndeletable { get { return false; } set { } }
+        [Browsable(false)]
         public virtual DateTime CreationTime { get { return DateTime.MinValue; } }
+        [Browsable(false)]
         public virtual DateTime ModifiedTime { get { return DateTime.MinValue; } }
 
         /// <summary>The parent business object (the core object's parent).</summary>
@@ -369,7 +392,9 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
             set { CoreObject.Store.Move(CoreObject, HmiObjectHandle.IsNullOrEmpty(value) ? null : value.CoreObject); }
         }
 
+        [Browsable(false)]
         public virtual IGenericAttributeSet DynamicAttributes { get { return null; } }
+        [Browsable(false)]
         public virtual IGenericAttributeSet DynamicLinkAttributes { get { return null; } }
 
         protected virtual void AttachCoreObject(ICoreObject coreObject)
@@ -641,6 +666,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         }
 
         // ---- the properties a property grid shows (through the device proxy where the object has one)
+        [Browsable(false)]
         public PropertyDescriptorScenario PropertyDescriptorScenario { get; set; }
 
         public virtual string GetPropertyUserKey(Attribute[] attributes, PropertyDescriptorCollection proxyProperties)
@@ -665,7 +691,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         EventDescriptorCollection ICustomTypeDescriptor.GetEvents() { return EventDescriptorCollection.Empty; }
         EventDescriptorCollection ICustomTypeDescriptor.GetEvents(Attribute[] attributes) { return EventDescriptorCollection.Empty; }
         PropertyDescriptorCollection ICustomTypeDescriptor.GetProperties() { return ((ICustomTypeDescriptor)this).GetProperties(null); }
-        object ICustomTypeDescriptor.GetPropertyOwner(PropertyDescriptor pd) { return Proxy ?? this; }
+        object ICustomTypeDescriptor.GetPropertyOwner(PropertyDescriptor pd) { return Proxy ?? (object)this; }
 
         /// <summary>The browsable properties of the object (of its device proxy where it has one), as the object modifies them.</summary>
         PropertyDescriptorCollection ICustomTypeDescriptor.GetProperties(Attribute[] attributes)
@@ -929,6 +955,16 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
             CoreObject = coreObject;
             Id = coreObject != null ? coreObject.Id.Value : null;
         }
+
+        /// <summary>A handle of the core object for a business object of the given HMI type.</summary>
+        public HmiObjectHandle(ICoreObject coreObject, string hmiTypeFullName)
+            : this(coreObject)
+        {
+            HmiTypeFullName = hmiTypeFullName;
+        }
+
+        /// <summary>The full name of the HMI type the handle stands for (null when it is the core object's own business type).</summary>
+        public string HmiTypeFullName { get; protected set; }
 
         /// <summary>The core object of the handle (looked up by the id when the handle was made from an id).</summary>
         public ICoreObject CoreObject { get; private set; }
@@ -1453,6 +1489,14 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
     /// <summary>Texts of a type's resources (by key), or the key itself when the type has none.</summary>
     public static partial class StringLocalizer
     {
+        /// <summary>The display name of a property: its DisplayName attribute, else its name.</summary>
+        public static string GetPropertyDisplayName(Type type, string propertyName, params object[] args)
+        {
+            System.Reflection.PropertyInfo property = type != null ? type.GetProperty(propertyName) : null;
+            object[] names = property != null ? property.GetCustomAttributes(typeof(DisplayNameAttribute), true) : new object[0];
+            return names.Length > 0 ? ((DisplayNameAttribute)names[0]).DisplayName : propertyName;
+        }
+
         public static string GetString(Type type, string key)
         {
             try
@@ -1473,14 +1517,30 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
             : base(coreObject)
         {
         }
+
+        /// <summary>A handle of an object of another kind (e.g. a PLC alarm) that stands for a business object of the HMI type, on the device.</summary>
+        protected HmiAlienHandle(ICoreObject coreObject, string hmiTypeFullName, IHmiObject device)
+            : base(coreObject, hmiTypeFullName)
+        {
+            AlienDevice = device;
+        }
+
+        /// <summary>The device the handle's business object belongs to.</summary>
+        public IHmiObject AlienDevice { get; private set; }
+
+        /// <summary>The core object the handle stands for.</summary>
+        protected ICoreObject InternalCoreObject
+        {
+            get { return CoreObject; }
+        }
     }
 
     /// <summary>The values an HMI object is created with.</summary>
     public partial class CreateHmiObjectParameterObject
     {
-        private readonly Hashtable m_InitData = new Hashtable();
+        private IDictionary m_InitData = new Hashtable();
 
-        public IDictionary InitData { get { return m_InitData; } }
+        public IDictionary InitData { get { return m_InitData; } set { m_InitData = value; } }
         public string Name { get; set; }
         public string SubType { get; set; }
         public bool ReturnBase { get; set; }
@@ -1500,6 +1560,21 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
             BlmoTypeId = blmoTypeId;
             Parent = parent;
         }
+
+        /// <summary>An object of a business object's list: its type id, parent, owner, index and name, and whether it is read-only.</summary>
+        protected BusinessLogicManagedObject(short blmoTypeId, object parent, object owner, int index, string name, bool readOnly)
+            : this(blmoTypeId, parent)
+        {
+            Owner = owner;
+            Index = index;
+            BlmoName = name;
+            IsReadOnly = readOnly;
+        }
+
+        public object Owner { get; private set; }
+        public int Index { get; private set; }
+        public string BlmoName { get; private set; }
+        public bool IsReadOnly { get; private set; }
 
         public short BlmoTypeId { get; private set; }
         public object Parent { get; private set; }
@@ -1523,13 +1598,19 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         public IHmiObject Device { get; private set; }
     }
 
-    [Flags]
-    public enum ObjectEvents
+    /// <summary>The listeners of one business object's events (handed to its manager when listeners come or go).</summary>
+    public partial class ObjectEvents : IHmiObjectEvents
     {
-        None = 0,
-        Changed = 1,
-        Created = 2,
-        Deleted = 4
+        public event ObjectChangedEventHandler ObjectChangedEvent;
+
+        public void RaiseObjectChanged(object sender, ObjectChangedEventArgs e)
+        {
+            ObjectChangedEventHandler handler = ObjectChangedEvent;
+            if (handler != null)
+            {
+                handler(sender, e);
+            }
+        }
     }
 
     /// <summary>The property holds XML.</summary>
@@ -1603,14 +1684,8 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
     /// <summary>The managers of a project, by business-object type or by name.</summary>
     public partial interface IManagerHost
     {
-        object this[Type businessLogicType] { get; }
+        IHmiObjects this[Type businessLogicType] { get; }
         object this[string managerName] { get; }
-    }
-
-    /// <summary>The property's text is checked against the device's character restriction.</summary>
-    [AttributeUsage(AttributeTargets.Property)]
-    public partial class CharacterRestrictionAttribute : Attribute
-    {
     }
 
     /// <summary>The range of a property on a device type.</summary>
@@ -1620,26 +1695,51 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         object MaxValue { get; }
     }
 
+    /// <summary>
+    /// The values a property may take on a device type: MinValue/MaxValue (named, or two numbers) or the list
+    /// of the allowed values (enum members, bools, single numbers).
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Property)]
     public partial class RangeAttribute : Attribute, IRangeAttribute
     {
-        public static readonly RangeAttribute Empty = new RangeAttribute(null, null);
+        public static readonly RangeAttribute Empty = new RangeAttribute();
 
-        public RangeAttribute(object minValue, object maxValue)
+        public RangeAttribute(params object[] values)
         {
-            MinValue = minValue;
-            MaxValue = maxValue;
+            if (values != null && values.Length == 1 && values[0] is object[])
+            {
+                values = (object[])values[0];
+            }
+            if (values != null && values.Length == 2 && IsNumber(values[0]) && IsNumber(values[1]))
+            {
+                MinValue = values[0];
+                MaxValue = values[1];
+            }
+            else if (values != null && values.Length > 0)
+            {
+                ValidObjects = values;
+            }
         }
 
-        public object MinValue { get; private set; }
-        public object MaxValue { get; private set; }
+        public object MinValue { get; set; }
+        public object MaxValue { get; set; }
 
-        /// <summary>The values allowed on the device (for enum properties), or null when all are.</summary>
-        public IList ValidObjects { get; set; }
+        /// <summary>The values allowed on the device (for enum properties), or null when the range is given by MinValue/MaxValue.</summary>
+        public object[] ValidObjects { get; set; }
+
+        private static bool IsNumber(object value)
+        {
+            return value is int || value is long || value is short || value is byte || value is uint || value is ulong || value is ushort || value is double || value is float || value is decimal;
+        }
     }
 
     /// <summary>A dictionary of keys and values.</summary>
     public partial interface ISimpleDictionary
     {
+        void Add(object key, object value);
+        void Remove(object key);
+        ICollection Keys { get; }
+        ICollection Values { get; }
     }
 
     /// <summary>A change of a record of a collection.</summary>
@@ -1658,8 +1758,86 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
     }
 
     /// <summary>A collection of business objects over a collection of core objects.</summary>
-    public abstract partial class CoreCollectionWrapper : IDisposable, IEnumerable
+    public abstract partial class CoreCollectionWrapper : IDisposable, IEnumerable, IHmiObjectCollection
     {
+        protected CoreCollectionWrapper()
+        {
+        }
+
+        /// <summary>A collection of the manager's objects that the member selector chooses.</summary>
+        protected CoreCollectionWrapper(IHmiObjects manager, IHmiObjectMemberSelector memberSelector)
+        {
+            Manager = manager;
+            MemberSelector = memberSelector;
+            MemberSelector selector = memberSelector as MemberSelector;
+            if (selector != null)
+            {
+                ReturnBase = selector.ReturnBase;
+                CollectionParams = new HmiObjectCollectionParams(selector.CollectionFlag);
+            }
+            else
+            {
+                CollectionParams = new HmiObjectCollectionParams(Siemens.Automation.ObjectFrame.CollectionFlag.None);
+            }
+            Device = memberSelector != null ? memberSelector.Device : null;
+        }
+
+        public IHmiObjectMemberSelector MemberSelector { get; protected set; }
+        public bool ReturnHandles { get; set; }
+        protected IHmiObjectCollectionParams CollectionParams { get; set; }
+
+        public int Count
+        {
+            get
+            {
+                if (CoreCollection == null)
+                {
+                    CreateCoreCollection();
+                }
+                return CoreCollection != null ? CoreCollection.Count : 0;
+            }
+        }
+
+        public IHmiObject this[int index]
+        {
+            get
+            {
+                if (CoreCollection == null)
+                {
+                    CreateCoreCollection();
+                }
+                return GetHmiObjectFromCoreObject(CoreCollection[index]);
+            }
+        }
+
+        public void Remove(IHmiObject hmiObject)
+        {
+            if (CoreCollection != null && hmiObject != null)
+            {
+                int index = CoreCollection.IndexOf(hmiObject.CoreObject);
+                if (index >= 0)
+                {
+                    CoreCollection.RemoveAt(index);
+                }
+            }
+        }
+
+        /// <summary>Builds the core collection again.</summary>
+        public void Refresh()
+        {
+            CoreCollection = null;
+            CreateCoreCollection();
+        }
+
+        protected virtual void HandleCollectionChanged(object sender, CoreObjectCollectionChangedEventArgs e)
+        {
+            Refresh();
+        }
+
+        protected virtual void HandleDelayedCollectionChanged(object sender, RecordEventArgs e)
+        {
+        }
+
         public ICoreObjectCollection CoreCollection { get; protected set; }
         public IHmiObjects Manager { get; protected set; }
         public IHmiObject Device { get; protected set; }
@@ -1725,6 +1903,18 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
             m_CoreEnumerator = coreEnumerator;
         }
 
+        /// <summary>An enumerator that gives handles (or, for a business-object enumerator, base objects) when the flag is set.</summary>
+        protected CoreEnumeratorWrapper(IEnumerator coreEnumerator, bool returnHandlesOrBase)
+        {
+            m_CoreEnumerator = coreEnumerator;
+            ReturnHandles = returnHandlesOrBase && typeof(T) == typeof(HmiObjectHandle);
+            ReturnBase = returnHandlesOrBase && typeof(T) != typeof(HmiObjectHandle);
+        }
+
+        protected bool ReturnHandles { get; set; }
+        protected bool ReturnBase { get; set; }
+        protected IHmiObject Device { get; set; }
+
         protected IEnumerator CoreEnumerator { get { return m_CoreEnumerator; } }
         public T Current { get { return (T)GetCurrent(); } }
         object IEnumerator.Current { get { return GetCurrent(); } }
@@ -1779,6 +1969,1016 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
                 }
             }
             return Target == null;
+        }
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Base
+{
+    using System;
+    using System.Globalization;
+
+    public partial class Limit
+    {
+        public Limit()
+        {
+            Constant = string.Empty;
+            Tag = HmiObjectHandle.Empty;
+        }
+
+        public Limit(LimitType limitType, string constant, HmiObjectHandle tag)
+        {
+            LimitType = limitType;
+            Constant = constant;
+            Tag = tag;
+        }
+
+        public override string ToString()
+        {
+            return LimitType == LimitType.Tag ? Convert.ToString(Tag, CultureInfo.InvariantCulture) : Constant;
+        }
+    }
+
+    /// <summary>A constant value (of a limit) as the limit editor hands it.</summary>
+    public partial class ConstValue
+    {
+        public object Value { get; set; }
+    }
+
+    public partial struct Limits
+    {
+        public int Minimum { get { return Convert.ToInt32(Lower, CultureInfo.InvariantCulture); } }
+        public int Maximum { get { return Convert.ToInt32(Upper, CultureInfo.InvariantCulture); } }
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Base
+{
+    using Siemens.Automation.ObjectFrame;
+
+    public abstract partial class HmiObject
+    {
+        /// <summary>The common attributes of the core object (name, subtype, target...).</summary>
+        protected ICoreAttributes CoreAttributes
+        {
+            get { return CoreObject != null ? CoreObject.GetAttributeSet(typeof(ICoreAttributes)) as ICoreAttributes : null; }
+        }
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Base
+{
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Globalization;
+    using System.Reflection;
+    using Siemens.Automation.ObjectFrame;
+    using Siemens.Automation.ObjectFrame.Events;
+    using Siemens.Automation.ObjectFrame.Filter;
+    using Siemens.Automation.ObjectFrame.Meta;
+
+    public partial class HmiObjectHandle
+    {
+        /// <summary>The name of the object the handle stands for.</summary>
+        public string ObjName
+        {
+            get { return CoreObject != null ? CoreObject.Name : null; }
+        }
+
+        public bool IsDeleted
+        {
+            get { return CoreObject == null || CoreObject.IsDeleted; }
+        }
+    }
+
+    public partial interface IHmiObject
+    {
+        /// <summary>The project (its root object's business object or handle holder).</summary>
+        IHmiObject Environment { get; }
+    }
+
+    public abstract partial class HmiObject
+    {
+        /// <summary>The project the object is in: a business object over the project's root object.</summary>
+        [Browsable(false)]
+        public IHmiObject Environment
+        {
+            get { return CoreObject != null ? new EnvironmentObject(CoreObject.Store.EnvironmentRootObject) : null; }
+        }
+
+        /// <summary>The events of this object.</summary>
+        public virtual IHmiObjectEvents GetObjectEvents()
+        {
+            return this;
+        }
+
+        /// <summary>True when the object's device offers the property: its proxy of the object has it (without a proxy, the object's own type); false without a device.</summary>
+        protected bool IsPropertyAvailableOnCurrentDevice(string propertyName)
+        {
+            object owner = Proxy ?? (Device != null ? (object)this : null);
+            return owner != null && owner.GetType().GetProperty(propertyName) != null;
+        }
+
+        /// <summary>The project's root object as a business object (only its core object and name are used).</summary>
+        private sealed class EnvironmentObject : HmiObject
+        {
+            public EnvironmentObject(ICoreObject root)
+            {
+                SetupBusinessLogic(root, null, null);
+            }
+        }
+    }
+
+    public partial interface IPropertyAccess
+    {
+        PropertyDescriptor GetPropertyDescriptor(string propertyName);
+    }
+
+    public abstract partial class HmiObject
+    {
+        public PropertyDescriptor GetPropertyDescriptor(string propertyName)
+        {
+            return TypeDescriptor.GetProperties(this)[propertyName];
+        }
+    }
+
+    public partial interface IContext
+    {
+        /// <summary>Runs the action as one transaction with the undo text (the stand-in runs it and keeps the text).</summary>
+        Siemens.Automation.CommonServices.CommandResult ExecuteInTransaction(Siemens.Automation.Basics.MultiLanguageString undoText, Func<Siemens.Automation.CommonServices.CommandResult> action);
+    }
+
+    public partial class HmiContext
+    {
+        private readonly List<string> m_UndoTexts = new List<string>();
+
+        /// <summary>The undo texts of the transactions run in this context.</summary>
+        public IList<string> UndoTexts { get { return m_UndoTexts; } }
+
+        public Siemens.Automation.CommonServices.CommandResult ExecuteInTransaction(Siemens.Automation.Basics.MultiLanguageString undoText, Func<Siemens.Automation.CommonServices.CommandResult> action)
+        {
+            m_UndoTexts.Add(undoText != null ? undoText.ToString() : string.Empty);
+            return action();
+        }
+    }
+
+    public partial interface IHmiObjectMemberSelector
+    {
+        IHmiObject Device { get; set; }
+        IList<IMemberSelectorFilter> Filters { get; }
+    }
+
+    public partial class MemberSelector
+    {
+        public MemberSelector()
+        {
+        }
+
+        public MemberSelector(IMemberSelectorFilter filter)
+        {
+            AddFilter(filter);
+        }
+
+        public MemberSelector(IMemberSelectorFilter filter, IMemberSelectorFilter secondFilter)
+        {
+            AddFilter(filter);
+            if (secondFilter != null)
+            {
+                AddFilter(secondFilter);
+            }
+        }
+
+        public IHmiObject Device { get; set; }
+        public bool ReturnBase { get; set; }
+        public CollectionFlag CollectionFlag { get; set; }
+    }
+
+    /// <summary>An attribute filter's comparison.</summary>
+    public abstract partial class BaseAttributeFilter : IMemberSelectorFilter
+    {
+        public enum Operation
+        {
+            Eq = 0,
+            Equal = 0,
+            Equals = 0,
+            NotEqual = 1,
+            is_set = 2
+        }
+
+        protected BaseAttributeFilter(object value, Operation operation, string attributeName, Type attributeSetType)
+        {
+            Value = value;
+            FilterOperation = operation;
+            AttributeName = attributeName;
+            AttributeSetType = attributeSetType;
+        }
+
+        public object Value { get; private set; }
+        public Operation FilterOperation { get; private set; }
+        public string AttributeName { get; private set; }
+        public Type AttributeSetType { get; private set; }
+
+        /// <summary>Compares the object's attribute (as text; IsDeleting and Name from the object itself) with the value.</summary>
+        public virtual bool IsMember(ICoreObject coreObject)
+        {
+            object actual = AttributeName == "Name" ? coreObject.Name
+                : AttributeName == "IsDeleting" ? (object)(coreObject.IsDeleted || coreObject.IsDeleting)
+                : coreObject.GetAttributeValue(AttributeName);
+            if (FilterOperation == Operation.is_set)
+            {
+                return actual != null && !string.Empty.Equals(actual);
+            }
+            bool equal = string.Equals(Convert.ToString(actual, CultureInfo.InvariantCulture) ?? string.Empty, Convert.ToString(Value, CultureInfo.InvariantCulture) ?? string.Empty, StringComparison.OrdinalIgnoreCase);
+            return FilterOperation == Operation.NotEqual ? !equal : equal;
+        }
+    }
+
+    /// <summary>Keeps the objects whose attribute compares with the value.</summary>
+    public partial class AttributeFilter : BaseAttributeFilter
+    {
+        public AttributeFilter(object value, Operation operation, string attributeName, Type attributeSetType)
+            : base(value, operation, attributeName, attributeSetType)
+        {
+        }
+    }
+
+    /// <summary>Keeps the objects whose integer attribute compares with the value.</summary>
+    public partial class ArithmeticIntFilter : IMemberSelectorFilter
+    {
+        public enum Operation
+        {
+            Eq = 0,
+            NotEq = 1,
+            Less = 2,
+            Greater = 3
+        }
+
+        private readonly int m_Value;
+        private readonly Operation m_Operation;
+        private readonly string m_AttributeName;
+
+        public ArithmeticIntFilter(int value, Operation operation, string attributeName, Type attributeSetType)
+        {
+            m_Value = value;
+            m_Operation = operation;
+            m_AttributeName = attributeName;
+        }
+
+        public bool IsMember(ICoreObject coreObject)
+        {
+            int actual = (int)CoreTypes.Convert(coreObject.GetAttributeValue(m_AttributeName), typeof(int));
+            switch (m_Operation)
+            {
+                case Operation.NotEq: return actual != m_Value;
+                case Operation.Less: return actual < m_Value;
+                case Operation.Greater: return actual > m_Value;
+                default: return actual == m_Value;
+            }
+        }
+    }
+
+    /// <summary>Keeps the objects below a parent.</summary>
+    public partial class ParentFilter : IMemberSelectorFilter
+    {
+        public ParentFilter(HmiObjectHandle parent)
+        {
+            Parent = parent;
+        }
+
+        public HmiObjectHandle Parent { get; private set; }
+
+        public bool IsMember(ICoreObject coreObject)
+        {
+            return !HmiObjectHandle.IsNullOrEmpty(Parent) && coreObject.Parent != null && ReferenceEquals(coreObject.Parent, Parent.CoreObject);
+        }
+    }
+
+    /// <summary>Keeps the objects of a device.</summary>
+    public partial class DeviceFilter : IMemberSelectorFilter
+    {
+        public DeviceFilter(IHmiObject device)
+        {
+            Device = device;
+        }
+
+        public IHmiObject Device { get; private set; }
+
+        public bool IsMember(ICoreObject coreObject)
+        {
+            for (ICoreObject obj = coreObject; obj != null; obj = obj.Parent)
+            {
+                if (Device != null && ReferenceEquals(obj, Device.CoreObject))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+    }
+
+    /// <summary>Keeps the objects the inner filter drops.</summary>
+    public partial class NotFilter : IMemberSelectorFilter
+    {
+        private readonly IMemberSelectorFilter m_Inner;
+
+        public NotFilter(IMemberSelectorFilter inner)
+        {
+            m_Inner = inner;
+        }
+
+        public bool IsMember(ICoreObject coreObject)
+        {
+            return !m_Inner.IsMember(coreObject);
+        }
+    }
+
+    /// <summary>Keeps the objects that one of the selectors keeps.</summary>
+    public partial class OrFilter : IMemberSelectorFilter
+    {
+        private readonly IHmiObjectMemberSelector[] m_Selectors;
+
+        public OrFilter(params IHmiObjectMemberSelector[] selectors)
+        {
+            m_Selectors = selectors;
+        }
+
+        public bool IsMember(ICoreObject coreObject)
+        {
+            foreach (IHmiObjectMemberSelector selector in m_Selectors)
+            {
+                if (selector.IsMember(coreObject))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+    }
+
+    /// <summary>Keeps the objects whose relation has no target.</summary>
+    public partial class PropertyLinkNullFilter : IMemberSelectorFilter
+    {
+        private readonly string m_Relation;
+
+        public PropertyLinkNullFilter(string relationName, Type attributeSetType)
+        {
+            m_Relation = relationName;
+        }
+
+        public bool IsMember(ICoreObject coreObject)
+        {
+            return coreObject.GetLinkedObject(m_Relation) == null;
+        }
+    }
+
+    /// <summary>Drops deleted objects, references (TRefs) and prototypes as asked.</summary>
+    public partial class ExcludeFilter : IMemberSelectorFilter
+    {
+        private readonly bool m_Deleted;
+        private readonly bool m_TRefs;
+        private readonly bool m_Prototypes;
+
+        public ExcludeFilter(bool excludeDeleted, bool excludeTRefs, bool excludePrototypes)
+        {
+            m_Deleted = excludeDeleted;
+            m_TRefs = excludeTRefs;
+            m_Prototypes = excludePrototypes;
+        }
+
+        public bool IsMember(ICoreObject coreObject)
+        {
+            return !(m_Deleted && (coreObject.IsDeleted || coreObject.IsDeleting)) && !(m_TRefs && coreObject.IsTRef)
+                && !(m_Prototypes && (bool)CoreTypes.Convert(coreObject.GetAttributeValue("IsPrototype"), typeof(bool)));
+        }
+    }
+
+    public partial interface IHmiObjectCollection : IDisposable
+    {
+        int Count { get; }
+        IHmiObjectMemberSelector MemberSelector { get; }
+        void Remove(IHmiObject hmiObject);
+    }
+
+    public partial class HmiObjectCollection
+    {
+        private MemberSelector m_MemberSelector;
+
+        /// <summary>The selector of the collection: a filter added later drops the objects it does not keep.</summary>
+        public IHmiObjectMemberSelector MemberSelector
+        {
+            get
+            {
+                if (m_MemberSelector == null)
+                {
+                    m_MemberSelector = new FilteringSelector(this);
+                }
+                return m_MemberSelector;
+            }
+        }
+
+        public void Remove(IHmiObject hmiObject)
+        {
+            if (hmiObject != null)
+            {
+                m_CoreObjects.Remove(hmiObject.CoreObject);
+            }
+        }
+
+        public void Dispose()
+        {
+        }
+
+        private sealed class FilteringSelector : MemberSelector, IHmiObjectMemberSelector
+        {
+            private readonly HmiObjectCollection m_Owner;
+
+            public FilteringSelector(HmiObjectCollection owner)
+            {
+                m_Owner = owner;
+            }
+
+            public new void AddFilter(IMemberSelectorFilter filter)
+            {
+                base.AddFilter(filter);
+                m_Owner.m_CoreObjects.RemoveAll(obj => !filter.IsMember(obj));
+            }
+        }
+    }
+
+    public partial interface IHmiObjects
+    {
+        IHmiObject CreateHmiObject(HmiObjectHandle parent, CreateHmiObjectParameterObject parameters);
+        IHmiObject CreateTextualReference(HmiObjectHandle parent, string name, object data);
+        IHmiObject GetDefaultParent(IHmiObject hmiObject);
+        IHmiObjectCollection GetHmiObjectCollection(IHmiObjectMemberSelector memberSelector, bool returnBase);
+        bool GetStaticPropertyValue<T>(IHmiObject hmiObject, string subType, string propertyName, out T value);
+    }
+
+    public abstract partial class HmiObjectManager
+    {
+        /// <summary>The core object type this manager creates (its data type).</summary>
+        public virtual IObjectTypeInfo PeCreationObjectTypeInfo
+        {
+            get { return new ObjectTypeInfo(DataTypeName); }
+        }
+
+        /// <summary>More core object types whose objects this manager follows.</summary>
+        public virtual IObjectTypeInfo[] AdditionalPECoreObjectTypes
+        {
+            get { return null; }
+        }
+
+        protected virtual void HandleCoreObjectDeleted(object sender, CoreObjectEventArgs e)
+        {
+            RemoveObjectFromRegistry(e.Object);
+        }
+
+        /// <summary>Creates a core object of this manager's type below the parent and gives its business object.</summary>
+        public virtual IHmiObject CreateHmiObject(HmiObjectHandle parent, CreateHmiObjectParameterObject parameters)
+        {
+            HmiContext context = Context as HmiContext;
+            if (context == null)
+            {
+                return null;
+            }
+            ICreateParams createParams = DoConvertToCreateParams(parent, parameters);
+            if (parameters.Name != null)
+            {
+                createParams["Name"] = parameters.Name;
+            }
+            ICoreObject created = context.Store.CreateInstance(PeCreationObjectTypeInfo, HmiObjectHandle.IsNullOrEmpty(parent) ? null : parent.CoreObject, createParams);
+            HmiObject hmiObject = context.GetHmiObject(created);
+            if (hmiObject != null)
+            {
+                hmiObject.InitializeForCreate(new InitializeParams(createParams.CustomInitializer, null));
+            }
+            return hmiObject;
+        }
+
+        /// <summary>Creates an object that refers to another object by name (a textual reference) below the parent.</summary>
+        public virtual IHmiObject CreateTextualReference(HmiObjectHandle parent, string name, object data)
+        {
+            CreateHmiObjectParameterObject parameters = new CreateHmiObjectParameterObject();
+            parameters.Name = name;
+            return CreateHmiObject(parent, parameters);
+        }
+
+        /// <summary>The default parent of new objects of this manager for the object: its device.</summary>
+        public virtual IHmiObject GetDefaultParent(IHmiObject hmiObject)
+        {
+            return hmiObject != null ? hmiObject.Device : null;
+        }
+
+        public virtual IHmiObjectCollection GetHmiObjectCollection(IHmiObjectMemberSelector memberSelector, bool returnBase)
+        {
+            return GetHmiObjectCollection(memberSelector);
+        }
+
+        /// <summary>A static property of the object's device proxy class (e.g. AllowedDataTypes_TriggerTag); false when it has none of that type.</summary>
+        public bool GetStaticPropertyValue<T>(IHmiObject hmiObject, string subType, string propertyName, out T value)
+        {
+            value = default(T);
+            object proxy = hmiObject != null ? hmiObject.Proxy : null;
+            PropertyInfo property = proxy != null ? proxy.GetType().GetProperty(propertyName, BindingFlags.Public | BindingFlags.Static) : null;
+            object found = property != null ? property.GetValue(null, null) : null;
+            if (found is T)
+            {
+                value = (T)found;
+                return true;
+            }
+            return false;
+        }
+    }
+
+    public static partial class HmiObjectConstants
+    {
+        /// <summary>The business object of a browsable object (a core object or a business object).</summary>
+        public static IHmiObject GetHmiBaseObjectFromBrowsable(object browsable)
+        {
+            IHmiObject hmiObject = browsable as IHmiObject;
+            if (hmiObject != null)
+            {
+                return hmiObject.BaseHmiObject;
+            }
+            ICoreObject coreObject = browsable as ICoreObject;
+            return coreObject != null ? GetHmiBaseObjectFromCoreObject(coreObject) : null;
+        }
+
+        /// <summary>The HMI device of a hardware object (the device below it or above it).</summary>
+        public static IHmiObject GetHmiDeviceFromTarget(ICoreObject target)
+        {
+            if (target == null)
+            {
+                return null;
+            }
+            if (target.IsTypeOf("Siemens.Welrator.Hmi.Utah.Device.HmiDeviceData"))
+            {
+                return GetHmiBaseObjectFromCoreObject(target);
+            }
+            foreach (ICoreObject child in target.Children)
+            {
+                if (child.IsTypeOf("Siemens.Welrator.Hmi.Utah.Device.HmiDeviceData"))
+                {
+                    return GetHmiBaseObjectFromCoreObject(child);
+                }
+            }
+            return GetHmiDeviceFromCoreObject(target);
+        }
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Base
+{
+    /// <summary>
+    /// The instance proxy of a business object: what the property grid shows for it on its device (the device's
+    /// proxy of the object); the framework sets it when the object's device has a proxy for its type.
+    /// </summary>
+    public partial interface IHmiInstanceProxy : IHmiObject, System.ComponentModel.ITypeDescriptorContext
+    {
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Base
+{
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using Siemens.Automation.ObjectFrame;
+    using Siemens.Automation.ObjectFrame.Filter;
+
+    /// <summary>The parameters of a collection of business objects.</summary>
+    public partial interface IHmiObjectCollectionParams
+    {
+        CollectionFlag CollectionFlag { get; }
+    }
+
+    public partial class HmiObjectCollectionParams : IHmiObjectCollectionParams
+    {
+        public HmiObjectCollectionParams(CollectionFlag flag)
+        {
+            CollectionFlag = flag;
+        }
+
+        public CollectionFlag CollectionFlag { get; private set; }
+    }
+
+
+    /// <summary>An object that refers to another object by its name only (the name is resolved later).</summary>
+    public partial class HmiTextualReference : HmiObject
+    {
+    }
+
+    /// <summary>The dynamic attributes (expando attributes of the dynamics) of an object.</summary>
+    public partial interface IDynamicAttributes
+    {
+    }
+
+    /// <summary>The dynamic links (links of the dynamics) of an object.</summary>
+    public partial interface IDynamicLinkAttributes
+    {
+    }
+
+    public abstract partial class HmiObjectManager
+    {
+        /// <summary>The managers of the context.</summary>
+        public IManagerHost ManagerHost
+        {
+            get { return Context != null ? Context.ManagerHost : null; }
+        }
+
+        /// <summary>The business object of a core object (created by this manager when the context has none).</summary>
+        public object CreateBusinessLogicObject(ICoreObject data, IHmiObject device)
+        {
+            HmiContext context = Context as HmiContext;
+            return context != null && device == null ? context.GetHmiObject(data) : CreateHmiObject(data, device);
+        }
+
+        /// <summary>The properties the device's proxy of this manager's type shows (all properties of the business type when there is no proxy).</summary>
+        protected PropertyDescriptorCollection GetDeviceDependentProperties(IHmiObject device)
+        {
+            return TypeDescriptor.GetProperties(BusinessLogicType);
+        }
+    }
+
+    public abstract partial class HmiObject
+    {
+        /// <summary>Binds the business object to another core object (the manager keeps its device and registry).</summary>
+        protected void SetCoreObjectInternal(ICoreObject coreObject)
+        {
+            CoreObject = coreObject;
+        }
+    }
+
+    public static partial class HmiObjectConstants
+    {
+        public static HmiObjectHandle GetHandleFromCoreObject(this ICoreObject coreObject, IHmiObject device)
+        {
+            return coreObject != null ? new HmiObjectHandle(coreObject) : HmiObjectHandle.Empty;
+        }
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Base
+{
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using Siemens.Automation.Basics;
+    using Siemens.Automation.ObjectFrame;
+    using Siemens.Automation.ObjectFrame.Filter;
+    using Siemens.Automation.ObjectFrame.NameService;
+
+    public abstract partial class HmiObject
+    {
+        /// <summary>The name service of the project (unique ids and names).</summary>
+        protected INameService PeNameService
+        {
+            get { return new CoreNameService(); }
+        }
+
+        /// <summary>The subtype of the core object.</summary>
+        protected string PeSubType
+        {
+            get { return SubType ?? string.Empty; }
+        }
+
+        /// <summary>The handle of the object's device.</summary>
+        [Browsable(false)]
+        public HmiObjectHandle DeviceHandle
+        {
+            get { return Device != null ? Device.Handle : HmiObjectHandle.Empty; }
+        }
+
+        /// <summary>The business objects of the given business type below this object (chosen by the selector, if any).</summary>
+        protected IHmiObjectCollection GetChildCollection(IHmiObjectMemberSelector memberSelector, Type businessType)
+        {
+            IHmiObjects manager = ManagerHost != null ? ManagerHost[businessType] : null;
+            if (manager == null)
+            {
+                return null;
+            }
+            MemberSelector selector = new MemberSelector(new ParentFilter(Handle));
+            if (memberSelector != null)
+            {
+                selector.AddFilter(new SelectorFilter(memberSelector));
+            }
+            return manager.GetHmiObjectCollection(selector);
+        }
+
+        private sealed class SelectorFilter : IMemberSelectorFilter
+        {
+            private readonly IHmiObjectMemberSelector m_Selector;
+
+            public SelectorFilter(IHmiObjectMemberSelector selector)
+            {
+                m_Selector = selector;
+            }
+
+            public bool IsMember(ICoreObject coreObject)
+            {
+                return m_Selector.IsMember(coreObject);
+            }
+        }
+    }
+
+    /// <summary>A manager's access to its objects.</summary>
+    public partial interface IHmiObjectManagerDataAccess
+    {
+        IHmiObjectCollection GetHmiObjectCollection(IHmiObjectMemberSelector memberSelector, bool returnBase);
+    }
+
+    /// <summary>A manager's collections of objects below a parent.</summary>
+    public partial interface IHmiObjectManagerCollections
+    {
+        IHmiObjectCollection GetHmiObjectCollection(HmiObjectHandle parent, IHmiObjectMemberSelector memberSelector);
+    }
+
+    /// <summary>The base interface of the managers.</summary>
+    public partial interface IBaseHmiObjects : IHmiObjects
+    {
+    }
+
+    public abstract partial class HmiObjectManager : IHmiObjectManagerDataAccess, IHmiObjectManagerCollections, IBaseHmiObjects
+    {
+        /// <summary>The objects of this manager below the parent that the selector chooses.</summary>
+        public IHmiObjectCollection GetHmiObjectCollection(HmiObjectHandle parent, IHmiObjectMemberSelector memberSelector)
+        {
+            MemberSelector selector = new MemberSelector();
+            if (!HmiObjectHandle.IsNullOrEmpty(parent))
+            {
+                selector.AddFilter(new DeviceFilter(parent.GetHmiBaseObject() ?? new HandleObject(parent)));
+            }
+            if (memberSelector != null)
+            {
+                foreach (IMemberSelectorFilter filter in memberSelector.Filters)
+                {
+                    selector.AddFilter(filter);
+                }
+            }
+            return GetHmiObjectCollection(selector);
+        }
+
+        /// <summary>The objects of this manager on a device (below the device's object).</summary>
+        public IHmiObjectCollection GetHmiObjectCollection(HmiObjectHandle device)
+        {
+            return GetHmiObjectCollection(device, null);
+        }
+
+        /// <summary>The number of this manager's objects the selector chooses.</summary>
+        public int GetObjectCount(IHmiObjectMemberSelector memberSelector)
+        {
+            return GetHmiObjectCollection(memberSelector).Count;
+        }
+
+        /// <summary>Stands for an object that has no business object (only its core object is used).</summary>
+        private sealed class HandleObject : HmiObject
+        {
+            public HandleObject(HmiObjectHandle handle)
+            {
+                SetupBusinessLogic(handle.CoreObject, null, null);
+            }
+        }
+    }
+
+    public partial interface IHmiObjectCollectionParams
+    {
+        bool ReturnHandles { get; set; }
+        IHmiObject Device { get; set; }
+    }
+
+    public partial class HmiObjectCollectionParams
+    {
+        public HmiObjectCollectionParams()
+        {
+        }
+
+        public bool ReturnHandles { get; set; }
+        public IHmiObject Device { get; set; }
+    }
+
+
+    /// <summary>The context of a type converter call: the object and the property.</summary>
+    public partial class HmiTypeDescriptorContext : ITypeDescriptorContext
+    {
+        public HmiTypeDescriptorContext(object instance, PropertyDescriptor propertyDescriptor)
+        {
+            Instance = instance;
+            PropertyDescriptor = propertyDescriptor;
+        }
+
+        public IContainer Container { get { return null; } }
+        public object Instance { get; private set; }
+        public PropertyDescriptor PropertyDescriptor { get; private set; }
+
+        public object GetService(Type serviceType)
+        {
+            IServiceProvider provider = Instance as IServiceProvider;
+            return provider != null ? provider.GetService(serviceType) : null;
+        }
+
+        public bool OnComponentChanging()
+        {
+            return true;
+        }
+
+        public void OnComponentChanged()
+        {
+        }
+    }
+
+    /// <summary>The services of the Utah framework by name.</summary>
+    public partial interface IUtahServiceContainer
+    {
+        object GetService(string serviceName);
+    }
+
+    public partial class HmiContext : IUtahServiceContainer
+    {
+        /// <summary>A service by its type's full name (looked up among the services of the working and core context).</summary>
+        public object GetService(string serviceName)
+        {
+            Type type = TypeResolver.Resolve(serviceName);
+            return type != null ? GetService(type) : null;
+        }
+    }
+
+    /// <summary>Where an object of a handle lives.</summary>
+    public enum EnvironmentType
+    {
+        NullValue = 0,
+        Project = 1,
+        Library = 2
+    }
+
+    /// <summary>A handle that a type converter plug-in gives for another object than the business object it names (resolved later).</summary>
+    public partial class HmiTempHandle : HmiObjectHandle
+    {
+        public HmiTempHandle(object plugin, ITypeDescriptorContext context, object value, string hmiTypeFullName, object owner, object data, EnvironmentType environment, object environmentObject, bool isTemplate, string displayName)
+            : base(value is HmiObjectHandle ? ((HmiObjectHandle)value).CoreObject : null, hmiTypeFullName)
+        {
+            DisplayName = displayName;
+        }
+        public string DisplayName { get; private set; }
+
+        public override string ToString()
+        {
+            return DisplayName ?? base.ToString();
+        }
+    }
+
+    /// <summary>Gives the core type of a business type.</summary>
+    public partial interface IHmiObjectFactory
+    {
+        string GetPrimaryCoreTypeFullName(string hmiTypeName);
+    }
+
+    public partial class HmiObjectFactory : IHmiObjectFactory
+    {
+        /// <summary>The core type of a business type: its name plus "Data" (the stand-in framework's convention).</summary>
+        public string GetPrimaryCoreTypeFullName(string hmiTypeName)
+        {
+            return string.IsNullOrEmpty(hmiTypeName) ? null : hmiTypeName + "Data";
+        }
+    }
+
+    public partial class ParentFilter
+    {
+        /// <summary>The parents (one) the filter keeps the children of.</summary>
+        public IList<HmiObjectHandle> Handles
+        {
+            get { return new List<HmiObjectHandle> { Parent }; }
+        }
+    }
+
+    /// <summary>The failure priority of a system alarm (created by its type's CreateInstance).</summary>
+    public partial class HmiFailurePriority
+    {
+        public virtual object CreateInstance()
+        {
+            return Activator.CreateInstance(GetType());
+        }
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Base
+{
+    using System;
+    using System.Globalization;
+    using System.Reflection;
+    using Siemens.Automation.ObjectFrame;
+
+    /// <summary>
+    /// Texts of business objects: a text is a core object of type "Siemens.Welrator.Hmi.Utah.Globalization.HmiTextData"
+    /// below its owner, linked by the owner's attribute name; its category (a "...HmiTextCategoryData" object below the device) is linked as "Category".
+    /// </summary>
+    public static partial class HmiTextHelper
+    {
+        public const string TextType = "Siemens.Welrator.Hmi.Utah.Globalization.HmiTextData";
+        public const string CategoryType = "Siemens.Welrator.Hmi.Utah.Globalization.HmiTextCategoryData";
+
+        /// <summary>The text category of that name of the project (below its root object).</summary>
+        public static ICoreObject GetCategory(string name, ICoreContext coreContext)
+        {
+            return GetCategory(name, coreContext, coreContext.Store.EnvironmentRootObject);
+        }
+
+        /// <summary>The text category of that name below the device (created when the device has none).</summary>
+        public static ICoreObject GetCategory(string name, ICoreContext coreContext, ICoreObject device)
+        {
+            if (device == null)
+            {
+                return null;
+            }
+            foreach (ICoreObject child in device.Children)
+            {
+                if (child.IsTypeOf(CategoryType) && child.Name == name)
+                {
+                    return child;
+                }
+            }
+            return device.Store.Create(CategoryType, name, device);
+        }
+
+        /// <summary>Creates the text of the owner's attribute (full name "Interface.Attribute") with the text in the UI culture.</summary>
+        public static ICoreText CreateInstance(ICoreObject owner, string attributeFullName, string text, ICoreObject category)
+        {
+            string attribute = attributeFullName.Substring(attributeFullName.LastIndexOf('.') + 1);
+            ICoreText coreText = (ICoreText)owner.Store.Create(TextType, attribute, owner);
+            coreText[CultureInfo.CurrentUICulture] = text;
+            if (category != null)
+            {
+                coreText.AddLink("Category", category);
+            }
+            foreach (ICoreObject old in new System.Collections.Generic.List<ICoreObject>(owner.GetRelation(attribute)))
+            {
+                owner.RemoveLink(attribute, old);
+            }
+            owner.AddLink(attribute, coreText);
+            return coreText;
+        }
+
+        /// <summary>The text category of a property: its TextCategory attribute.</summary>
+        public static string GetCategoryNameFromHmiObject(IHmiObject hmiObject, string propertyName)
+        {
+            PropertyInfo property = hmiObject != null ? hmiObject.GetType().GetProperty(propertyName) : null;
+            object[] categories = property != null ? property.GetCustomAttributes(typeof(TextCategoryAttribute), true) : new object[0];
+            return categories.Length > 0 ? ((TextCategoryAttribute)categories[0]).CategoryName : null;
+        }
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Base.Collections
+{
+    using System.Collections;
+    using Siemens.Automation.ObjectFrame;
+
+    /// <summary>The business objects of a relation of a core object.</summary>
+    public partial class LinkedHmiObjects : CoreCollectionWrapper, IGetHmiCollection
+    {
+        private readonly ICoreObject m_Owner;
+        private readonly string m_Relation;
+
+        public LinkedHmiObjects(ICoreObject owner, string relationName, IHmiObjects manager, IHmiObject device)
+        {
+            m_Owner = owner;
+            m_Relation = relationName;
+            Manager = manager;
+            Device = device;
+        }
+
+        protected override void CreateCoreCollection()
+        {
+            CoreCollection = m_Owner.GetLinkedObjects(m_Relation);
+        }
+    }
+
+    /// <summary>Business objects (or their handles) over a given collection of core objects.</summary>
+    public partial class SimpleCoreCollectionWrapper : CoreCollectionWrapper
+    {
+        public SimpleCoreCollectionWrapper(ICoreObjectCollection coreCollection, IHmiObjectCollectionParams parameters)
+        {
+            CoreCollection = coreCollection;
+            CollectionParams = parameters;
+            ReturnHandles = parameters.ReturnHandles;
+            Device = parameters.Device;
+        }
+
+        public override IEnumerator GetEnumerator()
+        {
+            if (!ReturnHandles)
+            {
+                return base.GetEnumerator();
+            }
+            ArrayList handles = new ArrayList();
+            foreach (object coreObject in CoreCollection)
+            {
+                handles.Add(new HmiObjectHandle((ICoreObject)coreObject));
+            }
+            return handles.GetEnumerator();
         }
     }
 }

@@ -104,16 +104,6 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         }
     }
 
-    public partial class RangeAttribute
-    {
-        /// <summary>The range as the list of the allowed values.</summary>
-        public RangeAttribute(params object[] validObjects)
-            : this(null, null)
-        {
-            ValidObjects = validObjects;
-        }
-    }
-
     /// <summary>The flashing frequencies of the runtime.</summary>
     public enum FlashingTypeXML
     {

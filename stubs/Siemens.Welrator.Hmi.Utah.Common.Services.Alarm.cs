@@ -24,6 +24,14 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Services
     /// <summary>The project's languages (cultures) as the HMI uses them.</summary>
     public partial interface IGlobalizationService
     {
+        /// <summary>The language DLC of the project (its languages).</summary>
+        ILanguageDlc LanguageDlc { get; }
+    }
+
+    /// <summary>The languages of the open project.</summary>
+    public partial interface ILanguageDlc
+    {
+        IList<CultureInfo> ProjectLanguages { get; }
     }
 
     /// <summary>Merges objects into a project (copy and paste between projects).</summary>
@@ -46,5 +54,20 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Services
         private readonly List<ObjectId> m_AffectedObjects = new List<ObjectId>();
 
         public IList<ObjectId> AffectedObjects { get { return m_AffectedObjects; } }
+    }
+}
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Services
+{
+    public partial class PEEventProxyEventArgs
+    {
+        /// <summary>What changed for the affected objects.</summary>
+        public Siemens.Automation.DomainModel.ProjectDataModelChangeType ModelChangeTypes { get; set; }
+    }
+
+    /// <summary>The device types the platform knows (the runtime's operating system of a runtime type).</summary>
+    public partial interface IDeviceTypeService
+    {
+        string GetDeviceTypeInfoRuntimeOS(string runtimeType);
     }
 }

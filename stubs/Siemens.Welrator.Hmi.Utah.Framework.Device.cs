@@ -75,7 +75,7 @@ namespace Siemens.Welrator.Hmi.Utah.Framework
                     HmiObject bound = hmiObject as HmiObject;
                     if (bound != null)
                     {
-                        bound.Proxy = proxy;
+                        bound.Proxy = proxy as IHmiInstanceProxy;
                     }
                     return proxy;
                 }

@@ -38,7 +38,7 @@ namespace Siemens.Welrator.Hmi.Utah.Scripting
         public int NumberOfFunctionListEntries { get { return GetAttribute<int>("NumberOfFunctionListEntries"); } }
         public byte[] PCodeForRdp { get { return GetAttribute<byte[]>("PCodeForRdp"); } }
         public string PropertyName { get { return GetAttribute<string>("PropertyName"); } set { SetAttribute("PropertyName", value); } }
-        public LinkedHmiObjects ReferencedObjects { get { return GetAttribute<LinkedHmiObjects>("ReferencedObjects"); } }
+        public Siemens.Welrator.Hmi.Utah.Common.Base.Collections.LinkedHmiObjects ReferencedObjects { get { return GetAttribute<Siemens.Welrator.Hmi.Utah.Common.Base.Collections.LinkedHmiObjects>("ReferencedObjects"); } }
         public string Signatures { get { return GetAttribute<string>("Signatures"); } set { SetAttribute("Signatures", value); } }
         public string SourceCodeForRdp { get { return GetAttribute<string>("SourceCodeForRdp"); } }
     }
@@ -94,10 +94,6 @@ namespace Siemens.Welrator.Hmi.Utah.Scripting
     }
 
     public partial interface IFunctionListRestriction
-    {
-    }
-
-    public partial class LinkedHmiObjects
     {
     }
 

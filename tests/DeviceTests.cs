@@ -62,20 +62,6 @@ namespace Tests
         }
 
         [Fact]
-        public void Range_TwoNumbersAreBoundsOtherwiseAllowedValues()
-        {
-            Siemens.Welrator.Hmi.Utah.Device.RangeAttribute bounds = new Siemens.Welrator.Hmi.Utah.Device.RangeAttribute(1, 30);
-            Assert.Equal(1, bounds.MinValue);
-            Assert.Equal(30, bounds.MaxValue);
-            Assert.Null(bounds.ValidObjects);
-            Siemens.Welrator.Hmi.Utah.Device.RangeAttribute single = new Siemens.Welrator.Hmi.Utah.Device.RangeAttribute(8192);
-            Assert.Null(single.MinValue);
-            Assert.Equal(new object[] { 8192 }, single.ValidObjects);
-            Siemens.Welrator.Hmi.Utah.Device.RangeAttribute list = new Siemens.Welrator.Hmi.Utah.Device.RangeAttribute(new object[] { LineStyle.Solid, LineStyle.Dashed });
-            Assert.Equal(2, list.ValidObjects.Count);
-        }
-
-        [Fact]
         public void Defaults_UnsetValueReadsTheDeviceDefault_PropertyWithoutDefaultFails()
         {
             DeviceSession session = DeviceSession.Open(Data("panel.xml"));

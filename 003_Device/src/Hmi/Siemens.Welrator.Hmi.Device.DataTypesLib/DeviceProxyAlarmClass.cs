@@ -122,7 +122,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device {
         [System.ComponentModel.Description("Acknowledgement model of the alarm class.")]
         [System.ComponentModel.Editor("Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorLibrary.UIEnumComboEditor, Siemens.Welrator.Hmi.Common.UI", typeof(System.Drawing.Design.UITypeEditor))]
         [System.ComponentModel.TypeConverter(typeof(Siemens.Welrator.Hmi.Utah.Common.Base.UIEnumTypeConverter))]
-        [Siemens.Welrator.Hmi.Utah.Device.Range(new object[] {
+        [Siemens.Welrator.Hmi.Utah.Common.Base.Range(new object[] {
                 Siemens.Welrator.Hmi.Utah.Alarm.AcknowledgementModels.SingleAck,
                 Siemens.Welrator.Hmi.Utah.Alarm.AcknowledgementModels.TwoStepsAck})]
         [System.ComponentModel.DefaultValue(typeof(Siemens.Welrator.Hmi.Utah.Alarm.AcknowledgementModels), "SingleAck")]

@@ -1,3 +1,4 @@
+using RangeAttribute = Siemens.Welrator.Hmi.Utah.Common.Base.RangeAttribute;
 namespace Siemens.Welrator.Hmi.Utah.Device
 {
     

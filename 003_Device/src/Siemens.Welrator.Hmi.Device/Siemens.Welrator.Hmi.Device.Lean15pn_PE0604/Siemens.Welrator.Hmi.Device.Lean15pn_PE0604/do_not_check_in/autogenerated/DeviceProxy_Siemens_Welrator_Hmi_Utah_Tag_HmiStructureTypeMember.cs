@@ -1,3 +1,4 @@
+using RangeAttribute = Siemens.Welrator.Hmi.Utah.Common.Base.RangeAttribute;
 using System;
 using System.Collections;
 using System.Drawing.Design;
