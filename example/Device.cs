@@ -22,10 +22,9 @@ namespace Example
     {
         private DeviceSession(string projectFile)
         {
-            Store = ProjectStore.Load(projectFile);
-            WorkingContext workingContext = new WorkingContext();
-            workingContext.AddService(typeof(ProjectStore), Store);
-            Context = new HmiContext(Store, workingContext);
+            AlarmSession alarms = AlarmSession.Open(projectFile); // the alarm part's managers serve the device's alarm objects
+            Store = alarms.Store;
+            Context = alarms.Context;
             Framework = new DeviceFramework();
             Framework.LoadProxies(typeof(DeviceProxy).Assembly);
             Framework.AttachManagers(Context);
@@ -99,8 +98,8 @@ namespace Example
             return string.Empty;
         }
 
-        /// <summary>Asks the proxy's &lt;Prop&gt;_IsValid about a value given as text; null when the proxy has no check for it.</summary>
-        public static bool? IsValid(object proxy, string propertyName, string valueText)
+        /// <summary>Asks the proxy's &lt;Prop&gt;_IsValid about a value (or a value given as text); null when the proxy has no check for it.</summary>
+        public static bool? IsValid(object proxy, string propertyName, object value)
         {
             MethodInfo check = proxy.GetType().GetMethod(propertyName + "_IsValid");
             if (check == null)
@@ -108,8 +107,18 @@ namespace Example
                 return null;
             }
             Type type = check.GetParameters()[0].ParameterType;
-            object value = TypeDescriptor.GetConverter(type).ConvertFromInvariantString(valueText);
-            return (bool)check.Invoke(proxy, new object[] { value });
+            if (value is string && type != typeof(string))
+            {
+                value = TypeDescriptor.GetConverter(type).ConvertFromInvariantString((string)value);
+            }
+            return type.IsInstanceOfType(value) ? (bool?)(bool)check.Invoke(proxy, new object[] { value }) : null;
+        }
+
+        /// <summary>The limits that the object's own limits service reads for a property through its device proxy (GetRangeValues).</summary>
+        public static string LimitsText(IHmiLimitsService limitsService, PropertyDescriptor property)
+        {
+            Limits limits = limitsService[property];
+            return limits.Equals(Limits.Empty) ? string.Empty : "[" + Convert.ToString(limits.Lower, CultureInfo.InvariantCulture) + ".." + Convert.ToString(limits.Upper, CultureInfo.InvariantCulture) + "]";
         }
     }
 
@@ -125,8 +134,9 @@ namespace Example
             {
                 return property.Converter.ConvertToInvariantString(value);
             }
-            catch (NotSupportedException)
+            catch (Exception)
             {
+                // the converter cannot show it (e.g. its texts are not there): the plain value
                 return Convert.ToString(value, CultureInfo.InvariantCulture);
             }
         }
@@ -151,22 +161,30 @@ namespace Example
             }
             Console.WriteLine("Device: " + device.Name + " (" + new DeviceTypeTypeConverter().ConvertToInvariantString(device.DeviceType) + ")");
             Console.WriteLine("Object: " + hmiObject.Name + " (" + hmiObject.GetType().FullName + ") through " + proxy.GetType().Name);
-            Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0,-24} {1,-22} {2,-14} {3}", "Property", "Value", "Default", "Range"));
+            Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0,-32} {1,-22} {2,-14} {3}", "Property", "Value", "Default", "Range"));
             IPropertyAccess stored = (IPropertyAccess)hmiObject;
             foreach (PropertyDescriptor property in TypeDescriptor.GetProperties(proxy, new Attribute[] { BrowsableAttribute.Yes }).Sort())
             {
                 object value = property.GetValue(proxy);
                 PropertyResults result;
                 object defaultValue = ((DeviceProxy)proxy).GetDefaultValue(property.Name, out result);
-                string line = string.Format(CultureInfo.InvariantCulture, "{0,-24} {1,-22} {2,-14} {3}", property.Name, Show(property, value),
+                string line = string.Format(CultureInfo.InvariantCulture, "{0,-32} {1,-22} {2,-14} {3}", property.Name, Show(property, value),
                     result == PropertyResults.OK ? Show(property, defaultValue) : string.Empty, DeviceSession.RangeText(proxy, property.Name));
                 object raw = stored[property.Name];
-                bool? rawValid = raw is string ? DeviceSession.IsValid(proxy, property.Name, (string)raw) : null;
+                bool? rawValid = raw != null ? DeviceSession.IsValid(proxy, property.Name, raw) : null;
                 if (rawValid == false)
                 {
                     line += "   (stored " + raw + ": out of the device's range, shown as the default)";
                 }
                 Console.WriteLine(line.TrimEnd());
+            }
+            IHmiLimitsService limitsService = hmiObject as IHmiLimitsService;
+            foreach (PropertyDescriptor property in limitsService != null ? TypeDescriptor.GetProperties(proxy, new Attribute[] { BrowsableAttribute.Yes }).Sort() : new PropertyDescriptorCollection(null))
+            {
+                if (proxy.GetRangeValues(property.Name).MinValue != null)
+                {
+                    Console.WriteLine("Limits of " + property.Name + " (the object's limits service, through its proxy): " + DeviceSession.LimitsText(limitsService, property));
+                }
             }
             for (int i = 2; i < args.Length; i++)
             {

@@ -512,6 +512,18 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         FWCv_Deactivate = 1
     }
 
+    /// <summary>The type of the elements of a list property (for its editor).</summary>
+    [AttributeUsage(AttributeTargets.All)]
+    public partial class UnderlyingTypeInfoAttribute : Attribute
+    {
+        public UnderlyingTypeInfoAttribute(Type underlyingType)
+        {
+            UnderlyingType = underlyingType;
+        }
+
+        public Type UnderlyingType { get; private set; }
+    }
+
     public enum EventType
     {
         Acknowledge = 0,

@@ -28,6 +28,10 @@ namespace Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorLibrary
     {
     }
 
+    public partial class UIMultipleCheckedListDropDownEditorForIList : UITypeEditor
+    {
+    }
+
     public partial class UIEnumEditor : UITypeEditor
     {
     }

@@ -17,7 +17,9 @@ namespace Siemens.Welrator.Hmi.Utah.Tag
         SByte, Integer, Floating32, Floating64, Float, Double, PlcByte, PlcWord, PlcDateTimeByte8,
         BcdCounterHi, BcdCounterLo, Timer,
         // added for 003_Device (the PLC type names its trend-curve proxy lists)
-        BYTE, WORD, DWORD, LWORD, SINT, INT, DINT, USINT, UINT, UDINT, REAL, LREAL
+        BYTE, WORD, DWORD, LWORD, SINT, INT, DINT, USINT, UINT, UDINT, REAL, LREAL,
+        // added for 003_Device (the tag type names its analog alarm proxies allow for trigger tags)
+        TagSByte, TagInt16, TagInt32, TagByte, TagUInt16, TagUInt32, TagReal, TagLReal, TagString, TagExtendedString, TagDate, TagDateTime
     }
 
     /// <summary>A tag of the HMI device.</summary>

@@ -2,6 +2,7 @@ namespace Tests
 {
     using System;
     using System.Collections.Generic;
+    using System.ComponentModel;
     using System.IO;
     using Example;
     using Siemens.Welrator.Hmi.Utah.Common.Base;
@@ -84,10 +85,25 @@ namespace Tests
             Assert.Equal(typeof(DeviceProxy_Siemens_Welrator_Hmi_Utah_GraphX_Circle), session.Framework.GetProxyType(typeof(Circle)));
             Assert.Equal(typeof(DeviceProxy_Siemens_Welrator_Hmi_Utah_GraphX_HmiScreenItem), session.Framework.GetProxyType(typeof(ScreenItemWithoutProxy)));
             Assert.Null(session.Framework.GetProxyType(typeof(string)));
+            Assert.Equal(typeof(DeviceProxy_Siemens_Welrator_Hmi_Utah_Alarm_AlarmView), session.Framework.GetProxyType(typeof(Siemens.Welrator.Hmi.Utah.Alarm.HmiAlarmWindow)));
+            Assert.Equal(typeof(DeviceProxy_Siemens_Welrator_Hmi_Utah_Alarm_AlarmIndicator), session.Framework.GetProxyType(typeof(Siemens.Welrator.Hmi.Utah.Alarm.HmiAlarmIndicator)));
             IHmiObject cycle = session.Find("Cycle_2s");
             DeviceProxy_Siemens_Welrator_Hmi_Utah_Cycles_HmiCycle proxy = (DeviceProxy_Siemens_Welrator_Hmi_Utah_Cycles_HmiCycle)((HmiObject)cycle).Proxy;
             Assert.Equal(2, proxy.CycleTime);
             Assert.False(proxy.CycleTime_IsValid(65535001));
+        }
+
+        // 002's alarm objects read their limits through their proxy (GetRangeValues); no device range, no limits.
+        [Fact]
+        public void AlarmLimits_ObjectsLimitsServiceReadsItsProxysRange_NoneWithoutRange()
+        {
+            DeviceSession session = DeviceSession.Open(Data("alarms.xml"));
+            IHmiObject alarm = session.Find("Tank_High");
+            PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(((HmiObject)alarm).Proxy);
+            Assert.Equal("[1..32767]", DeviceSession.LimitsText((IHmiLimitsService)alarm, properties["Id"]));
+            Assert.Equal(string.Empty, DeviceSession.LimitsText((IHmiLimitsService)alarm, properties["RuntimeId"]));
+            IHmiObject settings = session.Find("Alarm_Settings");
+            Assert.Equal("[0..100]", DeviceSession.LimitsText((IHmiLimitsService)settings, TypeDescriptor.GetProperties(((HmiObject)settings).Proxy)["BufferOverflow"]));
         }
 
         [Fact]

@@ -31,7 +31,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
 	[AnimationAppearanceForeColor("TableBackColor")]
 	[ColorPropertyNames(Pipette_BackColor="BackColor",Pipette_TextColor="ForeColor")]
 	[Designer(typeof(ScreenItemViewDesignerAlarmView))]
-	[ToolboxBitmap(typeof(AlarmView),"AlarmView.SmallImage")]
+	[ToolboxBitmap(typeof(HmiAlarmView),"AlarmView.SmallImage")]
 	public class DeviceProxy_Siemens_Welrator_Hmi_Utah_Alarm_AlarmView : DeviceProxy_Siemens_Welrator_Hmi_Utah_GraphX_HmiScreenItem
 	{
 
@@ -86,11 +86,11 @@ namespace Siemens.Welrator.Hmi.Utah.Device
 		{
 			if (IsNotRegistered)
 			{
-				TypeResolver.RegisterType("Siemens.Welrator.Hmi.Utah.Alarm.AlarmView", "Siemens.Welrator.Hmi.Alarm.Snapin.Scan");
+				TypeResolver.RegisterType("Siemens.Welrator.Hmi.Utah.Alarm.HmiAlarmView", "Siemens.Welrator.Hmi.Alarm.Snapin.Scan");
 				IsNotRegistered = false;
 			}
 
-			return TypeResolver.Resolve("Siemens.Welrator.Hmi.Utah.Alarm.AlarmView");
+			return TypeResolver.Resolve("Siemens.Welrator.Hmi.Utah.Alarm.HmiAlarmView");
 		}
 
 		// {== policy - property, can be changed ==}

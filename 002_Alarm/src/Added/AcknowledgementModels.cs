@@ -18,6 +18,8 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
         WithDisplayInAlarmWindowNoAcknowledgeable = 10,
         WithoutDisplayInAlarmWindow = 11,
         AcknowledgementModelCommon = 12,
-        AcknowledgementModelIndividual = 13
+        AcknowledgementModelIndividual = 13,
+        SingleAck = SingleStep, // the device proxies' names of SingleStep and MultiStep
+        TwoStepsAck = MultiStep
     }
 }

@@ -7,6 +7,9 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
     {
         AlarmWindow,
         AlarmLine,
-        SymbolicIO
+        SymbolicIO,
+        Simple, // the modes of a device's basic alarm view (device proxies)
+        Full,
+        Empty
     }
 }

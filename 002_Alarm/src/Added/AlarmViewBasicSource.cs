@@ -9,6 +9,8 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
         None = 0,
         ReportAlarms = 1,
         ReportSystemMessages = 2,
-        ReportBoth = 3
+        ReportBoth = 3,
+        Alarms = ReportAlarms, // the device proxies' name of ReportAlarms
+        UserArchives = 4 // the device proxies: the entries of user archives
     }
 }

@@ -6,7 +6,9 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
     public enum ButtonBarStyle
     {
         Text = 0,
-        Icon = 1,
-        IconText = 2
+        Icon = 16, // the values ButtonBarStylesTypeConverter reads and writes
+        IconText = 32,
+        None = 48, // the device proxies: no button bar, or an empty one
+        Empty = 64
     }
 }

@@ -6,8 +6,10 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
     public enum DelayTimeUnits
     {
         MilliSecond = 0,
+        Milliseconds = MilliSecond, // the device proxies' name of MilliSecond
         Second = 1,
         Minute = 2,
-        Hour = 3
+        Hour = 3,
+        Cycles = 4 // the device proxies: a delay counted in cycles
     }
 }

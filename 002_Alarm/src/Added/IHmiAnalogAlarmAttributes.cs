@@ -14,5 +14,9 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
 
         /// <summary>The attribute TriggerTag.</summary>
         ICoreObject TriggerTag { get; set; }
+        /// <summary>The attribute SyncMode.</summary>
+        SyncModes SyncMode { get; set; }
+        /// <summary>The attribute SynchronizedLimit.</summary>
+        ICoreObject SynchronizedLimit { get; set; }
     }
 }

@@ -30,5 +30,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
 
         /// <summary>The attribute Suppression.</summary>
         bool Suppression { get; set; }
+        /// <summary>The attribute SyncMode.</summary>
+        SyncModes SyncMode { get; set; }
     }
 }

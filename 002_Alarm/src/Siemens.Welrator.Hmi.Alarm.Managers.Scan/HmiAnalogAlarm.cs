@@ -445,6 +445,32 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
 			}
 		}
 
+		[Browsable(false)]
+		public SyncModes SyncMode
+		{
+			get
+			{
+				return AnalogAlarmAttributes.SyncMode;
+			}
+			set
+			{
+				AnalogAlarmAttributes.SyncMode = value;
+			}
+		}
+
+		[Browsable(false)]
+		public HmiObjectHandle SynchronizedLimit
+		{
+			get
+			{
+				return HmiObjectConstants.GetHandleFromCoreObject(AnalogAlarmAttributes.SynchronizedLimit);
+			}
+			set
+			{
+				AnalogAlarmAttributes.SynchronizedLimit = HmiObjectConstants.GetCoreObjectFromObject(value, true);
+			}
+		}
+
 		private int GetDelayTimeInMilliseconds(int delayTimeUnitDependent, DelayTimeUnits delayTimeUnit)
 		{
 			Int32 delayTimeInMilliseconds = delayTimeUnitDependent * GetDelayTimeUnitFactor(delayTimeUnit);

@@ -204,8 +204,9 @@ namespace Siemens.Welrator.Hmi.Utah.Device
             string s = value as string;
             if (s != null)
             {
+                // a text that the type cannot be read from (e.g. the default text of a text object's handle) stays the text
                 TypeConverter converter = TypeDescriptor.GetConverter(type);
-                return converter.ConvertFromInvariantString(s);
+                return converter.CanConvertFrom(typeof(string)) ? converter.ConvertFromInvariantString(s) : s;
             }
             return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
         }

@@ -22,7 +22,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
 	/// </summary>
 	[Siemens.Welrator.Hmi.Utah.Common.Base.ScriptEventGroup("ALARMINDICATOR")]
 	[System.ComponentModel.Designer(typeof(Siemens.Welrator.Hmi.Utah.Alarm.ScreenItemViewDesignerAlarmIndicator))]
-	[System.Drawing.ToolboxBitmap(typeof(Siemens.Welrator.Hmi.Utah.Alarm.AlarmIndicator), "AlarmIndicator.SmallImage")]
+	[System.Drawing.ToolboxBitmap(typeof(Siemens.Welrator.Hmi.Utah.Alarm.HmiAlarmIndicator), "AlarmIndicator.SmallImage")]
 	[Siemens.Welrator.Hmi.Utah.GraphX.Design.Services.NoMassGenerationAllowed()]
 	public class DeviceProxy_Siemens_Welrator_Hmi_Utah_Alarm_AlarmIndicator : DeviceProxy_Siemens_Welrator_Hmi_Utah_GraphX_HmiScreenItem
 	{		
@@ -72,11 +72,11 @@ namespace Siemens.Welrator.Hmi.Utah.Device
 			
 			if (IsNotRegistered)
 			{
-				Siemens.Welrator.Hmi.Utah.Common.Base.TypeResolver.RegisterType("Siemens.Welrator.Hmi.Utah.Alarm.AlarmIndicator", "Siemens.Welrator.Hmi.Alarm.Snapin.Scan");
+				Siemens.Welrator.Hmi.Utah.Common.Base.TypeResolver.RegisterType("Siemens.Welrator.Hmi.Utah.Alarm.HmiAlarmIndicator", "Siemens.Welrator.Hmi.Alarm.Snapin.Scan");
 				IsNotRegistered = false;
 			}
 			
-			return Siemens.Welrator.Hmi.Utah.Common.Base.TypeResolver.Resolve("Siemens.Welrator.Hmi.Utah.Alarm.AlarmIndicator");
+			return Siemens.Welrator.Hmi.Utah.Common.Base.TypeResolver.Resolve("Siemens.Welrator.Hmi.Utah.Alarm.HmiAlarmIndicator");
 		}
 
 		/// <summary>

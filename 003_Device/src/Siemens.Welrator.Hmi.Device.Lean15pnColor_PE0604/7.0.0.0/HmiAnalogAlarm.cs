@@ -1,3 +1,4 @@
+using Siemens.Welrator.Hmi.Utah.Common.Base;
 namespace Siemens.Welrator.Hmi.Utah.Device
 {
     // --------------------------------------------------------------------------------------------

@@ -853,6 +853,22 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
             }
         }
 
+        /// <summary>
+        /// Gets or sets whether the limit follows a synchronized limit.
+        /// </summary>
+        [Browsable(false)]
+        public SyncModes SyncMode
+        {
+            get
+            {
+                return this.HmiAnalogAlarmLimitAttributes.SyncMode;
+            }
+            set
+            {
+                this.HmiAnalogAlarmLimitAttributes.SyncMode = value;
+            }
+        }
+
         #endregion
 
         #region IHmiAnalogAlarmLimit member overrides
