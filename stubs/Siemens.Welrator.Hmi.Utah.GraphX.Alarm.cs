@@ -339,7 +339,7 @@ namespace Siemens.Welrator.Hmi.Utah.GraphX
         /// <summary>An expando attribute of the screen item (an attribute of its core object).</summary>
         protected void SetHmiScreenItemExpandoAttribute(string propertyName, object value)
         {
-            SetScreenItemProperty(propertyName, value);
+            CoreObject.SetAttributeValue(propertyName, value);
         }
 
         /// <summary>An object the screen item refers to by an expando relation name.</summary>

@@ -129,7 +129,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm.XmlConfig
                 // sortindex ist negativ wenn absteigend
                 if (col.SortDirection == HitListSortDirection.Descending)
                     newXML.Append("-");
-                newXML.Append(col.SortIndex.ToString());
+                newXML.Append(Math.Abs(col.SortIndex).ToString());
                 newXML.Append("</SortIndex>");
 
                 if (!col.BlockConfig)

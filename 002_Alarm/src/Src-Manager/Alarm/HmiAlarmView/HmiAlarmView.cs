@@ -38,7 +38,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
                     s_HmiTextTypeProperties.Add("ColumnTextClassName");
                     s_HmiTextTypeProperties.Add("ColumnTextDate");
                     s_HmiTextTypeProperties.Add("ColumnTextDevice");
-                    s_HmiTextTypeProperties.Add("ColumnTextDevice");
+                    s_HmiTextTypeProperties.Add("ColumnTextDiagnosable");
                     s_HmiTextTypeProperties.Add("ColumnTextAckGroup");
                     s_HmiTextTypeProperties.Add("ColumnTextNumber");
                     s_HmiTextTypeProperties.Add("ColumnTextAlarmState");
