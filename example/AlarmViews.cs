@@ -150,6 +150,74 @@ namespace Example
             return 0;
         }
 
+        /// <summary>
+        /// A6: alarm-text &lt;project.xml&gt; &lt;alarm&gt; [&lt;text property&gt;]: the fields of the alarm's text (default AlarmText) in each project
+        /// language, as HmiTextEnhancer lists them, and what the alarm's formatted-text service answers for it.
+        /// </summary>
+        [Verb("alarm-text")]
+        public static int AlarmText(string[] args)
+        {
+            if (args.Length < 2 || args.Length > 3)
+            {
+                Console.Error.WriteLine("usage: Example alarm-text <project.xml> <alarm> [<text property>]");
+                return 2;
+            }
+            AlarmSession session = AlarmViewSession.Open(args[0]);
+            HmiObject alarm = AlarmViewSession.Find(session, args[1]);
+            string textProperty = args.Length > 2 ? args[2] : "AlarmText";
+            HmiObjectHandle textHandle = (HmiObjectHandle)alarm.GetType().GetProperty(textProperty).GetValue(alarm, null);
+            IHmiObject text = textHandle.GetHmiBaseObject();
+            Console.WriteLine(alarm.GetType().Name + " '" + alarm.Name + "' " + textProperty);
+            foreach (CultureInfo culture in new Siemens.Welrator.Hmi.Utah.Common.Services.GlobalizationService(session.Store).ProjectLanguages)
+            {
+                IList<Siemens.Welrator.Hmi.Utah.Globalization.FormattedText.IFieldInfo> fields = HmiTextEnhancer.GetFieldInfoList(text, culture);
+                Console.WriteLine("  " + culture.Name + ": " + fields.Count + " field(s)");
+                foreach (Siemens.Automation.CommonServices.Rtf.FieldInfo.ReferenceFieldInfo field in fields.OfType<Siemens.Automation.CommonServices.Rtf.FieldInfo.ReferenceFieldInfo>())
+                {
+                    Console.WriteLine("    " + field.FieldType + " (" + field.ClassName.Substring(field.ClassName.LastIndexOf('.') + 1) + "): "
+                        + string.Join(", ", Enumerable.Range(0, field.ReferenceLinkList.Count).Select(i => "[" + field.ReferenceLinkList.GetIndex(i) + "] " + field.ReferenceLinkList.GetObjectId(i) + "." + field.ReferenceLinkList.GetPropertyToDisplay(i)).ToArray())
+                        + (field.FieldFormat != null ? " " + field.FieldFormat.GetFormat() : string.Empty));
+                }
+                foreach (KeyValuePair<Type, IList<Siemens.Welrator.Hmi.Utah.Globalization.FormattedText.IFieldInfo>> kind in HmiTextEnhancer.GetFieldInfoDictionary(text, culture))
+                {
+                    Console.WriteLine("    by type " + kind.Key.Name + ": " + kind.Value.Count);
+                }
+            }
+            IAlarmFormattedTextService service = (IAlarmFormattedTextService)((IServiceProvider)alarm).GetService(typeof(IAlarmFormattedTextService));
+            Console.WriteLine("formatted-text service: " + service.MaxNumberOfProcessValues + " process values ("
+                + string.Join(", ", Enumerable.Range(0, service.MaxNumberOfProcessValues).Select(i => service.GetProcessValuePropertyName(i)).ToArray()) + "), value suffix " + service.ValueToDisplaySuffix);
+            Console.WriteLine("  block ProcessValue3 -> " + service.GetProcessValuePropertyNameFromBlockId(AlarmTextBlockIds.ProcessValue3));
+            IHmiObjectCollection blocks = service.GetAlarmTextBlocks(alarm.Context, alarm.Device != null ? alarm.Device.CoreObject : null, "ProcessValueBlock");
+            Console.WriteLine("  process value blocks: " + string.Join(", ", blocks.Cast<IHmiObject>().Select(b => b.Name).ToArray()));
+            return 0;
+        }
+
+        /// <summary>
+        /// A7: alarm-browse &lt;project.xml&gt; &lt;object id or name&gt;...: the children the project tree's alarm browsing extension (the DLC
+        /// "Siemens.Welrator.Hmi.Utah.Alarm.AlarmBrowsingExtension") gives for each object: its alarm group, class or screen item, or its virtual folder.
+        /// </summary>
+        [Verb("alarm-browse")]
+        public static int AlarmBrowse(string[] args)
+        {
+            if (args.Length < 2)
+            {
+                Console.Error.WriteLine("usage: Example alarm-browse <project.xml> <object id or name>...");
+                return 2;
+            }
+            AlarmSession session = AlarmViewSession.Open(args[0]);
+            Siemens.Automation.Basics.Browsing.IGenericBrowserBrowsingExtension extension = (Siemens.Automation.Basics.Browsing.IGenericBrowserBrowsingExtension)
+                session.WorkingContext.DlcManager.Load("Siemens.Welrator.Hmi.Utah.Alarm.AlarmBrowsingExtension");
+            Console.WriteLine(extension.GetType().Name);
+            foreach (string name in args.Skip(1))
+            {
+                ICoreObject coreObject = session.Store.Find(new ObjectId(name)) ?? session.Store.AllObjects().First(o => o.Name == name);
+                Siemens.Automation.Basics.Browsing.IBrowsableCollection children = extension.GetChildren(coreObject, null, null, null, default(Siemens.Automation.Basics.Browsing.BrowsableCollectionBehavior));
+                Console.WriteLine("  " + name + " (" + coreObject.TypeName.Substring(coreObject.TypeName.LastIndexOf('.') + 1) + "): "
+                    + string.Join(", ", children.Cast<ICoreObject>().Select(c => c.Name + " (" + c.TypeName.Substring(c.TypeName.LastIndexOf('.') + 1) + ")").ToArray()));
+            }
+            return 0;
+        }
+
         /// <summary>The attributes of the item's core object as text (a list as "1,2,5").</summary>
         private static IList<KeyValuePair<string, string>> StoredAttributes(HmiObject item)
         {

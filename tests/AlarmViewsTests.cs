@@ -6,6 +6,9 @@ namespace Tests
     using System.IO;
     using System.Linq;
     using Example;
+    using Siemens.Automation.Basics.Browsing;
+    using Siemens.Automation.CommonServices.Rtf.FieldInfo;
+    using Siemens.Automation.ObjectFrame;
     using Siemens.Welrator.Hmi.Utah.Alarm;
     using Siemens.Welrator.Hmi.Utah.Alarm.XmlConfig;
     using Siemens.Welrator.Hmi.Utah.Common.Base;
@@ -99,6 +102,41 @@ namespace Tests
                 Filter(item, "TIMEDATE >= '2024-01-01 06:30:00.000' AND TIMEDATE <= '2024-01-01 18:00:00.000'"));
             Assert.Equal("In ( Came in, Acknowledged ).", Filter(item, "STATE IN ( 1, 3, 16, 17, 18 )"));
             Assert.Equal(string.Empty, Filter(item, "STATE IN ( 4 )"));
+        }
+        [Fact]
+        public void A6_TheTextEnhancerListsTheFieldsOfAnAlarmTextAndTheServiceAnswersForTheAlarm()
+        {
+            AlarmSession session = AlarmViewSession.Open(Data("texts.xml"));
+            HmiObject alarm = AlarmViewSession.Find(session, "Motor_Fault");
+            IHmiObject text = ((HmiOnlyAlarm)alarm).AlarmText.GetHmiBaseObject();
+
+            var fields = HmiTextEnhancer.GetFieldInfoList(text, CultureInfo.GetCultureInfo("en-US")).Cast<ReferenceFieldInfo>().ToList();
+            Assert.Equal(new[] { "Tag", "Text list", "Parameter", "systemParameter" }, fields.Select(f => f.FieldType).ToArray());
+            Assert.Equal("Motor_Speed", fields[0].ReferenceLinkList.GetObjectId());
+            Assert.Equal(new[] { "Motor_States", "Motor_Status" }, new[] { fields[1].ReferenceLinkList.GetObjectId(0), fields[1].ReferenceLinkList.GetObjectId(1) });
+            Assert.Equal("ProcessValue2", fields[2].ReferenceLinkList.GetPropertyToDisplay());
+            Assert.Single(HmiTextEnhancer.GetFieldInfoDictionary(text, CultureInfo.GetCultureInfo("de-DE")));
+            Assert.Empty(HmiTextEnhancer.GetFieldInfoList(text, null));
+
+            IAlarmFormattedTextService service = (IAlarmFormattedTextService)((IServiceProvider)alarm).GetService(typeof(IAlarmFormattedTextService));
+            Assert.Equal("ProcessValue10", service.GetProcessValuePropertyName(service.MaxNumberOfProcessValues - 1));
+            Assert.Null(service.GetProcessValuePropertyName(service.MaxNumberOfProcessValues));
+            Assert.Equal(new[] { "ProcessValue1", "ProcessValue2" }, service.GetAlarmTextBlocks(alarm.Context, alarm.Device.CoreObject, "ProcessValueBlock").Cast<IHmiObject>().Select(b => b.Name).ToArray());
+        }
+
+        [Fact]
+        public void A7_TheBrowsingExtensionGivesTheParentGroupOrClassOrTheVirtualFolder()
+        {
+            AlarmSession session = AlarmViewSession.Open(Data("texts.xml"));
+            IGenericBrowserBrowsingExtension extension = (IGenericBrowserBrowsingExtension)session.WorkingContext.DlcManager.Load("Siemens.Welrator.Hmi.Utah.Alarm.AlarmBrowsingExtension");
+            Func<string, string[]> children = id => extension.GetChildren(session.Store.Find(new ObjectId(id)), null, null, null, BrowsableCollectionBehavior.Default)
+                .Cast<ICoreObject>().Select(c => c.Name).ToArray();
+
+            Assert.Equal(new[] { "Errors" }, children("Errors_Name"));
+            Assert.Equal(new[] { "Group_1" }, children("Group_1_Name"));
+            Assert.Equal(new[] { "HMI alarms" }, children("Motor_Fault"));
+            Assert.Empty(children("Motor_Fault_Text"));
+            Assert.Empty(children("HMI_1"));
         }
     }
 }

@@ -45,9 +45,9 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
       ICoreAttributes coreAttributesOfParent = (parentObject.GetAttributeSet(
         typeof(ICoreAttributes)) as ICoreAttributes);
 
-      if ((coreAttributesOfParent.Parent.GetObjectType().FullName == alarmGroupCoreFullName) ||
+      if (coreAttributesOfParent.Parent != null && ((coreAttributesOfParent.Parent.GetObjectType().FullName == alarmGroupCoreFullName) ||
              (coreAttributesOfParent.Parent.GetObjectType().FullName == screenItemCoreFullName) ||
-             (coreAttributesOfParent.Parent.GetObjectType().FullName == alarmClassCoreFullName))
+             (coreAttributesOfParent.Parent.GetObjectType().FullName == alarmClassCoreFullName)))
       {
         resultCollection.Add(((coreAttributesOfParent.Parent) as IBrowsable));
       }
