@@ -268,7 +268,7 @@ namespace Siemens.Welrator.Hmi.Utah.GraphX
                 string name = Convert.ToString(key, CultureInfo.InvariantCulture);
                 object value = GetScreenItemProperty(name, false);
                 System.Reflection.PropertyInfo property = GetType().GetProperty(name);
-                return property != null && value is string ? CoreTypes.Convert(value, property.PropertyType) : value;
+                return property != null && value is string ? CoreTypes.Convert(value, property.PropertyType) : ScreenItemElement.ToPropertyValue(name, value);
             }
             set
             {
