@@ -40,31 +40,52 @@ namespace Example
                     hmiManager.Attach(Context);
                 }
             }
+            Devices = new DeviceFramework();
+            Devices.LoadProxies(typeof(Siemens.Welrator.Hmi.Utah.Device.DeviceProxy).Assembly);
+            Devices.AttachManagers(Context);
         }
 
         public ProjectStore Store { get; private set; }
         public WorkingContext WorkingContext { get; private set; }
         public HmiContext Context { get; private set; }
         public UtahFramework Framework { get; private set; }
+        public DeviceFramework Devices { get; private set; }
 
         public static AlarmSession Open(string projectFile)
         {
             return new AlarmSession(projectFile);
         }
 
-        /// <summary>The business objects of the project's objects that a manager is responsible for, in the file's order.</summary>
+        /// <summary>The business objects of the project's objects that a manager of the alarm part is responsible for, in the file's order.</summary>
         public IList<HmiObject> BusinessObjects()
         {
             List<HmiObject> objects = new List<HmiObject>();
             foreach (ICoreObject obj in Store.AllObjects())
             {
-                HmiObject hmiObject = Context.GetManager(obj) != null ? Context.GetHmiObject(obj) : null;
+                HmiObjectManager manager = Context.GetManager(obj);
+                HmiObject hmiObject = manager != null && Framework.Managers.Contains(manager) ? Context.GetHmiObject(obj) : null;
                 if (hmiObject != null)
                 {
+                    Bind(hmiObject);
                     objects.Add(hmiObject);
                 }
             }
             return objects;
+        }
+
+        /// <summary>Gives the business object (and its device) its device proxy, as the platform does when a property grid shows it.</summary>
+        public HmiObject Bind(HmiObject hmiObject)
+        {
+            HmiObject device = hmiObject.Device as HmiObject;
+            if (device != null && device.Proxy == null)
+            {
+                Devices.CreateProxy(device);
+            }
+            if (hmiObject.Proxy == null)
+            {
+                Devices.CreateProxy(hmiObject);
+            }
+            return hmiObject;
         }
 
         /// <summary>The properties the property grid shows for the object: name and text through the property's converter.</summary>

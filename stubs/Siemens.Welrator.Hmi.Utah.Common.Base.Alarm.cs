@@ -697,7 +697,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         PropertyDescriptorCollection ICustomTypeDescriptor.GetProperties(Attribute[] attributes)
         {
             PropertyDescriptorCollection properties = Proxy != null ? TypeDescriptor.GetProperties(Proxy, attributes) : TypeDescriptor.GetProperties(this, attributes, true);
-            return ((IPropertyDescriptor)this).ModifyProperties(attributes, properties);
+            return ((IPropertyDescriptor)this).ModifyProperties(attributes, HmiPropertyDescriptors.WithApplicableTypeConverters(properties));
         }
 
         public override string ToString()
@@ -2074,10 +2074,10 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
             return this;
         }
 
-        /// <summary>True when the object's device offers the property: its proxy of the object has it (without a proxy, the object's own type); false without a device.</summary>
+        /// <summary>True when the object's device offers the property: its proxy of the object has it; false without a proxy (the device has no such object).</summary>
         protected bool IsPropertyAvailableOnCurrentDevice(string propertyName)
         {
-            object owner = Proxy ?? (Device != null ? (object)this : null);
+            object owner = Proxy;
             return owner != null && owner.GetType().GetProperty(propertyName) != null;
         }
 

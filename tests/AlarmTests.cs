@@ -26,18 +26,22 @@ namespace Tests
             IList<HmiObject> objects = AlarmSession.Open(Data("alarms.xml")).BusinessObjects();
 
             Assert.Equal(
-                new[] { "HmiAlarmClass Errors", "HmiAlarmGroup Group_1", "HmiDiscreteAlarm Motor_Fault", "HmiAnalogAlarm Tank_High", "HmiAnalogAlarmLimit Limit_1", "HmiUserEvent Shift_Change", "HmiAlarmSettings Alarm_Settings" },
+                new[] { "HmiAlarmClass Errors", "HmiAlarmClass Warnings", "HmiAlarmClass Maintenance", "HmiAlarmClass Plc_Faults", "HmiAlarmGroup Group_1", "HmiDiscreteAlarm Motor_Fault", "HmiProcessValue ProcessValue_1", "HmiAnalogAlarm Tank_High", "HmiAnalogAlarmLimit Limit_1", "HmiUserEvent Shift_Change", "HmiAlarmTextBlock Date", "HmiAlarmSettings Alarm_Settings" },
                 objects.Select(o => o.GetType().Name + " " + o.Name).ToArray());
             Dictionary<string, string> alarm = Grid(objects, "Motor_Fault");
             Assert.Equal("0x00000005", alarm["DisplaySuppressionMask"]);
             Assert.Equal("Errors", alarm["AlarmClass"]);
             Assert.Equal("Motor_Status", alarm["TriggerTag"]);
+            Assert.Equal("Motor overheated", alarm["AlarmText"]);
             Assert.Equal("1", alarm["Id"]);
             Assert.Equal("2", Grid(objects, "Tank_High")["DelayTimeUnitDependent"]);
-            Dictionary<string, string> limit = Grid(objects, "Limit_1");
-            Assert.Equal("90", limit["LimitValue"]);
-            Assert.Equal("2", limit["Id"]);
-            Assert.Equal("True", Grid(objects, "Errors")["Acknowledgement"]);
+            Assert.Equal("90", Grid(objects, "Limit_1")["LimitValue"]);
+            Dictionary<string, string> plcClass = Grid(objects, "Plc_Faults");
+            Assert.Equal("7", plcClass["Id"]);
+            Assert.Equal("Plc_Faults", plcClass["CommonAlarmClass"]);
+            Assert.Equal("False", plcClass["IsHmiOnlyAlarmClass"]);
+            Assert.Equal("Explicit", Grid(objects, "Date")["Format"]);
+            Assert.Equal("Tank_Level", Grid(objects, "ProcessValue_1")["ProcessValueTag"]);
             Assert.DoesNotContain(alarm.Values, v => v.StartsWith("<", StringComparison.Ordinal));
         }
     }

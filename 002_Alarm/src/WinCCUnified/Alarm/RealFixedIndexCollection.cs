@@ -97,7 +97,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
                     {
                         // Behold, the textIndexMap has to be synchronized with the indexes in the IndexCollection
                         string keyOfOldIndexOfNewElement = null;
-                        for (int i = 0; i <= originalIndexes.Length; i++)
+                        for (int i = 0; i < originalIndexes.Length; i++)
                         {
                             foreach (DictionaryEntry item in coreMap)
                             {
