@@ -8,6 +8,7 @@ namespace Example
     using System.ComponentModel;
     using System.Globalization;
     using System.IO;
+    using System.Linq;
     using Siemens.Automation.Basics;
     using Siemens.Automation.ObjectFrame;
     using Siemens.Welrator.Hmi.Utah.Common.Base;
@@ -29,9 +30,11 @@ namespace Example
             ((DlcManager)WorkingContext.DlcManager).Register("Siemens.Welrator.AlarmServices", typeof(Siemens.Welrator.AlarmServices.AlarmServicesDlc));
             ((DlcManager)WorkingContext.DlcManager).Register("Siemens.Automation.DomainServices.FolderService", typeof(Siemens.Automation.DomainServices.FolderService.FolderServiceDlc));
             Context = new HmiContext(Store, WorkingContext);
+            Context.FollowCreatedObjects();
             HmiObjectConstants.Register(Context);
             Framework = new UtahFramework(WorkingContext);
             Framework.Start(typeof(Siemens.Welrator.Hmi.Utah.Alarm.AlarmClassManager).Assembly);
+            Framework.Start(typeof(Siemens.Welrator.Hmi.Utah.Tag.HmiTagManager).Assembly);
             foreach (object manager in Framework.Managers)
             {
                 HmiObjectManager hmiManager = manager as HmiObjectManager;
@@ -63,7 +66,7 @@ namespace Example
             foreach (ICoreObject obj in Store.AllObjects())
             {
                 HmiObjectManager manager = Context.GetManager(obj);
-                HmiObject hmiObject = manager != null && Framework.Managers.Contains(manager) ? Context.GetHmiObject(obj) : null;
+                HmiObject hmiObject = manager != null && Framework.Managers.Contains(manager) && manager.GetType().Namespace == typeof(Siemens.Welrator.Hmi.Utah.Alarm.AlarmClassManager).Namespace ? Context.GetHmiObject(obj) : null;
                 if (hmiObject != null)
                 {
                     Bind(hmiObject);
@@ -71,6 +74,30 @@ namespace Example
                 }
             }
             return objects;
+        }
+
+        /// <summary>The business object of the project's object of that name (of a manager of the alarm part), bound to its proxy.</summary>
+        public HmiObject Find(string name)
+        {
+            foreach (HmiObject hmiObject in BusinessObjects())
+            {
+                if (hmiObject.Name == name)
+                {
+                    return hmiObject;
+                }
+            }
+            throw new ArgumentException("The project has no alarm object '" + name + "'.");
+        }
+
+        /// <summary>A member of a core object as the store holds it: "object: member = value" (a relation as the names of its targets).</summary>
+        public static string CoreMember(ICoreObject obj, string member)
+        {
+            object value = member == "Name" ? obj.Name : obj.GetAttributeValue(member);
+            if (value == null && obj.GetRelation(member).Count > 0)
+            {
+                value = string.Join(", ", obj.GetRelation(member).Select(o => o.Name).ToArray());
+            }
+            return obj.Name + ": " + member + " = " + Convert.ToString(value, CultureInfo.InvariantCulture);
         }
 
         /// <summary>Gives the business object (and its device) its device proxy, as the platform does when a property grid shows it.</summary>
@@ -131,6 +158,46 @@ namespace Example
                 {
                     Console.WriteLine("  " + property.Key + " = " + property.Value);
                 }
+            }
+            return 0;
+        }
+    
+        /// <summary>A2: alarm-set &lt;project.xml&gt; &lt;object&gt; &lt;property&gt; &lt;value&gt;: sets one property as the property grid does.</summary>
+        [Verb("alarm-set")]
+        public static int AlarmSet(string[] args)
+        {
+            if (args.Length != 4)
+            {
+                Console.Error.WriteLine("usage: Example alarm-set <project.xml> <object> <property> <value>");
+                return 2;
+            }
+            AlarmSession session = AlarmSession.Open(args[0]);
+            HmiObject hmiObject = session.Find(args[1]);
+            List<string> changes = new List<string>();
+            session.Store.InstanceCreated += (sender, e) => changes.Add("created " + e.Object.TypeName + " '" + e.Object.Name + "'");
+            session.Store.ObjectChanged += (sender, e) =>
+            {
+                if (ReferenceEquals(e.Object, hmiObject.CoreObject) && e.MemberName != "Children")
+                {
+                    changes.Add("core " + AlarmSession.CoreMember(e.Object, e.MemberName));
+                }
+            };
+            string message;
+            if (!HmiPropertyGrid.SetValue(hmiObject, args[2], args[3], out message))
+            {
+                Console.WriteLine(args[1] + "." + args[2] + ": refused: " + message);
+                return 1;
+            }
+            foreach (KeyValuePair<string, string> property in AlarmSession.GridProperties(hmiObject))
+            {
+                if (property.Key == args[2])
+                {
+                    Console.WriteLine(args[1] + "." + args[2] + " = " + property.Value);
+                }
+            }
+            foreach (string change in changes.Distinct())
+            {
+                Console.WriteLine("  " + change);
             }
             return 0;
         }

@@ -241,6 +241,7 @@ namespace Siemens.Automation.ObjectFrame
                     }
                 }
             }
+            OnInstanceCreated(obj, createParams);
             return obj;
         }
 

@@ -168,7 +168,7 @@ namespace Siemens.Welrator.Hmi.Utah.Tag
             return tag != null && tag.CoreObject != null ? tag.CoreObject.GetAttributeValue("DataType") as string ?? string.Empty : string.Empty;
         }
 
-        /// <summary>The length of the tag's data type in bytes (attribute "Length", else by the type name); null if unknown.</summary>
+        /// <summary>The length of the tag's data type in bits (attribute "Length", else by the type name); null if unknown.</summary>
         public static int? GetMasterDataTypeLength(IHmiTag tag)
         {
             object length = tag != null && tag.CoreObject != null ? tag.CoreObject.GetAttributeValue("Length") : null;
@@ -183,19 +183,19 @@ namespace Siemens.Welrator.Hmi.Utah.Tag
                 case "SInt":
                 case "USInt":
                 case "Char":
-                    return 1;
+                    return 8;
                 case "Int":
                 case "UInt":
                 case "Word":
-                    return 2;
+                    return 16;
                 case "DInt":
                 case "UDInt":
                 case "DWord":
                 case "Real":
-                    return 4;
+                    return 32;
                 case "LReal":
                 case "DateTime":
-                    return 8;
+                    return 64;
             }
             return null;
         }

@@ -44,5 +44,20 @@ namespace Tests
             Assert.Equal("Tank_Level", Grid(objects, "ProcessValue_1")["ProcessValueTag"]);
             Assert.DoesNotContain(alarm.Values, v => v.StartsWith("<", StringComparison.Ordinal));
         }
+    
+        [Fact]
+        public void A2_TheGridStoresAnAcceptedValueAndRefusesAnotherWithItsMessage()
+        {
+            AlarmSession session = AlarmSession.Open(Data("alarms.xml"));
+            HmiObject alarm = session.Find("Motor_Fault");
+            string message;
+
+            Assert.True(HmiPropertyGrid.SetValue(alarm, "TriggerBitNumber", "15", out message));
+            Assert.Equal(15, alarm.CoreObject.GetAttributeValue("TriggerBitNumber"));
+            Assert.False(HmiPropertyGrid.SetValue(alarm, "TriggerBitNumber", "16", out message));
+            Assert.Equal("The value must lie between 0 and 15.", message);
+            Assert.False(HmiPropertyGrid.SetValue(session.Find("Maintenance"), "Name", "", out message));
+            Assert.Equal("Maintenance", session.Find("Maintenance").Name);
+        }
     }
 }
