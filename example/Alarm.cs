@@ -29,6 +29,7 @@ namespace Example
             ((Siemens.Automation.CommonServices.ProjectManager)WorkingContext.DlcManager.Load("Siemens.Automation.CommonServices.ProjectManager")).CurrentProject = Store;
             ((DlcManager)WorkingContext.DlcManager).Register("Siemens.Welrator.AlarmServices", typeof(Siemens.Welrator.AlarmServices.AlarmServicesDlc));
             ((DlcManager)WorkingContext.DlcManager).Register("Siemens.Automation.DomainServices.FolderService", typeof(Siemens.Automation.DomainServices.FolderService.FolderServiceDlc));
+            WorkingContext.AddService(typeof(Siemens.Welrator.Hmi.Utah.Common.Services.IGlobalizationService), new Siemens.Welrator.Hmi.Utah.Common.Services.GlobalizationService(Store));
             Context = new HmiContext(Store, WorkingContext);
             Context.FollowCreatedObjects();
             HmiObjectConstants.Register(Context);
@@ -74,6 +75,16 @@ namespace Example
                 }
             }
             return objects;
+        }
+
+        /// <summary>The project's (first) HMI device as its business object, bound to its proxy.</summary>
+        public Siemens.Welrator.Hmi.Utah.Device.IHmiDevice Device
+        {
+            get
+            {
+                ICoreObject device = Store.AllObjects().First(o => o.IsTypeOf(Siemens.Welrator.Hmi.Utah.Device.HmiDeviceData.FullName));
+                return (Siemens.Welrator.Hmi.Utah.Device.IHmiDevice)Bind(Context.GetHmiObject(device));
+            }
         }
 
         /// <summary>The business object of the project's object of that name (of a manager of the alarm part), bound to its proxy.</summary>
@@ -200,6 +211,54 @@ namespace Example
                 Console.WriteLine("  " + change);
             }
             return 0;
+        }
+    
+        /// <summary>
+        /// A3: alarm-system-events &lt;project.xml&gt; &lt;new language&gt;: the device's system events imported for the project's
+        /// languages from the system-event files, their import and synchronized state, the new language added to the
+        /// project and synchronized, then all deleted.
+        /// </summary>
+        [Verb("alarm-system-events")]
+        public static int AlarmSystemEvents(string[] args)
+        {
+            if (args.Length != 2)
+            {
+                Console.Error.WriteLine("usage: Example alarm-system-events <project.xml> <new language, e.g. fr-FR>");
+                return 2;
+            }
+            AlarmSession session = AlarmSession.Open(args[0]);
+            Siemens.Welrator.Hmi.Utah.Alarm.SystemEventManager manager = (Siemens.Welrator.Hmi.Utah.Alarm.SystemEventManager)session.Context.ManagerHost[typeof(Siemens.Welrator.Hmi.Utah.Alarm.HmiSystemEvent)];
+            Siemens.Welrator.Hmi.Utah.Device.IHmiDevice device = session.Device;
+            Siemens.Welrator.Hmi.Utah.Alarm.UpdateProgressBoxDelegate progress = (box, text) => Console.WriteLine("  progress: " + text);
+            Console.WriteLine("imported: " + manager.QueryImportStateForDevice(device) + ", synchronized: " + manager.QuerySynchronizedStateForDevice(device));
+            Console.WriteLine("import for the project languages");
+            manager.ImportSystemEventsForSelectedProjectCultures(device, progress, null);
+            PrintSystemEvents(session);
+            Console.WriteLine("imported: " + manager.QueryImportStateForDevice(device) + ", synchronized: " + manager.QuerySynchronizedStateForDevice(device));
+            session.Store.Create(Siemens.Welrator.Hmi.Utah.Common.Services.GlobalizationService.CultureTypeName, args[1], null);
+            IList<CultureInfo> newCultures;
+            Console.WriteLine("new project languages: " + manager.NewProjectCulturesSelected(device, out newCultures) + " " + string.Join(", ", newCultures.Select(c => c.Name).ToArray()));
+            manager.SynchronizeSystemEventsForCultures(newCultures, device, null, null);
+            PrintSystemEvents(session);
+            Console.WriteLine("new project languages after synchronizing: " + manager.NewProjectCulturesSelected(device, out newCultures));
+            manager.DeleteAllSystemEventsForDevice(((ICachedObject)device).CoreObject);
+            Console.WriteLine("deleted; imported: " + manager.QueryImportStateForDevice(device));
+            return 0;
+        }
+
+        private static void PrintSystemEvents(AlarmSession session)
+        {
+            foreach (ICoreObject obj in session.Store.AllObjects().ToList())
+            {
+                Siemens.Welrator.Hmi.Utah.Alarm.HmiSystemEvent systemEvent = obj.IsDeleted ? null : session.Context.GetHmiObject(obj) as Siemens.Welrator.Hmi.Utah.Alarm.HmiSystemEvent;
+                if (systemEvent == null)
+                {
+                    continue;
+                }
+                ICoreText text = systemEvent.AlarmText.CoreObject as ICoreText;
+                string texts = text == null ? string.Empty : string.Join(" | ", text.AllCultures.Select(c => c.Name + ": " + text[c]).ToArray());
+                Console.WriteLine("  " + systemEvent.Name + " Id " + systemEvent.Id + ": " + texts);
+            }
         }
     }
 }

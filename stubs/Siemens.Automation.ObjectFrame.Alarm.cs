@@ -173,7 +173,7 @@ namespace Siemens.Automation.ObjectFrame
             }
             else
             {
-                result.AddRange(GetRelation(relationName));
+                return new CoreObjectCollection((List<ICoreObject>)GetRelation(relationName), true);
             }
             return new CoreObjectCollection(result);
         }

@@ -1,6 +1,7 @@
 // Stand-in for the engineering platform (Siemens.Automation.ObjectFrame): not part of this product.
 // Creating an object with create parameters: the attribute sets' initial values are written, and whoever follows
-// the store (the Utah framework) learns of the new object with its create parameters.
+// the store (the Utah framework) learns of the new object with its create parameters. The linked objects of a
+// relation are the relation's targets themselves.
 namespace Siemens.Automation.ObjectFrame
 {
     using System;
@@ -54,5 +55,14 @@ namespace Siemens.Automation.ObjectFrame
 
         public ICoreObject Object { get; private set; }
         public ICreateParams CreateParams { get; private set; }
+    }
+
+    public partial class CoreObjectCollection
+    {
+        /// <summary>The targets of a relation themselves: adding or removing an object links or unlinks it.</summary>
+        internal CoreObjectCollection(System.Collections.Generic.List<ICoreObject> relationTargets, bool live)
+        {
+            m_Items = relationTargets;
+        }
     }
 }

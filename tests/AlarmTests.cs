@@ -59,5 +59,30 @@ namespace Tests
             Assert.False(HmiPropertyGrid.SetValue(session.Find("Maintenance"), "Name", "", out message));
             Assert.Equal("Maintenance", session.Find("Maintenance").Name);
         }
+    
+        [Fact]
+        public void A3_SystemEventsAreImportedSynchronizedForANewLanguageAndDeleted()
+        {
+            Environment.SetEnvironmentVariable("WELRATOR_SYSTEM_EVENTS", Data("SystemEvents"));
+            StringWriter output = new StringWriter();
+            TextWriter console = Console.Out;
+            Console.SetOut(output);
+            try
+            {
+                Assert.Equal(0, Program.AlarmSystemEvents(new[] { Data("alarms.xml"), "fr-FR" }));
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            string printed = output.ToString();
+            Assert.Contains("imported: False, synchronized: False", printed);
+            Assert.Contains("SystemEvent_20010 Id 20010: en-US: Error in script | de-DE: Fehler im Skript\n", printed.Replace("\r", string.Empty));
+            Assert.Contains("imported: True, synchronized: True", printed);
+            Assert.Contains("new project languages: True fr-FR", printed);
+            Assert.Contains("de-DE: Druckauftrag abgebrochen | fr-FR: Impression annulée", printed);
+            Assert.Contains("new project languages after synchronizing: False", printed);
+            Assert.Contains("deleted; imported: False", printed);
+        }
     }
 }
