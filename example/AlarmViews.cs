@@ -24,21 +24,10 @@ namespace Example
             "Columns", "AlarmClasses", "AlarmBlockConfigCollection", "AlarmColumnConfigCollection", "HitListColumnConfigCollection", "OperatorAlarmConfigCollection"
         };
 
-        /// <summary>Opens the project as the alarm jobs do, adds the project's languages service, the device framework's managers (the HMI device) and the screen editor's managers (the GraphX plug-in) on it.</summary>
+        /// <summary>Opens the project as the alarm jobs do (the alarm part's, the device framework's and the screen editor's managers).</summary>
         public static AlarmSession Open(string projectFile)
         {
-            AlarmSession session = AlarmSession.Open(projectFile);
-            session.WorkingContext.AddService(typeof(Siemens.Welrator.Hmi.Utah.Common.Services.IGlobalizationService), new Siemens.Welrator.Hmi.Utah.Common.Services.GlobalizationService(session.Store));
-            Siemens.Welrator.Hmi.Utah.Framework.DeviceFramework devices = new Siemens.Welrator.Hmi.Utah.Framework.DeviceFramework();
-            devices.LoadProxies(typeof(Siemens.Welrator.Hmi.Utah.Device.HmiDevice).Assembly);
-            devices.AttachManagers(session.Context);
-            int known = session.Framework.Managers.Count;
-            session.Framework.Start(typeof(HmiScreenItem).Assembly);
-            foreach (HmiObjectManager manager in session.Framework.Managers.Skip(known).OfType<HmiObjectManager>())
-            {
-                manager.Attach(session.Context);
-            }
-            return session;
+            return AlarmSession.Open(projectFile);
         }
 
         /// <summary>The business object of the project's object of that name.</summary>

@@ -5,25 +5,32 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
     using Siemens.Automation.ObjectFrame;
     using Siemens.Welrator.Hmi.Utah.Common.Base;
 
-    /// <summary>A text of the HMI as a business object: its core object's translations, one per language.</summary>
+    /// <summary>
+    /// A multilingual text of an HMI object (a core text object below its owner) as a business object:
+    /// the text per culture.
+    /// </summary>
     public class HmiText : HmiObject, IHmiText
     {
-        /// <summary>The text in a language.</summary>
-        public string this[CultureInfo culture]
+        private ICoreText CoreText
         {
-            get { return ((ICoreText)CoreObject)[culture]; }
-            set { ((ICoreText)CoreObject)[culture] = value; }
+            get { return (ICoreText)CoreObject; }
         }
 
-        /// <summary>The text in each language it has.</summary>
+        public string this[CultureInfo culture]
+        {
+            get { return CoreText[culture]; }
+            set { CoreText[culture] = value; }
+        }
+
+        /// <summary>The translations of the text by culture.</summary>
         public IDictionary<CultureInfo, string> TextDictionary
         {
             get
             {
                 Dictionary<CultureInfo, string> texts = new Dictionary<CultureInfo, string>();
-                foreach (CultureInfo culture in ((ICoreText)CoreObject).AllCultures)
+                foreach (CultureInfo culture in CoreText.AllCultures)
                 {
-                    texts[culture] = this[culture];
+                    texts[culture] = CoreText[culture];
                 }
                 return texts;
             }
