@@ -55,6 +55,11 @@ namespace Siemens.Automation.CommonServices
         public MultiLanguageString UndoText { get; private set; }
     }
 
+    public partial interface ISettingsService
+    {
+        void SetValue(string settingPath, object value);
+    }
+
     public partial class MessageCellParameters
     {
         /// <summary>A message parameter: the object and its data (such as a file name).</summary>
@@ -64,32 +69,5 @@ namespace Siemens.Automation.CommonServices
         }
     }
 
-    public partial interface ISettingsService
-    {
-        T GetValue<T>(string settingPath);
-        void SetValue(string settingPath, object value);
-    }
 }
 
-namespace Siemens.Automation.CommonServices.SettingsService
-{
-    using System;
-    using System.Collections.Generic;
-
-    /// <summary>The settings of the user: values by their path, kept for the session.</summary>
-    public sealed partial class SettingsService
-    {
-        private static readonly Dictionary<string, object> s_Values = new Dictionary<string, object>();
-
-        public T GetValue<T>(string settingPath)
-        {
-            object value;
-            return s_Values.TryGetValue(settingPath, out value) && value is T ? (T)value : default(T);
-        }
-
-        public void SetValue(string settingPath, object value)
-        {
-            s_Values[settingPath] = value;
-        }
-    }
-}

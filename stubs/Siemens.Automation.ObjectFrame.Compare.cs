@@ -47,7 +47,7 @@ namespace Siemens.Automation.ObjectFrame
             set { SetAttributeValue("Subtype", value); }
         }
 
-        public DateTime ModifiedTime { get; private set; }
+        public DateTime ModifiedTime { get; set; }
 
         public IBrowsableCollection GetRelatedObjects(string[] relationNames, IBrowsingFilter filter, IBrowsingSorter sorter, string[] preloadAttributes, BrowsableCollectionBehavior collectionBehavior)
         {
@@ -102,6 +102,11 @@ namespace Siemens.Automation.ObjectFrame
             if (serviceType == typeof(IWorkingContextProvider))
             {
                 return Store;
+            }
+            // 004_SiemensWelratorHmiGlobalization: the project's culture manager (asked of the environment root object)
+            if (serviceType == typeof(ICultureManager) || serviceType == typeof(ICultureManagerReadEvents) || serviceType == typeof(ICultureManagerWriteEvents))
+            {
+                return Store.CultureManager;
             }
             return null;
         }

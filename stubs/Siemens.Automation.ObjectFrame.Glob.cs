@@ -9,47 +9,21 @@ namespace Siemens.Automation.ObjectFrame
     using System.Collections.Generic;
     using System.Globalization;
 
-    public partial interface ICoreContext
-    {
-        ICoreObject EnvironmentRootObject { get; }
-    }
-
     public partial class ProjectStore
     {
-        private ProjectEnvironment m_Environment;
+        private CultureManager m_CultureManager;
 
-        /// <summary>The project's root object: a service provider for the project-wide services (the culture manager).</summary>
-        public ICoreObject EnvironmentRootObject
+        /// <summary>The project's culture manager (one per project).</summary>
+        public CultureManager CultureManager
         {
             get
             {
-                if (m_Environment == null)
+                if (m_CultureManager == null)
                 {
-                    m_Environment = new ProjectEnvironment(this);
+                    m_CultureManager = new CultureManager(this);
                 }
-                return m_Environment;
-            }
-        }
-    }
-
-    /// <summary>The environment root object of a project (above the project's objects).</summary>
-    public partial class ProjectEnvironment : CoreObject, IServiceProvider
-    {
-        private readonly CultureManager m_CultureManager;
-
-        public ProjectEnvironment(ProjectStore store)
-            : base(store, new ObjectId(store.Name + "#environment"), "Siemens.Automation.ObjectFrame.ProjectEnvironment", store.Name, null)
-        {
-            m_CultureManager = new CultureManager(store);
-        }
-
-        object IServiceProvider.GetService(Type serviceType)
-        {
-            if (serviceType == typeof(ICultureManager) || serviceType == typeof(ICultureManagerReadEvents) || serviceType == typeof(ICultureManagerWriteEvents))
-            {
                 return m_CultureManager;
             }
-            return null;
         }
     }
 
@@ -62,24 +36,14 @@ namespace Siemens.Automation.ObjectFrame
 
     public partial interface ICultureManagerReadEvents
     {
-        event EventHandler<CultureEventArgs> CultureAddedEvent;
-        event EventHandler<CultureEventArgs> CultureRemovedEvent;
+        event EventHandler<Siemens.Automation.CommonServices.CultureEventArgs> CultureAddedEvent;
+        event EventHandler<Siemens.Automation.CommonServices.CultureEventArgs> CultureRemovedEvent;
     }
 
     public partial interface ICultureManagerWriteEvents
     {
-        event EventHandler<CultureEventArgs> CultureAddedEvent;
-        event EventHandler<CultureEventArgs> CultureRemovedEvent;
-    }
-
-    public partial class CultureEventArgs : EventArgs
-    {
-        public CultureEventArgs(params CultureInfo[] cultures)
-        {
-            Cultures = cultures;
-        }
-
-        public CultureInfo[] Cultures { get; private set; }
+        event EventHandler<Siemens.Automation.CommonServices.CultureEventArgs> CultureAddedEvent;
+        event EventHandler<Siemens.Automation.CommonServices.CultureEventArgs> CultureRemovedEvent;
     }
 
     /// <summary>The culture manager: the project's language objects; adding or deleting one raises the culture events.</summary>
@@ -97,8 +61,8 @@ namespace Siemens.Automation.ObjectFrame
             m_Store.ObjectChanged += OnObjectChanged;
         }
 
-        public event EventHandler<CultureEventArgs> CultureAddedEvent;
-        public event EventHandler<CultureEventArgs> CultureRemovedEvent;
+        public event EventHandler<Siemens.Automation.CommonServices.CultureEventArgs> CultureAddedEvent;
+        public event EventHandler<Siemens.Automation.CommonServices.CultureEventArgs> CultureRemovedEvent;
 
         public IList<CultureInfo> Cultures
         {
@@ -138,14 +102,14 @@ namespace Siemens.Automation.ObjectFrame
             {
                 if (!before.Contains(culture) && CultureAddedEvent != null)
                 {
-                    CultureAddedEvent(this, new CultureEventArgs(culture));
+                    CultureAddedEvent(this, new Siemens.Automation.CommonServices.CultureEventArgs(new CultureInfo[] { culture }));
                 }
             }
             foreach (CultureInfo culture in before)
             {
                 if (!now.Contains(culture) && CultureRemovedEvent != null)
                 {
-                    CultureRemovedEvent(this, new CultureEventArgs(culture));
+                    CultureRemovedEvent(this, new Siemens.Automation.CommonServices.CultureEventArgs(new CultureInfo[] { culture }));
                 }
             }
         }
@@ -237,17 +201,11 @@ namespace Siemens.Automation.ObjectFrame
 
     public partial interface ICoreContext
     {
-        IQueryExpression CreateQuery(string queryText);
         IQueryEnumerator GetQueryEnumerator(IQueryExpression query);
     }
 
     public partial class ProjectStore
     {
-        public IQueryExpression CreateQuery(string queryText)
-        {
-            return new QueryExpression(queryText);
-        }
-
         /// <summary>
         /// Evaluates the query shape "SELECT x.OBJECTS FROM TypeData x [WHERE x.[AttributeSet.]Attribute = $Parameter]":
         /// the objects of that type (by its short or full name) whose attribute equals the parameter's value.
@@ -300,19 +258,17 @@ namespace Siemens.Automation.ObjectFrame
 
 namespace Siemens.Automation.ObjectFrame
 {
-    /// <summary>Where the core context runs (the engineering or a runtime).</summary>
-    public enum EnvironmentType { Engineering, Runtime }
-
     public partial interface ICoreContext
     {
-        EnvironmentType EnvironmentType { get; }
+        /// <summary>Where the core context runs: the project of the engineering.</summary>
+        Siemens.Welrator.Hmi.Utah.Common.Base.EnvironmentType EnvironmentType { get; }
     }
 
     public partial class ProjectStore
     {
-        public EnvironmentType EnvironmentType
+        public Siemens.Welrator.Hmi.Utah.Common.Base.EnvironmentType EnvironmentType
         {
-            get { return EnvironmentType.Engineering; }
+            get { return Siemens.Welrator.Hmi.Utah.Common.Base.EnvironmentType.Engineering; }
         }
     }
 }
@@ -324,6 +280,31 @@ namespace Siemens.Automation.DomainServices.FolderService
     public partial interface IFolderService
     {
         IBrowsable[] GetVirtualFolders(IBrowsable parent, string relationName);
-        IBrowsable[] GetVirtualFolders(IBrowsable parent);
+    }
+}
+
+namespace Siemens.Automation.DomainServices.FolderService
+{
+    using System.Collections.Generic;
+    using Siemens.Automation.Basics.Browsing;
+    using Siemens.Automation.ObjectFrame;
+
+    public partial class FolderServiceDlc
+    {
+        /// <summary>The virtual folders of the object that stand for the relation (their attribute "Relation"), else all of them.</summary>
+        public IBrowsable[] GetVirtualFolders(IBrowsable parent, string relationName)
+        {
+            List<IBrowsable> folders = new List<IBrowsable>();
+            foreach (IBrowsable folder in GetVirtualFolders(parent))
+            {
+                ICoreObject obj = folder as ICoreObject;
+                object relation = obj != null ? obj.GetAttributeValue("Relation") : null;
+                if (relation == null || (string)relation == relationName)
+                {
+                    folders.Add(folder);
+                }
+            }
+            return folders.ToArray();
+        }
     }
 }

@@ -104,16 +104,6 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         }
     }
 
-    public partial class RangeAttribute
-    {
-        /// <summary>The range as the list of the allowed values.</summary>
-        public RangeAttribute(params object[] validObjects)
-            : this(null, null)
-        {
-            ValidObjects = validObjects;
-        }
-    }
-
     /// <summary>The flashing frequencies of the runtime.</summary>
     public enum FlashingTypeXML
     {
@@ -520,6 +510,18 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
     {
         FWCv_Activate = 0,
         FWCv_Deactivate = 1
+    }
+
+    /// <summary>The type of the elements of a list property (for its editor).</summary>
+    [AttributeUsage(AttributeTargets.All)]
+    public partial class UnderlyingTypeInfoAttribute : Attribute
+    {
+        public UnderlyingTypeInfoAttribute(Type underlyingType)
+        {
+            UnderlyingType = underlyingType;
+        }
+
+        public Type UnderlyingType { get; private set; }
     }
 
     public enum EventType

@@ -81,29 +81,6 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         public IHmiObject DeviceHmiObject { get; private set; }
     }
 
-    public partial interface IContext
-    {
-        /// <summary>Runs the action as one undoable step with the given undo text.</summary>
-        CommandResult ExecuteInTransaction(MultiLanguageString undoText, Func<CommandResult> action);
-    }
-
-    public partial class HmiContext
-    {
-        /// <summary>The undo texts of the transactions run, last one last.</summary>
-        private readonly System.Collections.Generic.List<string> m_UndoTexts = new System.Collections.Generic.List<string>();
-
-        public System.Collections.Generic.IList<string> UndoTexts
-        {
-            get { return m_UndoTexts; }
-        }
-
-        public CommandResult ExecuteInTransaction(MultiLanguageString undoText, Func<CommandResult> action)
-        {
-            CommandResult result = action();
-            m_UndoTexts.Add(undoText != null ? undoText.ToString() : string.Empty);
-            return result;
-        }
-    }
 }
 
 namespace Siemens.Welrator.Hmi.Utah.Common.Base
@@ -128,6 +105,20 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
     {
         /// <summary>The object was deleted.</summary>
         event EventHandler ObjectDeletedEvent;
+    }
+
+    public partial class ObjectEvents
+    {
+        public event EventHandler ObjectDeletedEvent;
+
+        /// <summary>Tells that the object was deleted.</summary>
+        public void RaiseObjectDeleted(object sender)
+        {
+            if (ObjectDeletedEvent != null)
+            {
+                ObjectDeletedEvent(sender, EventArgs.Empty);
+            }
+        }
     }
 
     public abstract partial class HmiObject
@@ -255,22 +246,6 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         public static Type Image { get { return Resolve("Siemens.Welrator.Hmi.Utah.Globalization.HmiImage"); } }
     }
 
-    /// <summary>The type descriptor context of an HMI object's property.</summary>
-    public partial class HmiTypeDescriptorContext : System.ComponentModel.ITypeDescriptorContext
-    {
-        public HmiTypeDescriptorContext(object instance, System.ComponentModel.PropertyDescriptor propertyDescriptor)
-        {
-            Instance = instance;
-            PropertyDescriptor = propertyDescriptor;
-        }
-
-        public System.ComponentModel.IContainer Container { get { return null; } }
-        public object Instance { get; private set; }
-        public System.ComponentModel.PropertyDescriptor PropertyDescriptor { get; private set; }
-        public void OnComponentChanged() { }
-        public bool OnComponentChanging() { return true; }
-        public object GetService(Type serviceType) { return Instance is IServiceProvider ? ((IServiceProvider)Instance).GetService(serviceType) : null; }
-    }
 
     /// <summary>Helpers of the Utah editors.</summary>
     public static partial class StaticHelper
@@ -322,28 +297,8 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         public object PECommandUIUpdate { get; set; }
     }
 
-    /// <summary>Takes the objects whose parent is the given object.</summary>
-    public partial class ParentFilter : IMemberSelectorFilter
-    {
-        private readonly HmiObjectHandle m_Parent;
-
-        public ParentFilter(HmiObjectHandle parent)
-        {
-            m_Parent = parent;
-        }
-
-        public bool IsMember(ICoreObject coreObject)
-        {
-            return HmiObjectHandle.IsNullOrEmpty(m_Parent) || (coreObject.Parent != null && coreObject.Parent.Id.Value == m_Parent.Id);
-        }
-    }
-
     public partial class MemberSelector
     {
-        public MemberSelector()
-        {
-        }
-
         public MemberSelector(IMemberSelectorFilter[] filters, string sortOrder)
         {
             foreach (IMemberSelectorFilter filter in filters)
@@ -397,22 +352,6 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
 {
     using Siemens.Automation.ObjectFrame;
 
-    public partial interface IHmiObjects
-    {
-        /// <summary>Creates a new object of the manager's type under the parent.</summary>
-        IHmiObject CreateHmiObject(HmiObjectHandle parent, CreateHmiObjectParameterObject parameters);
-    }
-
-    public abstract partial class HmiObjectManager
-    {
-        public virtual IHmiObject CreateHmiObject(HmiObjectHandle parent, CreateHmiObjectParameterObject parameters)
-        {
-            HmiContext context = (HmiContext)Context;
-            ICoreObject parentObject = HmiObjectHandle.IsNullOrEmpty(parent) ? null : parent.GetCoreObject();
-            ICoreObject core = context.Store.Create(DataTypeName, parameters != null && parameters.Name != null ? parameters.Name : BusinessLogicType.Name, parentObject);
-            return GetHmiObject(core);
-        }
-    }
 }
 
 namespace Siemens.Welrator.Hmi.Utah.Common.Base
@@ -423,12 +362,6 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
     {
     }
 
-    public partial class HmiObjectCollection
-    {
-        public void Dispose()
-        {
-        }
-    }
 }
 
 namespace Siemens.Welrator.Hmi.Utah.Common.Base

@@ -43,3 +43,12 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Services
         public IList<ObjectId> AffectedObjects { get { return m_AffectedObjects; } }
     }
 }
+
+namespace Siemens.Welrator.Hmi.Utah.Common.Services
+{
+    public partial class PEEventProxyEventArgs
+    {
+        /// <summary>What changed for the affected objects.</summary>
+        public Siemens.Automation.DomainModel.ProjectDataModelChangeType ModelChangeTypes { get; set; }
+    }
+}

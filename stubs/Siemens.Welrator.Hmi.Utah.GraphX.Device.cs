@@ -22,6 +22,16 @@ namespace Siemens.Welrator.Hmi.Utah.GraphX
 
     public partial class HmiScreen : IPropertyTable
     {
+        object IPropertyTable.this[object key]
+        {
+            get { return this[(string)key]; }
+            set { this[(string)key] = value; }
+        }
+
+        bool IPropertyTable.Contains(object key)
+        {
+            return this[(string)key] != null;
+        }
     }
 
     /// <summary>The screen item Bar (its properties are the attributes of its core object).</summary>

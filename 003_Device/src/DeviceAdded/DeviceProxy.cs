@@ -12,7 +12,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
     /// properties with the device's ranges ([Range]), defaults ([DefaultValue]) and editors; this base
     /// reads the object's values by name and answers the range and default questions from those attributes.
     /// </summary>
-    public abstract class DeviceProxy : IHmiDeviceProxy
+    public abstract class DeviceProxy : IHmiDeviceProxy, IHmiInstanceProxy, IPropertyAccess
     {
         private IHmiObject m_BaseHmiObject;
 
@@ -204,10 +204,79 @@ namespace Siemens.Welrator.Hmi.Utah.Device
             string s = value as string;
             if (s != null)
             {
+                // a text that the type cannot be read from (e.g. the default text of a text object's handle) stays the text
                 TypeConverter converter = TypeDescriptor.GetConverter(type);
-                return converter.ConvertFromInvariantString(s);
+                return converter.CanConvertFrom(typeof(string)) ? converter.ConvertFromInvariantString(s) : s;
             }
             return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
         }
+
+        #region IHmiInstanceProxy: the proxy stands for its object (the framework hands it out as the object's Proxy)
+
+        Siemens.Automation.ObjectFrame.ICoreObject ICachedObject.CoreObject { get { return m_BaseHmiObject.CoreObject; } }
+        HmiObjectHandle ICachedObject.Handle { get { return m_BaseHmiObject.Handle; } }
+        Siemens.Automation.ObjectFrame.ICoreObject IHmiObject.CoreObject { get { return m_BaseHmiObject.CoreObject; } }
+        HmiObjectHandle IHmiObject.Handle { get { return m_BaseHmiObject.Handle; } }
+        IHmiObject IHmiObject.BaseHmiObject { get { return m_BaseHmiObject; } }
+        IHmiObject IHmiObject.Device { get { return m_BaseHmiObject.Device; } }
+        IHmiObjects IHmiObject.Manager { get { return m_BaseHmiObject.Manager; } }
+        IContext IHmiObject.Context { get { return m_BaseHmiObject.Context; } }
+        IHmiInstanceProxy IHmiObject.Proxy { get { return this; } }
+        bool IHmiObject.IsDeleted { get { return m_BaseHmiObject.IsDeleted; } }
+        Siemens.Automation.ObjectFrame.ICoreObject IHmiObject.Target { get { return m_BaseHmiObject.Target; } }
+        IManagerHost IHmiObject.ManagerHost { get { return m_BaseHmiObject.ManagerHost; } }
+        HmiObjectHandle IHmiObject.Parent { get { return m_BaseHmiObject.Parent; } }
+        bool IHmiObject.IsUndeletable { get { return m_BaseHmiObject.IsUndeletable; } set { m_BaseHmiObject.IsUndeletable = value; } }
+        Type IHmiObject.HmiType { get { return m_BaseHmiObject.HmiType; } }
+        string IHmiObject.SubType { get { return m_BaseHmiObject.SubType; } }
+        IHmiInstanceProxy IHmiObject.InstanceProxy { get { return this; } }
+        string IHmiObject.DisplayNameLocalized { get { return m_BaseHmiObject.DisplayNameLocalized; } }
+        IHmiObject IHmiObject.Environment { get { return m_BaseHmiObject.Environment; } }
+
+        void IHmiObject.Delete()
+        {
+            m_BaseHmiObject.Delete();
+        }
+
+        object IServiceProvider.GetService(Type serviceType)
+        {
+            return m_BaseHmiObject.GetService(serviceType);
+        }
+
+        IContainer ITypeDescriptorContext.Container { get { return null; } }
+        object ITypeDescriptorContext.Instance { get { return this; } }
+        PropertyDescriptor ITypeDescriptorContext.PropertyDescriptor { get { return null; } }
+
+        bool ITypeDescriptorContext.OnComponentChanging()
+        {
+            return true;
+        }
+
+        void ITypeDescriptorContext.OnComponentChanged()
+        {
+        }
+
+        #endregion
+
+        #region IPropertyAccess: the properties as this device shows them
+
+        object IPropertyAccess.GetProperty(string propertyName, out PropertyResults result)
+        {
+            result = PropertyResults.OK;
+            return this[propertyName];
+        }
+
+        PropertyResults IPropertyAccess.SetProperty(string propertyName, object value)
+        {
+            this[propertyName] = value;
+            return PropertyResults.OK;
+        }
+
+        PropertyDescriptor IPropertyAccess.GetPropertyDescriptor(string propertyName)
+        {
+            return TypeDescriptor.GetProperties(this)[propertyName];
+        }
+
+        #endregion
     }
 }

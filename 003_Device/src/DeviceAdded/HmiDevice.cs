@@ -2,7 +2,9 @@ namespace Siemens.Welrator.Hmi.Utah.Device
 {
     using System;
     using System.Collections;
+    using System.Collections.Generic;
     using System.Drawing;
+    using Siemens.Automation.ObjectFrame;
     using Siemens.Welrator.Hmi.Utah.Common.Base;
     using Siemens.Welrator.HwConfiguration.Hmi.Model;
 
@@ -87,5 +89,29 @@ namespace Siemens.Welrator.Hmi.Utah.Device
         public int UserVersion { get { return GetAttribute<int>("UserVersion"); } set { SetAttribute("UserVersion", value); } }
         public bool ViaSystemBus { get { return GetAttribute<bool>("ViaSystemBus"); } set { SetAttribute("ViaSystemBus", value); } }
         public bool ViaTerminalBus { get { return GetAttribute<bool>("ViaTerminalBus"); } set { SetAttribute("ViaTerminalBus", value); } }
+
+        /// <summary>The runtime of the device and its runtime type name.</summary>
+        public HmiApplicationRtId Runtime { get { return GetAttribute<HmiApplicationRtId>("Runtime"); } }
+        public string RuntimeType { get { return GetAttribute<string>("RuntimeType"); } }
+
+        /// <summary>The number of a communication partner (a PLC) of the device, from 1; a new partner is registered after the known ones.</summary>
+        public int GetPartnerId(ICoreObject partner)
+        {
+            List<string> partners = new List<string>((GetAttribute<string>("Partners") ?? string.Empty).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries));
+            int index = partners.IndexOf(partner.Id.ToString());
+            if (index < 0)
+            {
+                partners.Add(partner.Id.ToString());
+                SetAttribute("Partners", string.Join(";", partners.ToArray()));
+                index = partners.Count - 1;
+            }
+            return index + 1;
+        }
+
+        /// <summary>Forgets the registered partners (the device has no connection left).</summary>
+        public void CleanUpPartners()
+        {
+            SetAttribute("Partners", string.Empty);
+        }
     }
 }

@@ -46,11 +46,6 @@ namespace Siemens.Welrator.Hmi.Utah.Device
             get { return GetAttribute<FontStyle>("Device_FontStyles"); }
         }
 
-        public HmiApplicationRtId Runtime
-        {
-            get { return GetAttribute<HmiApplicationRtId>("Runtime"); }
-        }
-
         public HmiObjectHandle Server
         {
             get

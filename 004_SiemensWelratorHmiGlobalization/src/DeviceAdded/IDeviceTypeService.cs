@@ -10,5 +10,8 @@ namespace Siemens.Welrator.Hmi.Utah.Device
 
         /// <summary>The official name of a device type.</summary>
         string GetDeviceOfficalName(Type deviceType);
+
+        /// <summary>The operating system of a runtime type (such as "SCADA RT"); null when it is not known.</summary>
+        string GetDeviceTypeInfoRuntimeOS(string runtimeType);
     }
 }

@@ -8,9 +8,6 @@ namespace Siemens.Welrator.Hmi.Utah.Device
     /// <summary>The runtime languages and fonts of an HMI device (the language and font editor reads and writes them).</summary>
     public partial interface IHmiDevice
     {
-        /// <summary>The runtime (online) languages in their order, as culture names separated by ";".</summary>
-        string OnlineLanguageOrder { get; set; }
-
         /// <summary>The most runtime languages the device takes (negative: no limit).</summary>
         int MaxNumberOnlineLanguages { get; }
 
@@ -25,9 +22,6 @@ namespace Siemens.Welrator.Hmi.Utah.Device
 
         /// <summary>The font styles the device can show.</summary>
         FontStyle AvailableFontStyles { get; }
-
-        /// <summary>The runtime of the device (panel, SCADA server, SCADA client...).</summary>
-        HmiApplicationRtId Runtime { get; }
 
         /// <summary>The server of a SCADA client.</summary>
         HmiObjectHandle Server { get; }

@@ -63,7 +63,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.Dlc
                 {
                     return null;
                 }
-                ICoreContext coreContext = m_WorkingContext.GetService(typeof(ICoreContext)) as ICoreContext;
+                ICoreContext coreContext = (m_WorkingContext.GetService(typeof(ICoreContext)) ?? m_WorkingContext.GetService(typeof(ProjectStore))) as ICoreContext;
                 IServiceProvider root = coreContext != null ? coreContext.EnvironmentRootObject as IServiceProvider : null;
                 return root != null ? root.GetService(typeof(ICultureManager)) as ICultureManager : null;
             }

@@ -52,7 +52,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
             get
             {
                 List<HmiImage> images = new List<HmiImage>();
-                foreach (IHmiObject image in GetHmiObjectCollection(null))
+                foreach (IHmiObject image in GetHmiObjectCollection((IHmiObjectMemberSelector)null))
                 {
                     if (image is HmiImage)
                     {

@@ -94,7 +94,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device {
         /// </summary>
         [System.ComponentModel.Editor("Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorInPlace.UISpinEditor, Siemens.Welrator.Hmi.Common.UI", typeof(System.Drawing.Design.UITypeEditor))]
         [System.ComponentModel.TypeConverter(typeof(Siemens.Welrator.Hmi.Utah.Common.Base.IntegerTypeConverter))]
-        [Siemens.Welrator.Hmi.Utah.Device.Range(
+        [Siemens.Welrator.Hmi.Utah.Common.Base.Range(
                 MinValue = 0,
                 MaxValue = 100)]
         [System.ComponentModel.Description("Size of the empty remaining buffer as a percentage at which the overflow warning is displayed on the operating unit.")]
@@ -123,7 +123,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device {
         /// Display duration for system events.
         /// <para>NotClone: False, NotCompare: False, Serializable: True</para>
         /// </summary>
-        [Siemens.Welrator.Hmi.Utah.Device.Range(
+        [Siemens.Welrator.Hmi.Utah.Common.Base.Range(
                 MinValue = 0,
                 MaxValue = 255)]
         [System.ComponentModel.Editor("Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorInPlace.UISpinEditor, Siemens.Welrator.Hmi.Common.UI", typeof(System.Drawing.Design.UITypeEditor))]
@@ -154,7 +154,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device {
         /// Types of system events that can be entered in the alarm buffer.
         /// <para>NotClone: False, NotCompare: False, Serializable: True</para>
         /// </summary>
-        [Siemens.Welrator.Hmi.Utah.Device.Range(new object[] {
+        [Siemens.Welrator.Hmi.Utah.Common.Base.Range(new object[] {
                 Siemens.Welrator.Hmi.Utah.Alarm.SystemEventTypes.None})]
         [System.ComponentModel.DefaultValue(Siemens.Welrator.Hmi.Utah.Alarm.SystemEventTypes.None)]
         [System.ComponentModel.Description("Types of system events that can be used on this device at runtime.")]

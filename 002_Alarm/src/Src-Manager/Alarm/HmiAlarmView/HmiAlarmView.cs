@@ -38,7 +38,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
                     s_HmiTextTypeProperties.Add("ColumnTextClassName");
                     s_HmiTextTypeProperties.Add("ColumnTextDate");
                     s_HmiTextTypeProperties.Add("ColumnTextDevice");
-                    s_HmiTextTypeProperties.Add("ColumnTextDevice");
+                    s_HmiTextTypeProperties.Add("ColumnTextDiagnosable");
                     s_HmiTextTypeProperties.Add("ColumnTextAckGroup");
                     s_HmiTextTypeProperties.Add("ColumnTextNumber");
                     s_HmiTextTypeProperties.Add("ColumnTextAlarmState");
@@ -470,7 +470,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
                 if (handle == null)
                 {
                     IHmiText hmiText = null;
-                    hmiText = base.CreateHmiText(temp, string.Empty, string.Empty, true);
+                    hmiText = (IHmiText)base.CreateHmiText(temp, string.Empty, string.Empty, true);
                     if (hmiText != null)
                     {
                         HmiObjectHandle textHandle = ((IHmiObject)hmiText).Handle;
