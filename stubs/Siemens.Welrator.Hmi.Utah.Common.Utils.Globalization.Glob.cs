@@ -1,4 +1,5 @@
 // Stand-in for the engineering platform (Siemens.Welrator.Hmi.Utah.Common.Utils.Globalization): not part of this product.
+// Additions for 004_SiemensWelratorHmiGlobalization.
 namespace Siemens.Welrator.Hmi.Utah.Common.Utils.Globalization
 {
     using System.Drawing;

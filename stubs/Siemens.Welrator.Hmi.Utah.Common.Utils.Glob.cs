@@ -1,4 +1,5 @@
 // Stand-in for the engineering platform (Siemens.Welrator.Hmi.Utah.Common.Utils): not part of this product.
+// Additions for 004_SiemensWelratorHmiGlobalization.
 // The help of the HMI editors: help ids and topic texts come from the help files, which the stand-in has
 // not: an id is not found (-1) and a topic has no text.
 namespace Siemens.Welrator.Hmi.Utah.Common.Utils

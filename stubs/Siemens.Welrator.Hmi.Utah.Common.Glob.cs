@@ -1,4 +1,5 @@
 // Stand-in for the engineering platform (Siemens.Welrator.Hmi.Utah.Common): not part of this product.
+// Additions for 004_SiemensWelratorHmiGlobalization.
 // The configuration of the installation (its folders) and the error log (written to the console).
 namespace Siemens.Welrator.Hmi.Utah.Common
 {
