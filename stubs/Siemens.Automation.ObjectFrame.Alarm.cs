@@ -870,6 +870,12 @@ namespace Siemens.Automation.ObjectFrame
         /// <summary>Inserts a target into a relation at the index (at the end when the index is past it).</summary>
         public void InsertLink(string relationName, ICoreObject target, int index)
         {
+            if (relationName.EndsWith("_Inverse", StringComparison.Ordinal))
+            {
+                // a link of an inverse relation is the target's link of the forward relation to this object
+                target.InsertLink(relationName.Substring(0, relationName.Length - "_Inverse".Length), this, int.MaxValue);
+                return;
+            }
             IList<ICoreObject> targets = GetRelation(relationName);
             targets.Insert(Math.Max(0, Math.Min(index, targets.Count)), target);
             OnChanged(relationName);

@@ -216,7 +216,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
 
         public object GetService(Type serviceType)
         {
-            return PeWorkingContext.GetService(serviceType) ?? PeCoreContext.GetService(serviceType);
+            return serviceType == typeof(IManagerHost) ? ManagerHost : PeWorkingContext.GetService(serviceType) ?? PeCoreContext.GetService(serviceType);
         }
 
         public T GetService<T>() where T : class
@@ -1779,7 +1779,21 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
             {
                 CollectionParams = new HmiObjectCollectionParams(Siemens.Automation.ObjectFrame.CollectionFlag.None);
             }
-            Device = memberSelector != null ? memberSelector.Device : null;
+            Device = memberSelector != null ? memberSelector.Device ?? DeviceOfTarget(memberSelector) : null;
+        }
+
+        /// <summary>The device whose target a target filter of the member selector names.</summary>
+        private static IHmiObject DeviceOfTarget(IHmiObjectMemberSelector memberSelector)
+        {
+            foreach (IMemberSelectorFilter filter in memberSelector.Filters)
+            {
+                TargetFilter targetFilter = filter as TargetFilter;
+                if (targetFilter != null)
+                {
+                    return HmiObjectConstants.GetHmiDeviceFromTarget(targetFilter.Target);
+                }
+            }
+            return null;
         }
 
         public IHmiObjectMemberSelector MemberSelector { get; protected set; }
@@ -1838,7 +1852,31 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         {
         }
 
-        public ICoreObjectCollection CoreCollection { get; protected set; }
+        private ICoreObjectCollection m_CoreCollection;
+        private bool m_CreatingCoreCollection;
+
+        /// <summary>The core objects of the collection (made by CreateCoreCollection when first asked for).</summary>
+        public ICoreObjectCollection CoreCollection
+        {
+            get
+            {
+                if (m_CoreCollection == null && !m_CreatingCoreCollection)
+                {
+                    m_CreatingCoreCollection = true;
+                    try
+                    {
+                        CreateCoreCollection();
+                    }
+                    finally
+                    {
+                        m_CreatingCoreCollection = false;
+                    }
+                }
+                return m_CoreCollection;
+            }
+            protected set { m_CoreCollection = value; }
+        }
+
         public IHmiObjects Manager { get; protected set; }
         public IHmiObject Device { get; protected set; }
         public bool ReturnBase { get; protected set; }

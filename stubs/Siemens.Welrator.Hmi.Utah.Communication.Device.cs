@@ -56,7 +56,7 @@ namespace Siemens.Welrator.Hmi.Utah.Communication
         public string NodeName { get { return GetAttribute<string>("NodeName"); } }
         public bool Online { get { return GetAttribute<bool>("Online"); } set { SetAttribute("Online", value); } }
         public string ParametersDescription { get { return GetAttribute<string>("ParametersDescription"); } }
-        public ICoreObject Partner { get { return GetAttribute<ICoreObject>("Partner"); } }
+        public ICoreObject Partner { get { return CoreObject != null ? CoreObject.GetLinkedObject("Partner") : null; } }
         public string PartnerName { get { return GetAttribute<string>("PartnerName"); } }
         public string PartnerSubtype { get { return GetAttribute<string>("PartnerSubtype"); } }
         public string PhysicId { get { return GetAttribute<string>("PhysicId"); } set { SetAttribute("PhysicId", value); } }

@@ -28,7 +28,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
         public static class InRelations
         {
             /// <summary>The HMI properties that belong to the controller alarm (the object).</summary>
-            public const string ControllerAlarmHmiPropertiesRelation = "ControllerAlarmHmiProperties_Inverse";
+            public const string ControllerAlarmHmiPropertiesRelation = CoreAlarmRelation + "_Inverse";
 
             /// <summary>The HMI properties whose connection is the object.</summary>
             public const string HmiConnectionRelation_Inverse = "HmiConnection_Inverse";

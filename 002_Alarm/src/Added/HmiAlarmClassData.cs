@@ -27,8 +27,8 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
         /// <summary>The relations that point to objects of this kind.</summary>
         public static class InRelations
         {
-            /// <summary>The HMI alarm classes mapped from the PLC alarm class (the object).</summary>
-            public const string HmiAlarmClassPeAlarmClassRelation_Inverse = "HmiOnlyAlarmClassPeAlarmClassRelation_Inverse";
+            /// <summary>The HMI alarm classes mapped from the PLC alarm class (the object): those whose CommonAlarmClass it is.</summary>
+            public const string HmiAlarmClassPeAlarmClassRelation_Inverse = "CommonAlarmClass_Inverse";
         }
     }
 }

@@ -41,7 +41,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
         {
             if (value is AlarmViewBasicSource || value is int)
             {
-                if (value is int && (int)value > Enum.GetValues(typeof(AlarmViewBasicSource)).GetLength(0))
+                if (value is int && (int)value >= Enum.GetValues(typeof(AlarmViewBasicSource)).GetLength(0))
                     return null;
 
 
