@@ -33,7 +33,6 @@ namespace Siemens.Welrator.Hmi.Utah.Device
         public abstract IHmiDeviceProxy CreateProxy(IHmiObject hmiObject);
 
         /// <summary>The name of the object.</summary>
-        [Browsable(false)]
         public string Name
         {
             get { return m_BaseHmiObject != null ? m_BaseHmiObject.Name : null; }
