@@ -44,6 +44,7 @@ namespace Example
                 ICoreObject plcAlarm = session.Store.AllObjects().First(o => o.Name == change[0] && o.IsTypeOf(Siemens.Welrator.AlarmServices.AlarmServicesDlc.ControllerAlarmType));
                 ICoreObject plcClass = session.Store.AllObjects().First(o => o.Name == change[1] && o.IsTypeOf(Siemens.Welrator.AlarmServices.AlarmServicesDlc.AlarmClassType));
                 HmiObject hmiAlarm = alarms.First(a => a.Name == change[0]);
+                hmiAlarm.ObjectChangedEvent += (sender, e) => Console.WriteLine("HMI alarm " + hmiAlarm.Name + " changed: " + e.Attribute);
                 Console.WriteLine("PLC alarm " + plcAlarm.Name + ": AlarmClass = " + plcClass.Name);
                 plcAlarm.RemoveLink("AlarmClass", plcAlarm.GetLinkedObject("AlarmClass"));
                 plcAlarm.AddLink("AlarmClass", plcClass);

@@ -459,7 +459,30 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
             set { CoreObject.Name = value; }
         }
 
-        public event ObjectChangedEventHandler ObjectChangedEvent;
+        private ObjectChangedEventHandler m_ObjectChangedEvent;
+
+        /// <summary>The object's changes; the first listener to come and the last to go are told to the object (OnChangedEventListenerStateChanged).</summary>
+        public event ObjectChangedEventHandler ObjectChangedEvent
+        {
+            add
+            {
+                bool first = m_ObjectChangedEvent == null;
+                m_ObjectChangedEvent += value;
+                if (first && m_ObjectChangedEvent != null)
+                {
+                    OnChangedEventListenerStateChanged(true);
+                }
+            }
+            remove
+            {
+                bool had = m_ObjectChangedEvent != null;
+                m_ObjectChangedEvent -= value;
+                if (had && m_ObjectChangedEvent == null)
+                {
+                    OnChangedEventListenerStateChanged(false);
+                }
+            }
+        }
 
         /// <summary>Binds the business object to its core object, manager and device (done by the manager).</summary>
         internal void SetupBusinessLogic(ICoreObject coreObject, IHmiObjects manager, IHmiObject device)
@@ -615,7 +638,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
 
         protected virtual void OnObjectChanged(AffectedCategories affectedCategory, string propertyName, object oldValue, CoreObjectEventArgs coreArgs)
         {
-            ObjectChangedEventHandler handler = ObjectChangedEvent;
+            ObjectChangedEventHandler handler = m_ObjectChangedEvent;
             if (handler != null)
             {
                 handler(this, new ObjectChangedEventArgs(CoreObject, propertyName, oldValue));

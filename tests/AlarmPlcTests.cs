@@ -17,7 +17,7 @@ namespace Tests
         }
 
         [Fact]
-        public void A4_ControllerAlarmsMirrorThePlcAlarmsWithTheirHmiPropertiesAndFollowAClassChange()
+        public void A4_ControllerAlarmsMirrorThePlcAlarmsWithTheirHmiPropertiesAndReportAndFollowAClassChange()
         {
             StringWriter output = new StringWriter();
             TextWriter console = Console.Out;
@@ -38,6 +38,9 @@ namespace Tests
             Assert.Contains("  PartnerName = PLC_1\n", blocks[0]);
             Assert.Contains("  DisplaySuppressionMask = 0x00000000\n", blocks[1]);
             Assert.Contains("PLC alarm Pump_Failure: AlarmClass = Plc_Warnings\n", blocks[1]);
+            string afterChange = blocks[1].Substring(blocks[1].IndexOf("PLC alarm Pump_Failure:", StringComparison.Ordinal));
+            Assert.Contains("HMI alarm Pump_Failure changed: AlarmClass\n", afterChange);
+            Assert.Contains("HMI alarm Pump_Failure changed: CommonAlarmClass\n", afterChange);
             Assert.Contains("  CommonAlarmClass = Plc_Warnings\n", blocks[2]);
         }
 
