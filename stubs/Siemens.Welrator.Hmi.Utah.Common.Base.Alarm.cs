@@ -369,7 +369,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         [Browsable(false)]
         public virtual string SubType { get { return CoreObject != null ? CoreObject.GetAttributeValue("Subtype") as string : null; } }
         [Browsable(false)]
-        public IHmiInstanceProxy InstanceProxy { get { return Proxy; } }
+        public IHmiInstanceProxy InstanceProxy { get { return Proxy ?? PlainInstanceProxy; } }
         [Browsable(false)]
         public virtual string DisplayNameLocalized { get { return Name; } }
 
@@ -2917,7 +2917,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         }
     }
 
-    /// <summary>The failure priority of a system alarm (created by its type's CreateInstance).</summary>
+    /// <summary>An object that creates an instance of what it stands for (the base of HmiObjectHandle).</summary>
     public partial class HmiFailurePriority
     {
         public virtual object CreateInstance()

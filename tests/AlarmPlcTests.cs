@@ -45,6 +45,15 @@ namespace Tests
         }
 
         [Fact]
+        public void AClassFilterShowsTheClassesOfADeviceWithControllerAlarmsByName()
+        {
+            AlarmSession session = AlarmSession.Open(Data("plc.xml"));
+            HmiTypeDescriptorContext context = new HmiTypeDescriptorContext(session.Find("Plc_Warnings"), null);
+
+            Assert.Equal("In ( Plc_Faults, Plc_Warnings ).", new FilterStringTypeConverter().ConvertToString(context, CultureInfo.InvariantCulture, "CLASS IN (7, 8)"));
+        }
+
+        [Fact]
         public void DisplayClassesReadAndWriteAsRanges()
         {
             DisplayClassTypeConverter converter = new DisplayClassTypeConverter();

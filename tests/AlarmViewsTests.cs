@@ -40,6 +40,7 @@ namespace Tests
             Assert.Equal(new[] { "Date", "Time", "Number", "State", "Class", "Alarm text 1" }, columns.Select(c => c.DisplayName).ToArray());
             Assert.Equal("Between 10 and 20.", AlarmViewSession.GridText(item, columns.GetByID((int)AlarmBlockID.AlarmNumber), "FilterStringSql"));
             Assert.Equal("In ( Came in, Went out ).", AlarmViewSession.GridText(item, columns.GetByID((int)AlarmBlockID.AlarmState), "FilterStringSql"));
+            Assert.Equal("In ( Errors ).", AlarmViewSession.GridText(item, columns.GetByID((int)AlarmBlockID.AlarmClass), "FilterStringSql"));
             Assert.Contains("Motor on(7): Process value 1; Value; Process value 2; Text",
                 AlarmViewSession.Documentation(((ISupportLocalizedPropertyValues)item).GetLocalizedPropertyValue("OperatorAlarmConfigCollection")));
 

@@ -725,7 +725,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
                         case "": dataTypes.Add(column.Key, XmlConfig.AlarmBlockDataType.NoEdit); break;
                         case "DATETIME": dataTypes.Add(column.Key, XmlConfig.AlarmBlockDataType.Date); break;
                         case "TIMEDATE": dataTypes.Add(column.Key, XmlConfig.AlarmBlockDataType.Time); break;
-                        case "STATE": dataTypes.Add(column.Key, XmlConfig.AlarmBlockDataType.MaskedWord); break;
+                        case "STATE": case "CLASS": dataTypes.Add(column.Key, XmlConfig.AlarmBlockDataType.MaskedWord); break;
                         case "MSGNR": case "AGNR": case "PRIORITY": dataTypes.Add(column.Key, XmlConfig.AlarmBlockDataType.Integers); break;
                         default: dataTypes.Add(column.Key, column.Value.StartsWith("PVALUE") ? XmlConfig.AlarmBlockDataType.Integers : XmlConfig.AlarmBlockDataType.TextList); break;
                     }
