@@ -44,7 +44,9 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         PassingInvalidReasonRequired = 1 << 6,
         StructureAssignment = 1 << 7,
         UiLogicValueSetting = 1 << 8,
-        ValueChange = 1 << 9
+        ValueChange = 1 << 9,
+        // the field dialogs of 004 validate while the user types
+        Typing = 1 << 10
     }
 
     [Flags]
@@ -87,7 +89,10 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         TypeCheck = 1 << 12,
         ValidationByErrorMessage = 1 << 13,
         ValidationByType = 1 << 14,
-        Warning = 1 << 15
+        Warning = 1 << 15,
+        // the field dialogs of 004 name these two (validation when the focus changes / while typing)
+        OnFocusChange = Delayed,
+        OnTyping = Immediate
     }
 
     [Flags]

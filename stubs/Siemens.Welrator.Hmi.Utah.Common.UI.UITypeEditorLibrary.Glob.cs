@@ -236,7 +236,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorLibrary
         {
             TypeDescriptorContext = context;
             System.Windows.Forms.Design.IWindowsFormsEditorService service = provider != null ? provider.GetService(typeof(System.Windows.Forms.Design.IWindowsFormsEditorService)) as System.Windows.Forms.Design.IWindowsFormsEditorService : null;
-            Control control = HostedControl(value);
+            Control control = HostedControl(context, provider, value);
             TemplateUIEditorControl editorControl = control as TemplateUIEditorControl;
             bool changed = false;
             if (editorControl != null)

@@ -44,6 +44,52 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
             return selector;
         }
 
+        /// <summary>True when the tag's data type is one of the tag data types (the field dialogs of 004 check against those of the field infos).</summary>
+        internal static bool IsMasterDataTypeValid(HmiObjectHandle tag, InternalDataTypes[] dataTypes)
+        {
+            return DataTypeHelper.IsMasterDataTypeValid(tag, dataTypes);
+        }
+
+        internal static bool IsMasterDataTypeValid(HmiObjectHandle tag, InternalDataTypes[] dataTypes, bool allowArrays)
+        {
+            return DataTypeHelper.IsMasterDataTypeValid(tag, dataTypes, allowArrays);
+        }
+
+        /// <summary>The selector of the tags with one of the tag data types (those that an alarm data type stands for).</summary>
+        internal static IHmiObjectMemberSelector BuildMasterDataTypeSelector(IHmiTagManager tagManager, IHmiObject hmiObject, InternalDataTypes[] dataTypes, uint mask, bool requireAreaPointer)
+        {
+            List<AlarmDataTypes> alarmDataTypes = new List<AlarmDataTypes>();
+            foreach (InternalDataTypes dataType in dataTypes ?? new InternalDataTypes[0])
+            {
+                AlarmDataTypes alarmDataType = ToAlarmDataType(dataType);
+                if (alarmDataType != AlarmDataTypes.None && !alarmDataTypes.Contains(alarmDataType))
+                {
+                    alarmDataTypes.Add(alarmDataType);
+                }
+            }
+            return BuildMasterDataTypeSelector(tagManager, hmiObject, alarmDataTypes.ToArray(), mask, requireAreaPointer);
+        }
+
+        private static AlarmDataTypes ToAlarmDataType(InternalDataTypes dataType)
+        {
+            switch (dataType)
+            {
+                case InternalDataTypes.Bool: case InternalDataTypes.Boolean: return AlarmDataTypes.Bool;
+                case InternalDataTypes.PlcByte: case InternalDataTypes.Byte: case InternalDataTypes.BYTE: return AlarmDataTypes.Byte;
+                case InternalDataTypes.PlcWord: case InternalDataTypes.WORD: return AlarmDataTypes.Word;
+                case InternalDataTypes.DWORD: return AlarmDataTypes.DWord;
+                case InternalDataTypes.SInteger8: case InternalDataTypes.Integer8: case InternalDataTypes.SByte: case InternalDataTypes.SINT: return AlarmDataTypes.SInt;
+                case InternalDataTypes.SInteger16: case InternalDataTypes.Integer16: case InternalDataTypes.Integer: case InternalDataTypes.INT: return AlarmDataTypes.Int;
+                case InternalDataTypes.SInteger32: case InternalDataTypes.Integer32: case InternalDataTypes.DINT: return AlarmDataTypes.DInt;
+                case InternalDataTypes.UInteger8: case InternalDataTypes.Unsigned8: case InternalDataTypes.USINT: return AlarmDataTypes.USInt;
+                case InternalDataTypes.UInteger16: case InternalDataTypes.Unsigned16: case InternalDataTypes.UINT: return AlarmDataTypes.UInt;
+                case InternalDataTypes.UInteger32: case InternalDataTypes.Unsigned32: case InternalDataTypes.UDINT: return AlarmDataTypes.UDInt;
+                case InternalDataTypes.Floating32: case InternalDataTypes.Float: case InternalDataTypes.REAL: return AlarmDataTypes.Real;
+                case InternalDataTypes.PlcDateTimeByte8: return AlarmDataTypes.DateTime;
+                default: return AlarmDataTypes.None;
+            }
+        }
+
         private static bool TryGetDataType(ICoreObject tag, out AlarmDataTypes dataType)
         {
             string name = tag.GetAttributeValue("DataType") as string;

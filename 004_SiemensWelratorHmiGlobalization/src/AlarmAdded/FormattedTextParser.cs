@@ -12,7 +12,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
     /// </summary>
     public class FormattedTextParser
     {
-        private static readonly Regex s_Field = new Regex("<SpecFTI>.*?</SpecFTI>", RegexOptions.Singleline);
+        private static readonly Regex s_Field = new Regex("<SpecFTI\\b[^>]*>.*?</SpecFTI>", RegexOptions.Singleline);
         private static readonly Regex s_FieldType = new Regex("<SpecFT>(.*?)</SpecFT>", RegexOptions.Singleline);
 
         private readonly IWorkingContext m_WorkingContext;

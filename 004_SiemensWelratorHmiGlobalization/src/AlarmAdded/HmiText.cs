@@ -35,5 +35,26 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
                 return texts;
             }
         }
+
+        public string Text
+        {
+            get
+            {
+                string text = CoreText[CultureInfo.CurrentUICulture];
+                return string.IsNullOrEmpty(text) ? DefaultText : text;
+            }
+        }
+
+        public string DefaultText
+        {
+            get
+            {
+                foreach (CultureInfo culture in CoreText.AllCultures)
+                {
+                    return CoreText[culture];
+                }
+                return string.Empty;
+            }
+        }
     }
 }

@@ -11,5 +11,11 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
 
         /// <summary>The text in each language it has.</summary>
         System.Collections.Generic.IDictionary<CultureInfo, string> TextDictionary { get; }
+
+        /// <summary>The text in the current language (else in its first language).</summary>
+        string Text { get; }
+
+        /// <summary>The text in its first language (the one its fields are kept in).</summary>
+        string DefaultText { get; }
     }
 }

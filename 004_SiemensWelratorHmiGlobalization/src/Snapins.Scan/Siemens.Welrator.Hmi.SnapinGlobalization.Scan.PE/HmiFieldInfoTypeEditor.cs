@@ -4,7 +4,10 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization {
     using System.Windows.Forms;
     using Siemens.Automation.Basics;
     using Siemens.Automation.Basics.DataBinding;
+    using Siemens.Automation.CommonServices;
     using Siemens.Automation.CommonServices.FormattedText;
+    using Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorLibrary;
+    using Form = System.Windows.Forms.Form;
     using Siemens.Automation.ObjectFrame;
     using Siemens.Automation.UI.Controls;
     using Siemens.Welrator.Hmi.Utah.Common.Base;

@@ -10,6 +10,7 @@ using Siemens.Welrator.Hmi.Utah.Common.UI.Controls;
 using Siemens.Welrator.Hmi.Utah.Common.Workspace;
 using Siemens.Welrator.Hmi.Utah.Common.Workspace.Attributes;
 using Siemens.Automation.ObjectFrame;
+using Siemens.Automation.CommonServices;
 
 namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
 {

@@ -1638,7 +1638,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
                         }
                     }
 
-                    string localizedValue = Siemens.Welrator.Hmi.Utah.Common.Localize.StringLocalizer.GetString(propertyValue.GetType(), enumName);
+                    string localizedValue = StringLocalizer.GetString(propertyValue.GetType(), enumName);
                     EnumComboBoxItem item = new EnumComboBoxItem(enumName, localizedValue);
                     control.Items.Add(item);
 

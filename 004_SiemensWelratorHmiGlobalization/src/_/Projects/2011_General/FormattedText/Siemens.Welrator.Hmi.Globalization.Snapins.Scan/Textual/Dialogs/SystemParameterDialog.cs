@@ -10,6 +10,7 @@ using Siemens.Automation.UI.Controls;
 using Siemens.Welrator.Hmi.Utah.Common.UI.Controls;
 using Siemens.Welrator.Hmi.Utah.Common.Base;
 using Siemens.Automation.ObjectFrame;
+using Siemens.Automation.CommonServices;
 using Siemens.Automation.CommonServices.HMI;
 using Siemens.Welrator.Hmi.Utah.Alarm;
 

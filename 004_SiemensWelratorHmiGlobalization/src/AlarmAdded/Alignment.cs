@@ -1,0 +1,12 @@
+namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
+{
+    /// <summary>The alignment of a field's value in a formatted text (None: as the value comes, without padding).</summary>
+    public enum Alignment
+    {
+        None = 0,
+        Left,
+        Right,
+        Centered,
+        Unchanged
+    }
+}

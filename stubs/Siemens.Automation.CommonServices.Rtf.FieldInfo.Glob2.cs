@@ -1,0 +1,132 @@
+// Stand-in for the engineering platform (Siemens.Automation.CommonServices.Rtf.FieldInfo): not part of this product.
+// Additions for the field dialogs of 004_SiemensWelratorHmiGlobalization: the platform's field info offers
+// its link list as ILink (its links as IReference), its format as IFieldFormat, and its kind, keyword, id
+// and serialized form.
+namespace Siemens.Automation.CommonServices.Rtf.FieldInfo
+{
+    using System;
+    using System.Collections.Generic;
+    using Siemens.Automation.ObjectFrame;
+    using Siemens.Welrator.Hmi.Utah.Common.Base;
+
+    public abstract partial class RtFieldFormat : IFieldFormat
+    {
+        /// <summary>The format's properties by format attribute (those that the attributes name).</summary>
+        public Dictionary<FormatType, object> FormatAttributes
+        {
+            get
+            {
+                Dictionary<FormatType, object> attributes = new Dictionary<FormatType, object>();
+                foreach (KeyValuePair<string, object> property in GetPropertyNamesAndTypes())
+                {
+                    FormatType formatType;
+                    if (Enum.TryParse(property.Key, out formatType))
+                    {
+                        attributes[formatType] = property.Value;
+                    }
+                }
+                return attributes;
+            }
+            set
+            {
+                Dictionary<string, string> values = new Dictionary<string, string>();
+                foreach (KeyValuePair<FormatType, object> attribute in value)
+                {
+                    values[attribute.Key.ToString()] = Convert.ToString(attribute.Value, System.Globalization.CultureInfo.InvariantCulture);
+                }
+                SetPropertyValues(values);
+            }
+        }
+    }
+
+    public abstract partial class ReferenceLinkListBase : ILink
+    {
+        /// <summary>The main link of the field.</summary>
+        public IReference Reference
+        {
+            get { return Count > MainIndex && MainIndex >= 0 ? Links[MainIndex] : null; }
+        }
+
+        /// <summary>The first link besides the main one (e.g. the tag of a text list field).</summary>
+        public IReference Subreference
+        {
+            get
+            {
+                for (int i = 0; i < Count; i++)
+                {
+                    if (i != MainIndex)
+                    {
+                        return Links[i];
+                    }
+                }
+                return null;
+            }
+        }
+    }
+
+    public partial class ReferenceLink : IReference
+    {
+        /// <summary>The linked object, found by its id in the project of the text.</summary>
+        public ICoreObject GetObject(ICoreObject coreText)
+        {
+            if (coreText == null || string.IsNullOrEmpty(ObjectId))
+            {
+                return null;
+            }
+            return coreText.Store.Find(new ObjectId(ObjectId.Trim('{', '}')));
+        }
+
+        public void SetObject(ICoreObject referencedObject, ICoreObject coreText)
+        {
+            ObjectId = referencedObject != null ? referencedObject.Id.ToString() : string.Empty;
+        }
+
+        public void RemoveObject(ICoreObject coreText)
+        {
+            ObjectId = string.Empty;
+        }
+    }
+
+    public abstract partial class ReferenceFieldInfo
+    {
+        public ILink Link
+        {
+            get { return ReferenceLinkList; }
+        }
+
+        public IFieldFormat Format
+        {
+            get { return FieldFormat; }
+        }
+
+        /// <summary>The kind of the field (the dialog that edits it).</summary>
+        public DomainType FieldInfoDomainType { get; set; }
+
+        /// <summary>Whether the field stands for a keyword (a system parameter).</summary>
+        public bool IsKeyword
+        {
+            get { return FieldInfoDomainType == DomainType.SystemParameter; }
+        }
+
+        public Keyword Keyword { get; set; }
+
+        /// <summary>The id of the field in its text (0: none yet).</summary>
+        public int Id { get; set; }
+
+        /// <summary>The field as it is stored in the text: its data with its kind and id.</summary>
+        public string Serialize()
+        {
+            string data = SerializeFieldInfo(true);
+            string attributes = string.Format(" domain=\"{0}\"", FieldInfoDomainType);
+            if (Id != 0)
+            {
+                attributes += string.Format(" id=\"{0}\"", Id);
+            }
+            if (IsKeyword)
+            {
+                attributes += string.Format(" keyword=\"{0}\"", Keyword);
+            }
+            return data.StartsWith("<SpecFTI") ? data.Insert("<SpecFTI".Length, attributes) : data;
+        }
+    }
+}
