@@ -1,6 +1,6 @@
 // The start of 004_SiemensWelratorHmiGlobalization: the Utah framework creates the part's [UtahManager],
 // [UtahSnapIn] and [UtahSnapInService] classes; the suite hands them the project's context and sends the
-// commands that open the part's editors (README: jobs G1-G4).
+// commands that open the part's editors (README: jobs G1-G5).
 namespace Example
 {
     using System;
@@ -577,6 +577,235 @@ namespace Example
                 ViewHost.Run(editor, "Languages and fonts", CloseAfter(args));
             }
             return 0;
+        }
+    }
+}
+
+namespace Example
+{
+    using System;
+    using System.ComponentModel;
+    using System.Globalization;
+    using System.Text.RegularExpressions;
+    using System.Windows.Forms;
+    using Siemens.Automation.Basics;
+    using Siemens.Automation.Basics.DataBinding;
+    using Siemens.Automation.CommonServices;
+    using Siemens.Automation.CommonServices.FormattedText;
+    using Siemens.Automation.ObjectFrame;
+    using Siemens.Automation.UI.Controls;
+    using Siemens.Welrator.Hmi.Utah.Common.Base;
+    using Siemens.Welrator.Hmi.Utah.Globalization;
+    using Siemens.Welrator.Hmi.Utah.Globalization.FormattedText;
+
+    /// <summary>The property of the field in the text (the placeholder the editor writes to): the field is replaced in the text's language.</summary>
+    public sealed class FieldPlaceHolder : IPropertyAdapter
+    {
+        private readonly IHmiText m_Text;
+        private readonly CultureInfo m_Culture;
+        private string m_Field;
+
+        public FieldPlaceHolder(IHmiText text, CultureInfo culture, string field)
+        {
+            m_Text = text;
+            m_Culture = culture;
+            m_Field = field;
+        }
+
+        public string PropertyName { get { return "Field"; } }
+        public object PropertyOwner { get { return m_Text; } }
+        public bool ReadOnly { get { return false; } }
+        public bool Browsable { get { return true; } }
+        public bool Enable { get { return true; } }
+        public TypeConverter TypeConverter { get { return null; } }
+        public object TypeEditor { get { return null; } }
+        public event EventHandler<PropertyAdapterUpdateEventArgs> PropertyChanged;
+
+        /// <summary>The serialized field that the editor wrote (null until it writes).</summary>
+        public string Written { get; private set; }
+
+        public object PropertyValue
+        {
+            get { return new XmlString(m_Field); }
+            set { SetValueWithoutCommand(value); }
+        }
+
+        public void SetValueWithoutCommand(object value)
+        {
+            string field = ((XmlString)value).Value;
+            string text = m_Text[m_Culture] ?? string.Empty;
+            int at = text.IndexOf(m_Field, StringComparison.Ordinal);
+            m_Text[m_Culture] = at < 0 ? text + field : text.Substring(0, at) + field + text.Substring(at + m_Field.Length);
+            m_Field = field;
+            Written = field;
+            if (PropertyChanged != null)
+            {
+                PropertyChanged(this, null);
+            }
+        }
+    }
+
+    /// <summary>The services the property editor hands a type editor: its working context and its drop-down form.</summary>
+    public sealed class FieldEditorServices : IServiceProvider
+    {
+        private readonly IWorkingContext m_WorkingContext;
+        private readonly DropDownDialogForm m_Form;
+
+        public FieldEditorServices(IWorkingContext workingContext, DropDownDialogForm form)
+        {
+            m_WorkingContext = workingContext;
+            m_Form = form;
+        }
+
+        public object GetService(Type serviceType)
+        {
+            if (serviceType == typeof(IWorkingContext))
+            {
+                return m_WorkingContext;
+            }
+            if (serviceType == typeof(IPEWindowsFormsEditorService) || serviceType == typeof(System.Windows.Forms.Design.IWindowsFormsEditorService))
+            {
+                return m_Form;
+            }
+            return null;
+        }
+    }
+
+    /// <summary>The field of an alarm's text that the field dialog of a kind edits, and the editor that opens it.</summary>
+    public sealed class FieldEditing
+    {
+        private static readonly Regex s_Field = new Regex("<SpecFTI\\b[^>]*>.*?</SpecFTI>", RegexOptions.Singleline);
+
+        /// <summary>The kinds by the names the user gives (tag, tag-display-format, control-tag, text-list, system-parameter, discrete-parameter, analog-parameter).</summary>
+        public static DomainType Kind(string name)
+        {
+            switch (name.ToLowerInvariant())
+            {
+                case "tag": return DomainType.TagValue;
+                case "tag-display-format": return DomainType.TagDisplayFormat;
+                case "control-tag": return DomainType.ControlTag;
+                case "text-list": return DomainType.TextListValue;
+                case "system-parameter": return DomainType.SystemParameter;
+                case "discrete-parameter": return DomainType.DiscreteAlarmParameter;
+                case "analog-parameter": return DomainType.AnalogAlarmParameter;
+                default: throw new ArgumentException("Unknown field kind '" + name + "'.");
+            }
+        }
+
+        public FieldEditing(AlarmSession session, HmiObject alarm, DomainType kind)
+        {
+            Session = session;
+            Alarm = alarm;
+            session.WorkingContext.AddService(typeof(IContext), session.Context);
+            session.WorkingContext.AddService(typeof(IHmiHelp), Siemens.Welrator.Hmi.Utah.Common.Utils.HelpIDResolver.GetInstance().IHelp);
+            HmiObjectHandle textHandle = (HmiObjectHandle)alarm.GetType().GetProperty("AlarmText").GetValue(alarm, null);
+            CoreText = textHandle.CoreObject;
+            Text = (IHmiText)textHandle.GetHmiBaseObject();
+            foreach (CultureInfo culture in session.Store.CultureManager.Cultures)
+            {
+                Culture = culture;
+                break;
+            }
+            foreach (Match match in s_Field.Matches(Text[Culture] ?? string.Empty))
+            {
+                if (FieldInfoFactory.GenerateFieldInfo(match.Value, session.WorkingContext).FieldInfoDomainType == kind)
+                {
+                    Field = match.Value;
+                    break;
+                }
+            }
+            if (Field == null)
+            {
+                throw new ArgumentException("The text of '" + alarm.Name + "' has no field of kind " + kind + ".");
+            }
+            PlaceHolder = new FieldPlaceHolder(Text, Culture, Field);
+            Form = new DropDownDialogForm();
+            Form.Text = alarm.Name + ": " + kind;
+        }
+
+        public AlarmSession Session { get; private set; }
+        public HmiObject Alarm { get; private set; }
+        public ICoreObject CoreText { get; private set; }
+        public IHmiText Text { get; private set; }
+        public CultureInfo Culture { get; private set; }
+        public string Field { get; private set; }
+        public FieldPlaceHolder PlaceHolder { get; private set; }
+        public DropDownDialogForm Form { get; private set; }
+
+        /// <summary>The dialog the editor shows in the form (once it is shown).</summary>
+        public HMIFieldInfoDialog Dialog
+        {
+            get { return GlobSession.Find<HMIFieldInfoDialog>(Form); }
+        }
+
+        /// <summary>The property grid's part: the field info type editor of the field edits its value in the drop-down form (until the dialog closes it).</summary>
+        public void Edit()
+        {
+            HmiFieldInfoTypeEditor editor = new HmiFieldInfoTypeEditor(Alarm, PlaceHolder, CoreText);
+            editor.EditValue(new HmiTypeDescriptorContext(Alarm, null), new FieldEditorServices(Session.WorkingContext, Form), new XmlString(Field));
+        }
+
+        /// <summary>Presses the dialog's OK button as the user does (false when the dialog does not enable it).</summary>
+        public bool PressOk()
+        {
+            Control ok = Dialog.Controls.Find("IconicButton_CommonUI_RtfAddedValueDialog_Ok", true).Length > 0 ? Dialog.Controls.Find("IconicButton_CommonUI_RtfAddedValueDialog_Ok", true)[0] : null;
+            if (ok == null || !ok.Enabled)
+            {
+                return false;
+            }
+            ((IButtonControl)ok).PerformClick();
+            return true;
+        }
+    }
+
+    public static partial class Program
+    {
+        /// <summary>
+        /// G5: glob-field &lt;project.xml&gt; &lt;alarm&gt; &lt;field kind&gt; [--close-after &lt;ms&gt;]: the field info type editor opens the dialog of the
+        /// first field of that kind in the alarm's text (kinds: tag, tag-display-format, control-tag, text-list, system-parameter,
+        /// discrete-parameter, analog-parameter); OK (the user's, or pressed after ms) writes the serialized field back into the text.
+        /// </summary>
+        [Verb("glob-field")]
+        public static int GlobField(string[] args)
+        {
+            if (args.Length != 3 && !(args.Length == 5 && args[3] == "--close-after"))
+            {
+                Console.Error.WriteLine("usage: Example glob-field <project.xml> <alarm> <field kind> [--close-after <ms>]");
+                return 2;
+            }
+            int closeAfter = args.Length == 5 ? int.Parse(args[4], CultureInfo.InvariantCulture) : 0;
+            try { return GlobFieldRun(args, closeAfter); } catch (Exception ex) { Console.Error.WriteLine(ex); throw; }
+        }
+
+        private static int GlobFieldRun(string[] args, int closeAfter)
+        {
+            AlarmSession session = AlarmSession.Open(args[0]);
+            FieldEditing editing = new FieldEditing(session, AlarmViewSession.Find(session, args[1]), FieldEditing.Kind(args[2]));
+            Console.WriteLine("field: " + editing.Field);
+            editing.Form.DropDownShown += delegate
+            {
+                HMIFieldInfoDialog dialog = editing.Dialog;
+                Console.WriteLine("dialog: " + dialog.GetType().Name);
+                if (closeAfter > 0)
+                {
+                    Timer timer = new Timer();
+                    timer.Interval = closeAfter;
+                    timer.Tick += delegate
+                    {
+                        timer.Stop();
+                        if (!editing.PressOk())
+                        {
+                            Console.WriteLine("OK is not enabled");
+                            editing.Form.Close();
+                        }
+                    };
+                    timer.Start();
+                }
+            };
+            editing.Edit();
+            Console.WriteLine("written: " + (editing.PlaceHolder.Written ?? "(nothing)"));
+            Console.WriteLine("text: " + editing.Text[editing.Culture]);
+            return editing.PlaceHolder.Written != null ? 0 : 1;
         }
     }
 }

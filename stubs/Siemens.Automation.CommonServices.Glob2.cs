@@ -35,7 +35,17 @@ namespace Siemens.Automation.CommonServices
     {
         None = 0,
         HmiDefaultSystemParameter = 1,
-        SystemParameterItem = 2
+        SystemParameterItem = 2,
+
+        // the system parameters of an alarm (each one a system parameter item)
+        Parameter1 = 0x100 | SystemParameterItem,
+        Parameter2 = 0x200 | SystemParameterItem,
+        Parameter3 = 0x400 | SystemParameterItem,
+        Parameter4 = 0x800 | SystemParameterItem,
+        Parameter5 = 0x1000 | SystemParameterItem,
+        Parameter6 = 0x2000 | SystemParameterItem,
+        Parameter7 = 0x4000 | SystemParameterItem,
+        Parameter8 = 0x8000 | SystemParameterItem
     }
 
     /// <summary>A reference of a field to a project object.</summary>

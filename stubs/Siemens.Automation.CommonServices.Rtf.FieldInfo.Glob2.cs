@@ -7,6 +7,7 @@ namespace Siemens.Automation.CommonServices.Rtf.FieldInfo
     using System;
     using System.Collections.Generic;
     using Siemens.Automation.ObjectFrame;
+    using Siemens.Automation.UI.Controls;
     using Siemens.Welrator.Hmi.Utah.Common.Base;
 
     public abstract partial class RtFieldFormat : IFieldFormat
@@ -20,7 +21,12 @@ namespace Siemens.Automation.CommonServices.Rtf.FieldInfo
                 foreach (KeyValuePair<string, object> property in GetPropertyNamesAndTypes())
                 {
                     FormatType formatType;
-                    if (Enum.TryParse(property.Key, out formatType))
+                    if (property.Value is DisplayFormats)
+                    {
+                        // the dialogs show the display format as a display type
+                        attributes[FormatType.DisplayType] = ToDisplayType((DisplayFormats)property.Value);
+                    }
+                    else if (property.Key != "SystemParameter" && Enum.TryParse(property.Key, out formatType))
                     {
                         attributes[formatType] = property.Value;
                     }
@@ -32,9 +38,40 @@ namespace Siemens.Automation.CommonServices.Rtf.FieldInfo
                 Dictionary<string, string> values = new Dictionary<string, string>();
                 foreach (KeyValuePair<FormatType, object> attribute in value)
                 {
-                    values[attribute.Key.ToString()] = Convert.ToString(attribute.Value, System.Globalization.CultureInfo.InvariantCulture);
+                    if (attribute.Value is DisplayType)
+                    {
+                        values["DisplayFormat"] = ToDisplayFormat((DisplayType)attribute.Value).ToString();
+                    }
+                    else
+                    {
+                        values[attribute.Key.ToString()] = Convert.ToString(attribute.Value, System.Globalization.CultureInfo.InvariantCulture);
+                    }
                 }
                 SetPropertyValues(values);
+            }
+        }
+    }
+
+    public abstract partial class RtFieldFormat
+    {
+        private static DisplayType ToDisplayType(DisplayFormats displayFormat)
+        {
+            switch (displayFormat)
+            {
+                case DisplayFormats.Hex: return DisplayType.HexaDecimal;
+                case DisplayFormats.Binary: return DisplayType.Binary;
+                default: return DisplayType.Decimal;
+            }
+        }
+
+        /// <summary>The display format of a display type (the display types the format has no counterpart for are shown decimal).</summary>
+        private static DisplayFormats ToDisplayFormat(DisplayType displayType)
+        {
+            switch (displayType)
+            {
+                case DisplayType.HexaDecimal: return DisplayFormats.Hex;
+                case DisplayType.Binary: return DisplayFormats.Binary;
+                default: return DisplayFormats.Decimal;
             }
         }
     }
@@ -108,7 +145,30 @@ namespace Siemens.Automation.CommonServices.Rtf.FieldInfo
             get { return FieldInfoDomainType == DomainType.SystemParameter; }
         }
 
-        public Keyword Keyword { get; set; }
+        /// <summary>The keyword of the field: the system parameter that its format names (the default one when it names none).</summary>
+        public Keyword Keyword
+        {
+            get
+            {
+                object systemParameter;
+                Keyword keyword;
+                if (FieldFormat != null && FieldFormat.GetPropertyNamesAndTypes().TryGetValue("SystemParameter", out systemParameter)
+                    && Enum.TryParse(Convert.ToString(systemParameter), out keyword))
+                {
+                    return keyword;
+                }
+                return Keyword.HmiDefaultSystemParameter;
+            }
+            set
+            {
+                if (FieldFormat != null && FieldFormat.GetPropertyNamesAndTypes().ContainsKey("SystemParameter"))
+                {
+                    Dictionary<string, string> values = new Dictionary<string, string>();
+                    values["SystemParameter"] = value == Keyword.HmiDefaultSystemParameter ? "None" : value.ToString();
+                    FieldFormat.SetPropertyValues(values);
+                }
+            }
+        }
 
         /// <summary>The id of the field in its text (0: none yet).</summary>
         public int Id { get; set; }
@@ -121,10 +181,6 @@ namespace Siemens.Automation.CommonServices.Rtf.FieldInfo
             if (Id != 0)
             {
                 attributes += string.Format(" id=\"{0}\"", Id);
-            }
-            if (IsKeyword)
-            {
-                attributes += string.Format(" keyword=\"{0}\"", Keyword);
             }
             return data.StartsWith("<SpecFTI") ? data.Insert("<SpecFTI".Length, attributes) : data;
         }

@@ -7,30 +7,40 @@ namespace Siemens.Automation.UI.Controls
     using System.Collections.Generic;
     using System.Windows.Forms;
 
-    /// <summary>How a value is displayed (the files spell some members two ways: equal members).</summary>
+    /// <summary>How a value is displayed, as bits (the files spell some members two ways: equal members).</summary>
+    [Flags]
     public enum DisplayType
     {
-        Decimal = 0,
-        HexaDecimal = 1,
+        None = 0,
+        Decimal = 0x1,
+        HexaDecimal = 0x2,
         Hexadecimal = HexaDecimal,
-        Binary = 2,
-        Octal = 3,
-        FloatingPoint = 4,
-        Text = 5,
+        Binary = 0x4,
+        Octal = 0x8,
+        FloatingPoint = 0x10,
+        Text = 0x20,
         String = Text,
-        NumOnly = 6,
-        ASCIIOnly = 7,
-        BitOnly = 8,
-        UnicodeOnly = 9,
-        NUMBER = 10,
-        STRING = 11,
-        STRING_DYNAMIC = 12,
-        DATETIME = 13,
-        BINARY = 14,
-        BIT_MULTIPLEX = 15,
-        ON_OFF = 16,
-        ANALOG = 17,
-        SEVEN_SEGMENT = 18
+        NumOnly = 0x40,
+        ASCIIOnly = 0x80,
+        BitOnly = 0x100,
+        UnicodeOnly = 0x200,
+        NUMBER = 0x400,
+        STRING = 0x800,
+        STRING_DYNAMIC = 0x1000,
+        DATETIME = 0x2000,
+        BINARY = 0x4000,
+        BIT_MULTIPLEX = 0x8000,
+        ON_OFF = 0x10000,
+        ANALOG = 0x20000,
+        SEVEN_SEGMENT = 0x40000,
+
+        // the names of UIDisplayType (the decompiled dialog base reads one as the other): equal members
+        DecimalLarge = Decimal,
+        HexLarge = HexaDecimal,
+        BinaryVisible = Binary,
+        OctalLarge = Octal,
+        ScientificLarge = FloatingPoint,
+        StringLarge = Text
     }
 
     /// <summary>The display formats a dialog offers.</summary>
@@ -38,10 +48,10 @@ namespace Siemens.Automation.UI.Controls
     public enum UIDisplayType
     {
         None = 0,
-        BinaryVisible = 0x1,
-        OctalLarge = 0x2,
-        HexLarge = 0x4,
-        DecimalLarge = 0x8,
+        DecimalLarge = 0x1,
+        HexLarge = 0x2,
+        BinaryVisible = 0x4,
+        OctalLarge = 0x8,
         ScientificLarge = 0x10,
         StringLarge = 0x20,
         NumOnly = 0x40,
@@ -154,6 +164,15 @@ namespace Siemens.Automation.UI.Controls
         }
     }
 
+    public partial class ComboBox
+    {
+        /// <summary>
+        /// Whether the items are shown sorted. The stand-in keeps them in the order added: Mono's sorted combo box
+        /// loses the selected item when an item is inserted before it.
+        /// </summary>
+        public new bool Sorted { get; set; }
+    }
+
     public partial class UpDownBase : System.Windows.Forms.NumericUpDown
     {
     }
@@ -167,11 +186,39 @@ namespace Siemens.Automation.UI.Controls
     {
     }
 
-    /// <summary>The drop-down form of the property editor.</summary>
-    public partial class DropDownDialogForm : Form
+    /// <summary>The drop-down form of the property editor: shows an editor's control until the editor closes it.</summary>
+    public partial class DropDownDialogForm : System.Windows.Forms.Form, IPEWindowsFormsEditorService
     {
         /// <summary>Whether the form closes when it loses the focus.</summary>
         public bool CloseOnLosesFocus { get; set; }
+
+        /// <summary>Raised when the form shows an editor's control.</summary>
+        public event EventHandler DropDownShown;
+
+        public void DropDownControl(Control control)
+        {
+            AutoSize = true;
+            AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            Controls.Add(control);
+            Shown += delegate
+            {
+                if (DropDownShown != null)
+                {
+                    DropDownShown(this, EventArgs.Empty);
+                }
+            };
+            ShowDialog();
+        }
+
+        public void CloseDropDown()
+        {
+            Close();
+        }
+
+        public DialogResult ShowDialog(System.Windows.Forms.Form dialog)
+        {
+            return dialog.ShowDialog(this);
+        }
     }
 }
 

@@ -7,6 +7,10 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
         Left,
         Right,
         Centered,
-        Unchanged
+        Unchanged,
+
+        // the names of the platform's field formats (equal members)
+        LeftAligned = Left,
+        RightAligned = Right
     }
 }

@@ -41,7 +41,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
             throw new ArgumentException(string.Format("No field info of kind {0}.", domainType), "domainType");
         }
 
-        /// <summary>The field that the serialized field describes: its class from &lt;SpecFT&gt;, its kind, id and keyword from the attributes of &lt;SpecFTI&gt;.</summary>
+        /// <summary>The field that the serialized field describes: its class from &lt;SpecFT&gt;, its kind and id from the attributes of &lt;SpecFTI&gt;.</summary>
         public static IFieldInfo GenerateFieldInfo(string serializedFieldInfo, IWorkingContext workingContext)
         {
             XmlDocument document = new XmlDocument();
@@ -61,11 +61,6 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
             fieldInfo.FieldInfoDomainType = string.IsNullOrEmpty(domain) ? GetDomainType(className) : (DomainType)Enum.Parse(typeof(DomainType), domain);
             string id = root.GetAttribute("id");
             fieldInfo.Id = string.IsNullOrEmpty(id) ? 0 : int.Parse(id);
-            string keyword = root.GetAttribute("keyword");
-            if (!string.IsNullOrEmpty(keyword))
-            {
-                fieldInfo.Keyword = (Keyword)Enum.Parse(typeof(Keyword), keyword);
-            }
             return fieldInfo;
         }
 
