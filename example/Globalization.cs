@@ -774,11 +774,6 @@ namespace Example
                 return 2;
             }
             int closeAfter = args.Length == 5 ? int.Parse(args[4], CultureInfo.InvariantCulture) : 0;
-            try { return GlobFieldRun(args, closeAfter); } catch (Exception ex) { Console.Error.WriteLine(ex); throw; }
-        }
-
-        private static int GlobFieldRun(string[] args, int closeAfter)
-        {
             AlarmSession session = AlarmSession.Open(args[0]);
             FieldEditing editing = new FieldEditing(session, AlarmViewSession.Find(session, args[1]), FieldEditing.Kind(args[2]));
             Console.WriteLine("field: " + editing.Field);

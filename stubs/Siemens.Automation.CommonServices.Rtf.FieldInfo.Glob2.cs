@@ -21,10 +21,10 @@ namespace Siemens.Automation.CommonServices.Rtf.FieldInfo
                 foreach (KeyValuePair<string, object> property in GetPropertyNamesAndTypes())
                 {
                     FormatType formatType;
-                    if (property.Value is DisplayFormats)
+                    if (property.Key == "DisplayFormat" && property.Value is Enum)
                     {
                         // the dialogs show the display format as a display type
-                        attributes[FormatType.DisplayType] = ToDisplayType((DisplayFormats)property.Value);
+                        attributes[FormatType.DisplayType] = ToDisplayType((Enum)property.Value);
                     }
                     else if (property.Key != "SystemParameter" && Enum.TryParse(property.Key, out formatType))
                     {
@@ -40,7 +40,7 @@ namespace Siemens.Automation.CommonServices.Rtf.FieldInfo
                 {
                     if (attribute.Value is DisplayType)
                     {
-                        values["DisplayFormat"] = ToDisplayFormat((DisplayType)attribute.Value).ToString();
+                        values["DisplayFormat"] = ToDisplayFormat((DisplayType)attribute.Value, GetPropertyNamesAndTypes()["DisplayFormat"].GetType());
                     }
                     else
                     {
@@ -54,25 +54,30 @@ namespace Siemens.Automation.CommonServices.Rtf.FieldInfo
 
     public abstract partial class RtFieldFormat
     {
-        private static DisplayType ToDisplayType(DisplayFormats displayFormat)
+        /// <summary>The display type of the same name (Hex: hexadecimal).</summary>
+        private static DisplayType ToDisplayType(Enum displayFormat)
         {
-            switch (displayFormat)
-            {
-                case DisplayFormats.Hex: return DisplayType.HexaDecimal;
-                case DisplayFormats.Binary: return DisplayType.Binary;
-                default: return DisplayType.Decimal;
-            }
+            DisplayType displayType;
+            string name = displayFormat.ToString();
+            return name == "Hex" ? DisplayType.HexaDecimal : Enum.TryParse(name, out displayType) ? displayType : DisplayType.Decimal;
         }
 
-        /// <summary>The display format of a display type (the display types the format has no counterpart for are shown decimal).</summary>
-        private static DisplayFormats ToDisplayFormat(DisplayType displayType)
+        /// <summary>The name of the display format of the format's own kind that stands for the display type (Decimal when it has none).</summary>
+        private static string ToDisplayFormat(DisplayType displayType, Type displayFormatType)
         {
-            switch (displayType)
+            string name = displayType.ToString();
+            if (displayType == DisplayType.HexaDecimal && Enum.IsDefined(displayFormatType, "Hex"))
             {
-                case DisplayType.HexaDecimal: return DisplayFormats.Hex;
-                case DisplayType.Binary: return DisplayFormats.Binary;
-                default: return DisplayFormats.Decimal;
+                return "Hex";
             }
+            foreach (string formatName in Enum.GetNames(displayFormatType))
+            {
+                if (displayType == (DisplayType)Enum.Parse(typeof(DisplayType), formatName == "Hex" ? "HexaDecimal" : formatName, true))
+                {
+                    return formatName;
+                }
+            }
+            return "Decimal";
         }
     }
 

@@ -214,5 +214,29 @@ namespace Tests
                 ViewHost.Finish(window, false, 0);
             }
         }
+
+        // G5: the field info type editor opens the dialog of the alarm text's tag field in the property editor's
+        // drop-down; the length typed into the dialog is written back into the text with OK.
+        [Fact]
+        public void FieldDialogWritesTheEditedFieldBackIntoTheAlarmText()
+        {
+            AlarmSession session = AlarmSession.Open(Data("fields.xml"));
+            FieldEditing editing = new FieldEditing(session, AlarmViewSession.Find(session, "Motor_Fault"), FieldEditing.Kind("tag"));
+            string dialogType = null;
+            bool pressed = false;
+            editing.Form.DropDownShown += delegate
+            {
+                dialogType = editing.Dialog.GetType().Name;
+                ((NumericUpDown)editing.Dialog.Controls.Find("dynamic_added_controlLength", true)[0]).Value = 7;
+                pressed = editing.PressOk();
+            };
+            editing.Edit();
+
+            Assert.Equal("TagAddedValueDialog", dialogType);
+            Assert.True(pressed);
+            Assert.Contains("<Link objId=\"PV_Speed\" index=\"0\"", editing.PlaceHolder.Written);
+            Assert.Contains("length=\"7\"", editing.PlaceHolder.Written);
+            Assert.StartsWith("Speed " + editing.PlaceHolder.Written + ", shown as", editing.Text[editing.Culture]);
+        }
     }
 }
