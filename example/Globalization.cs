@@ -804,3 +804,242 @@ namespace Example
         }
     }
 }
+
+namespace Example
+{
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Globalization;
+    using Siemens.Automation.Basics;
+    using Siemens.Automation.Basics.DataBinding;
+    using Siemens.Automation.ObjectFrame;
+    using Siemens.Automation.UI.Controls;
+    using Siemens.Welrator.Hmi.Utah.Common.Base;
+    using Siemens.Welrator.Hmi.Utah.Globalization;
+    using Siemens.Welrator.Hmi.Utah.Globalization.FormattedText;
+
+    /// <summary>
+    /// The property editor's adapter of a text property of an object (an HMI text in the first project language, or a
+    /// string of its property table): it serves the text category of the text (the attributes FieldInfos, FontStyles, CapitalLetters,
+    /// Multiline and MaxLength of the text object in the project file) and the working context.
+    /// </summary>
+    public sealed class TextPropertyAdapter : IPropertyAdapter, IServiceProvider, ITextCategoryInfo
+    {
+        private readonly HmiObject m_Owner;
+        private readonly string m_PropertyName;
+        private readonly IHmiText m_Text;
+        private readonly CultureInfo m_Culture;
+        private readonly ICoreObject m_Category;
+        private readonly IWorkingContext m_WorkingContext;
+
+        public TextPropertyAdapter(AlarmSession session, HmiObject owner, string propertyName)
+        {
+            m_Owner = owner;
+            m_PropertyName = propertyName;
+            m_WorkingContext = session.WorkingContext;
+            System.Reflection.PropertyInfo property = owner.GetType().GetProperty(propertyName);
+            HmiObjectHandle handle = property != null ? property.GetValue(owner, null) as HmiObjectHandle : null;
+            m_Text = HmiObjectHandle.IsNullOrEmpty(handle) ? null : handle.GetHmiBaseObject() as IHmiText;
+            m_Category = m_Text != null ? handle.CoreObject : owner.CoreObject;
+            foreach (CultureInfo culture in session.Store.CultureManager.Cultures)
+            {
+                m_Culture = culture;
+                break;
+            }
+        }
+
+        public string PropertyName { get { return m_PropertyName; } }
+        public object PropertyOwner { get { return m_Owner; } }
+        public bool ReadOnly { get { return false; } }
+        public bool Browsable { get { return true; } }
+        public bool Enable { get { return true; } }
+        public TypeConverter TypeConverter { get { return null; } }
+        public object TypeEditor { get { return null; } }
+        public event EventHandler<PropertyAdapterUpdateEventArgs> PropertyChanged;
+
+        public object PropertyValue
+        {
+            get { return m_Text != null ? m_Text[m_Culture] : ((IPropertyTable)m_Owner)[m_PropertyName] as string; }
+            set { SetValueWithoutCommand(value); }
+        }
+
+        public void SetValueWithoutCommand(object value)
+        {
+            if (m_Text != null)
+            {
+                m_Text[m_Culture] = (string)value;
+            }
+            else
+            {
+                ((IPropertyTable)m_Owner)[m_PropertyName] = value;
+            }
+            if (PropertyChanged != null)
+            {
+                PropertyChanged(this, null);
+            }
+        }
+
+        public object GetService(Type serviceType)
+        {
+            if (serviceType == typeof(ITextCategoryInfo))
+            {
+                return this;
+            }
+            if (serviceType == typeof(IWorkingContext))
+            {
+                return m_WorkingContext;
+            }
+            return null;
+        }
+
+        private string Category(string name)
+        {
+            return m_Category.GetAttributeValue(name) as string ?? string.Empty;
+        }
+
+        public IList<string> GetFieldInfos
+        {
+            get { return new List<string>(Category("FieldInfos").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries)); }
+        }
+
+        public IList<string> GetFontStyles
+        {
+            get { return new List<string>(Category("FontStyles").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries)); }
+        }
+
+        public bool IsCapitalLetters
+        {
+            get { return Category("CapitalLetters") == "true"; }
+        }
+
+        public bool IsMultiLine
+        {
+            get { return Category("Multiline") == "true"; }
+        }
+
+        public int MaxLength
+        {
+            get { int maxLength; return int.TryParse(Category("MaxLength"), out maxLength) ? maxLength : 0; }
+        }
+    }
+
+    /// <summary>A formatted text box on a text property with its facade (the behaviour of HMI texts).</summary>
+    public sealed class TextBoxEditing
+    {
+        public TextBoxEditing(AlarmSession session, HmiObject owner, string propertyName)
+        {
+            session.WorkingContext.AddService(typeof(IContext), session.Context);
+            TextBox = new FormattedTextBox();
+            Facade = new HmiFormattedTextBoxFacade(TextBox, new ErrorProvider(), false);
+            Facade.AddService(typeof(IWorkingContext), session.WorkingContext);
+            Adapter = new TextPropertyAdapter(session, owner, propertyName);
+            Facade.Adapter = Adapter;
+            Window = ViewHost.Host(TextBox, owner.Name + "." + propertyName);
+            TextBox.Focus();
+            System.Windows.Forms.Application.DoEvents();
+        }
+
+        /// <summary>The window the box is in (the property editor's area).</summary>
+        public System.Windows.Forms.Form Window { get; private set; }
+
+        public FormattedTextBox TextBox { get; private set; }
+        public HmiFormattedTextBoxFacade Facade { get; private set; }
+        public TextPropertyAdapter Adapter { get; private set; }
+
+        /// <summary>The context menu of the box as the user opens it: the texts of its items.</summary>
+        public IList<string> MenuItems()
+        {
+            List<string> items = new List<string>();
+            foreach (IBarItem item in TextBox.ShowContextMenu())
+            {
+                if (item.ActionItem != null)
+                {
+                    items.Add(((DefaultActionItem)item.ActionItem).Text);
+                }
+            }
+            return items;
+        }
+
+        /// <summary>Clicks the context menu's item that inserts a field of that kind at the end of the text.</summary>
+        public bool InsertField(string kind)
+        {
+            TextBox.SelectionStart = TextBox.Text.Length;
+            foreach (IBarItem item in TextBox.ShowContextMenu())
+            {
+                DefaultActionItem action = item.ActionItem as DefaultActionItem;
+                if (action != null && kind.Equals(action.CommandID))
+                {
+                    action.PerformClick();
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>Types the text at the end, key by key; the keys that the box refused.</summary>
+        public string Type(string text)
+        {
+            TextBox.SelectionStart = TextBox.Text.Length;
+            string refused = string.Empty;
+            foreach (char key in text)
+            {
+                if (!TextBox.TypeChar(key))
+                {
+                    refused += key;
+                }
+            }
+            Facade.Commit();
+            return refused;
+        }
+    }
+
+    public static partial class Program
+    {
+        /// <summary>
+        /// G6: glob-textbox &lt;project.xml&gt; &lt;object&gt; &lt;text property&gt; [insert &lt;field kind&gt; | type &lt;text&gt;]... [--close-after &lt;ms&gt;]:
+        /// a formatted text box on the object's text (its first project language) with the HMI facade; "insert" clicks the
+        /// context menu's item of that field kind (TagValue, TextListValue, ... as the text's FieldInfos allow), "type" types
+        /// the text key by key (the property's input constraints refuse keys); prints the menu, each step and the text.
+        /// </summary>
+        [Verb("glob-textbox")]
+        public static int GlobTextBox(string[] args)
+        {
+            if (args.Length < 3)
+            {
+                Console.Error.WriteLine("usage: Example glob-textbox <project.xml> <object> <text property> [insert <field kind> | type <text>]... [--close-after <ms>]");
+                return 2;
+            }
+            AlarmSession session = AlarmSession.Open(args[0]);
+            TextBoxEditing editing = new TextBoxEditing(session, AlarmViewSession.Find(session, args[1]), args[2]);
+            Console.WriteLine("menu: " + string.Join(" | ", new List<string>(editing.MenuItems()).ToArray()));
+            int closeAfter = -1;
+            for (int i = 3; i + 1 < args.Length; i += 2)
+            {
+                if (args[i] == "insert")
+                {
+                    Console.WriteLine("insert " + args[i + 1] + ": " + (editing.InsertField(args[i + 1]) ? "inserted, editor of field " + editing.TextBox.OpenedFieldInfoEditor : "no such item"));
+                }
+                else if (args[i] == "type")
+                {
+                    string refused = editing.Type(args[i + 1]);
+                    string tip = RolloutTip.ShownAt(editing.TextBox);
+                    Console.WriteLine("type \"" + args[i + 1] + "\": " + (refused.Length == 0 ? "all keys taken" : "refused \"" + refused + "\"") + (tip != null ? "; rollout tip: " + tip : string.Empty));
+                }
+                else if (args[i] == "--close-after")
+                {
+                    closeAfter = int.Parse(args[i + 1], CultureInfo.InvariantCulture);
+                }
+                else
+                {
+                    Console.Error.WriteLine("unknown step " + args[i]);
+                    return 2;
+                }
+            }
+            Console.WriteLine("box: " + editing.TextBox.Text);
+            Console.WriteLine("text: " + editing.Adapter.PropertyValue);
+            ViewHost.Finish(editing.Window, closeAfter >= 0, closeAfter);
+            return 0;
+        }
+    }
+}

@@ -51,13 +51,6 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Utilities
     }
 }
 
-namespace Siemens.Welrator.Hmi.Utah.Common.ServicesUI
-{
-    internal static class Glob2NamespaceMarker
-    {
-    }
-}
-
 namespace Siemens.Welrator.Hmi.Utah.Common.Workspace
 {
     internal static class Glob2NamespaceMarker

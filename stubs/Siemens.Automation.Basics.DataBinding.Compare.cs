@@ -37,7 +37,9 @@ namespace Siemens.Automation.Basics.DataBinding
     public enum ErrorState
     {
         None,
-        Error
+        Error,
+        // the formatted text box of 004: an error of the command (the input) the user gives
+        CommandSpecific
     }
 
     /// <summary>The error state of a property after a change.</summary>

@@ -89,3 +89,37 @@ namespace Siemens.Automation.CommonServices.FormattedText
         }
     }
 }
+
+namespace Siemens.Automation.CommonServices
+{
+    using System.Collections;
+    using System.Collections.Generic;
+    using Siemens.Automation.Basics;
+
+    public partial interface ICommandProcessor
+    {
+        ICommand CreateCommand(string commandId, ArrayList commandObjects, NameObjectCollection arguments, ICommandTarget commandTarget);
+        void UpdateUI(ICommandUIUpdate updateUI, ICommand command);
+    }
+
+    public sealed partial class CommandProcessor
+    {
+        /// <summary>A command on objects, with arguments, for a target (null: the responsible DLC).</summary>
+        public ICommand CreateCommand(string commandId, ArrayList commandObjects, NameObjectCollection arguments, ICommandTarget commandTarget)
+        {
+            Command command = new Command(commandId);
+            command.CommandTarget = commandTarget;
+            command.CommandObjects = commandObjects != null ? new List<object>(commandObjects.ToArray()) : new List<object>();
+            return command;
+        }
+
+        /// <summary>Asks the command's target for the state of the command's button or menu item (enabled when it has a target).</summary>
+        public void UpdateUI(ICommandUIUpdate updateUI, ICommand command)
+        {
+            if (command.CommandTarget != null)
+            {
+                command.CommandTarget.UpdateCommandUI(command, updateUI);
+            }
+        }
+    }
+}

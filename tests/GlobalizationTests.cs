@@ -238,5 +238,42 @@ namespace Tests
             Assert.Contains("length=\"7\"", editing.PlaceHolder.Written);
             Assert.StartsWith("Speed " + editing.PlaceHolder.Written + ", shown as", editing.Text[editing.Culture]);
         }
+
+        // G6: the context menu of the formatted text box inserts a field of the kinds that the text's category allows
+        // into the alarm text; typing into the alarm view's filter text beyond its 8 characters shows the constraint's tip.
+        [Fact]
+        public void FormattedTextBoxInsertsFieldsAndChecksTypedInput()
+        {
+            AlarmSession session = AlarmSession.Open(Data("fields.xml"));
+            TextBoxEditing text = new TextBoxEditing(session, AlarmViewSession.Find(session, "Motor_Fault"), "AlarmText");
+            try
+            {
+                Assert.Equal(new[] { "Insert tag", "Insert text list", "Insert system parameter" }, new List<string>(text.MenuItems()).FindAll(delegate(string item) { return item.StartsWith("Insert", StringComparison.Ordinal); }));
+                Assert.True(text.InsertField("TextListValue"));
+                Assert.Equal("1", text.TextBox.OpenedFieldInfoEditor);
+                string written = (string)text.Adapter.PropertyValue;
+                Assert.Contains("</SpecFTI><SpecFTI domain=\"TextListValue\" id=\"1\"><SpecFT>Siemens.Welrator.Hmi.Utah.Alarm.TextListFieldInfo</SpecFT>", written);
+                Assert.Equal(8, written.Split(new[] { "<SpecFTI" }, StringSplitOptions.None).Length - 1);
+                Assert.Equal(string.Empty, text.Type(" ok"));
+                Assert.Null(Siemens.Automation.UI.Controls.RolloutTip.ShownAt(text.TextBox));
+            }
+            finally
+            {
+                ViewHost.Finish(text.Window, false, 0);
+            }
+
+            TextBoxEditing filter = new TextBoxEditing(session, AlarmViewSession.Find(session, "AlarmView_1"), "FilterText");
+            try
+            {
+                filter.Type("_12");
+                Assert.Null(Siemens.Automation.UI.Controls.RolloutTip.ShownAt(filter.TextBox));
+                filter.Type("3");
+                Assert.Equal("The text is longer than 8 characters.", Siemens.Automation.UI.Controls.RolloutTip.ShownAt(filter.TextBox));
+            }
+            finally
+            {
+                ViewHost.Finish(filter.Window, false, 0);
+            }
+        }
     }
 }

@@ -249,7 +249,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
             }
         }
 
-        bool m_IsValid;
+        bool m_IsValid = true; // valid until a constraint refuses the input (without constraints no key was let through)
 		private void OnTextChanged(object sender, EventArgs e)
 		{
 		    bool prevIsValid = m_IsValid;
@@ -490,7 +490,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
                         var type = (DomainType) Enum.Parse(typeof (DomainType), fieldInfo);
                         IFieldInfo fi = FieldInfoFactory.CreateFieldInfo(type, WorkingContext);
 
-                        var ipc = (IPropertyContainer) ((IServiceProvider) Adapter).GetService((typeof (IPropertyContainer)));
+                        var ipc = Adapter != null ? (IPropertyContainer) ((IServiceProvider) Adapter).GetService((typeof (IPropertyContainer))) : null;
                         IList<string> props = ipc != null ? ipc.Properties : null;
 
 
