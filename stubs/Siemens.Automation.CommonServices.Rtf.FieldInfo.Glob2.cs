@@ -31,6 +31,12 @@ namespace Siemens.Automation.CommonServices.Rtf.FieldInfo
                         attributes[formatType] = property.Value;
                     }
                 }
+                object length;
+                if (attributes.ContainsKey(FormatType.DisplayType) && attributes.TryGetValue(FormatType.Length, out length) && length is int)
+                {
+                    // the pattern of a field of that length in its display type (e.g. "99999", "FFFF")
+                    attributes[FormatType.FormatPattern] = new string(PatternChar((DisplayType)attributes[FormatType.DisplayType]), Math.Max(1, (int)length));
+                }
                 return attributes;
             }
             set
@@ -38,7 +44,15 @@ namespace Siemens.Automation.CommonServices.Rtf.FieldInfo
                 Dictionary<string, string> values = new Dictionary<string, string>();
                 foreach (KeyValuePair<FormatType, object> attribute in value)
                 {
-                    if (attribute.Value is DisplayType)
+                    if (attribute.Key == FormatType.FormatPattern)
+                    {
+                        // the pattern's length is the field's length (when the length is not given)
+                        if (!value.ContainsKey(FormatType.Length) && attribute.Value is string)
+                        {
+                            values["Length"] = ((string)attribute.Value).Length.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                        }
+                    }
+                    else if (attribute.Value is DisplayType)
                     {
                         values["DisplayFormat"] = ToDisplayFormat((DisplayType)attribute.Value, GetPropertyNamesAndTypes()["DisplayFormat"].GetType());
                     }
@@ -54,6 +68,18 @@ namespace Siemens.Automation.CommonServices.Rtf.FieldInfo
 
     public abstract partial class RtFieldFormat
     {
+        private static char PatternChar(DisplayType displayType)
+        {
+            switch (displayType)
+            {
+                case DisplayType.HexaDecimal: return 'F';
+                case DisplayType.Binary: return '1';
+                case DisplayType.Octal: return '7';
+                case DisplayType.Text: return '?';
+                default: return '9';
+            }
+        }
+
         /// <summary>The display type of the same name (Hex: hexadecimal).</summary>
         private static DisplayType ToDisplayType(Enum displayFormat)
         {

@@ -1987,11 +1987,11 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
                     return ".Tag.HmiTag";
                 case DomainType.IRef:
                     return ".Tag.HmiTag";
-                case DomainType.TagValue: case DomainType.TagDisplayFormat: case DomainType.ControlTag: // the field kinds of HmiFieldInfoTypeEditor
+                case DomainType.TagValue: case DomainType.TagDisplayFormat: case DomainType.DiscreteAlarmParameter: // the field kinds of HmiFieldInfoTypeEditor
                     return ".Tag.HmiTag";
                 case DomainType.TextListValue:
                     return isSubReference ? ".Tag.HmiTag" : ".TextAndGraphicLists.HmiTextList";
-                case DomainType.DiscreteAlarmParameter: case DomainType.AnalogAlarmParameter:
+                case DomainType.AnalogAlarmParameter:
                     return ".Alarm.HmiProcessValue";
                 default:
                     return string.Empty;
