@@ -29,15 +29,6 @@ namespace Siemens.Automation.UI.Controls
     {
         public Siemens.Automation.Basics.MultiLanguageString MultiLanguageAccessibleName { get; set; }
         public event EventHandler UpdateItemState;
-
-        /// <summary>Asks the item's owner for the item's state.</summary>
-        public void UpdateState()
-        {
-            if (UpdateItemState != null)
-            {
-                UpdateItemState(this, EventArgs.Empty);
-            }
-        }
     }
 
     /// <summary>A field of a formatted text box (its id).</summary>

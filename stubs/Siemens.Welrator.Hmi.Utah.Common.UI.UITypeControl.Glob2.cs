@@ -1,6 +1,6 @@
 // Stand-in for the engineering platform (Siemens.Welrator.Hmi.Utah.Common.UI.UITypeControl): not part of this product.
 // Additions for the field dialogs of 004_SiemensWelratorHmiGlobalization: the bound instance and
-// property, refreshing, and the events around the control's object picker.
+// property, refreshing, and the events around the control's object picker (raised by the platform's picker).
 namespace Siemens.Welrator.Hmi.Utah.Common.UI.UITypeControl
 {
     using System;
@@ -30,25 +30,6 @@ namespace Siemens.Welrator.Hmi.Utah.Common.UI.UITypeControl
         public void RefreshContent()
         {
             Bind(m_Instance);
-        }
-
-        /// <summary>Opens the type editor: sets the property to the value chosen (the platform's picker chooses it).</summary>
-        public void EditValue(object value)
-        {
-            if (TypeEditorOpening != null)
-            {
-                TypeEditorOpening(this, EventArgs.Empty);
-            }
-            PropertyDescriptor property = Property;
-            if (property != null)
-            {
-                property.SetValue(m_Instance, value);
-                Bind(m_Instance);
-            }
-            if (TypeEditorClosed != null)
-            {
-                TypeEditorClosed(this, EventArgs.Empty);
-            }
         }
     }
 }
