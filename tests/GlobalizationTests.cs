@@ -214,5 +214,66 @@ namespace Tests
                 ViewHost.Finish(window, false, 0);
             }
         }
+
+        // G5: the field info type editor opens the dialog of the alarm text's tag field in the property editor's
+        // drop-down; the length typed into the dialog is written back into the text with OK.
+        [Fact]
+        public void FieldDialogWritesTheEditedFieldBackIntoTheAlarmText()
+        {
+            AlarmSession session = AlarmSession.Open(Data("fields.xml"));
+            FieldEditing editing = new FieldEditing(session, AlarmViewSession.Find(session, "Motor_Fault"), FieldEditing.Kind("tag"));
+            string dialogType = null;
+            bool pressed = false;
+            editing.Form.DropDownShown += delegate
+            {
+                dialogType = editing.Dialog.GetType().Name;
+                ((NumericUpDown)editing.Dialog.Controls.Find("dynamic_added_controlLength", true)[0]).Value = 7;
+                pressed = editing.PressOk();
+            };
+            editing.Edit();
+
+            Assert.Equal("TagAddedValueDialog", dialogType);
+            Assert.True(pressed);
+            Assert.Contains("<Link objId=\"PV_Speed\" index=\"0\"", editing.PlaceHolder.Written);
+            Assert.Contains("length=\"7\"", editing.PlaceHolder.Written);
+            Assert.StartsWith("Speed " + editing.PlaceHolder.Written + ", shown as", editing.Text[editing.Culture]);
+        }
+
+        // G6: the context menu of the formatted text box inserts a field of the kinds that the text's category allows
+        // into the alarm text; typing into the alarm view's filter text beyond its 8 characters shows the constraint's tip.
+        [Fact]
+        public void FormattedTextBoxInsertsFieldsAndChecksTypedInput()
+        {
+            AlarmSession session = AlarmSession.Open(Data("fields.xml"));
+            TextBoxEditing text = new TextBoxEditing(session, AlarmViewSession.Find(session, "Motor_Fault"), "AlarmText");
+            try
+            {
+                Assert.Equal(new[] { "Insert tag", "Insert text list", "Insert system parameter" }, new List<string>(text.MenuItems()).FindAll(delegate(string item) { return item.StartsWith("Insert", StringComparison.Ordinal); }));
+                Assert.True(text.InsertField("TextListValue"));
+                Assert.Equal("1", text.TextBox.OpenedFieldInfoEditor);
+                string written = (string)text.Adapter.PropertyValue;
+                Assert.Contains("</SpecFTI><SpecFTI domain=\"TextListValue\" id=\"1\"><SpecFT>Siemens.Welrator.Hmi.Utah.Alarm.TextListFieldInfo</SpecFT>", written);
+                Assert.Equal(8, written.Split(new[] { "<SpecFTI" }, StringSplitOptions.None).Length - 1);
+                Assert.Equal(string.Empty, text.Type(" ok"));
+                Assert.Null(Siemens.Automation.UI.Controls.RolloutTip.ShownAt(text.TextBox));
+            }
+            finally
+            {
+                ViewHost.Finish(text.Window, false, 0);
+            }
+
+            TextBoxEditing filter = new TextBoxEditing(session, AlarmViewSession.Find(session, "AlarmView_1"), "FilterText");
+            try
+            {
+                filter.Type("_12");
+                Assert.Null(Siemens.Automation.UI.Controls.RolloutTip.ShownAt(filter.TextBox));
+                filter.Type("3");
+                Assert.Equal("The text is longer than 8 characters.", Siemens.Automation.UI.Controls.RolloutTip.ShownAt(filter.TextBox));
+            }
+            finally
+            {
+                ViewHost.Finish(filter.Window, false, 0);
+            }
+        }
     }
 }

@@ -1638,7 +1638,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
                         }
                     }
 
-                    string localizedValue = Siemens.Welrator.Hmi.Utah.Common.Localize.StringLocalizer.GetString(propertyValue.GetType(), enumName);
+                    string localizedValue = StringLocalizer.GetString(propertyValue.GetType(), enumName);
                     EnumComboBoxItem item = new EnumComboBoxItem(enumName, localizedValue);
                     control.Items.Add(item);
 
@@ -1987,6 +1987,12 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
                     return ".Tag.HmiTag";
                 case DomainType.IRef:
                     return ".Tag.HmiTag";
+                case DomainType.TagValue: case DomainType.TagDisplayFormat: case DomainType.DiscreteAlarmParameter: // the field kinds of HmiFieldInfoTypeEditor
+                    return ".Tag.HmiTag";
+                case DomainType.TextListValue:
+                    return isSubReference ? ".Tag.HmiTag" : ".TextAndGraphicLists.HmiTextList";
+                case DomainType.AnalogAlarmParameter:
+                    return ".Alarm.HmiProcessValue";
                 default:
                     return string.Empty;
             }
