@@ -38,7 +38,7 @@ namespace Example
             {
                 throw new ArgumentException("The project has no object '" + name + "'.");
             }
-            return session.Context.GetHmiObject(coreObject);
+            return session.Bind(session.Context.GetHmiObject(coreObject));
         }
 
         /// <summary>The documentation of a complex property: its title and one line per row ("row: value; value...").</summary>
