@@ -193,7 +193,10 @@ namespace Siemens.Automation.Basics
 
 namespace Siemens.Automation.Basics
 {
-    /// <summary>Common part of the stand-in DLCs: attached to one working context.</summary>
+    /// <summary>
+    /// The common base of the stand-in platform's DLCs: keeps the working context the DLC manager attaches it to;
+    /// a derived DLC overrides PostAttach/Detach for its own start and end. Clone gives no copy (no line clones them).
+    /// </summary>
     public abstract partial class StandInDlc : IDlc
     {
         public IWorkingContext WorkingContext { get; private set; }
@@ -209,7 +212,7 @@ namespace Siemens.Automation.Basics
             return true;
         }
 
-        public void PostAttach()
+        public virtual void PostAttach()
         {
         }
 
@@ -219,7 +222,7 @@ namespace Siemens.Automation.Basics
         {
         }
 
-        public void Detach()
+        public virtual void Detach()
         {
         }
     }

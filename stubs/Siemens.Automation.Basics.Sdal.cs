@@ -70,32 +70,15 @@ namespace Siemens.Automation.Basics.Synchronizer
     /// The platform's thread synchronizer (a DLC): one worker thread runs the delegates handed to it in order;
     /// BeginInvoke queues, Invoke waits for the result (or runs at once on the worker thread).
     /// </summary>
-    public class ThreadSynchronizer : ISynchronizeInvoke, ISynchronizer, IJobbasedSynchronizeInvoke, IDlc
+    public class ThreadSynchronizer : StandInDlc, ISynchronizeInvoke, ISynchronizer, IJobbasedSynchronizeInvoke
     {
         private readonly Queue<WorkItem> m_Queue = new Queue<WorkItem>();
         private Thread m_Thread;
-        private IWorkingContext m_WorkingContext;
 
-        public IWorkingContext WorkingContext { get { return m_WorkingContext; } }
-        public PreDetachResults CanUnload { get { return PreDetachResults.CanBeUnloaded; } }
         public bool IsOperational { get { return m_Thread != null; } }
         public bool InvokeRequired { get { return Thread.CurrentThread != m_Thread; } }
 
-        public IDlc Clone(IWorkingContext workingContext)
-        {
-            ThreadSynchronizer clone = new ThreadSynchronizer();
-            clone.Attach(workingContext);
-            clone.PostAttach();
-            return clone;
-        }
-
-        public bool Attach(IWorkingContext workingContext)
-        {
-            m_WorkingContext = workingContext;
-            return true;
-        }
-
-        public void PostAttach()
+        public override void PostAttach()
         {
             m_Thread = new Thread(Run);
             m_Thread.IsBackground = true;
@@ -103,11 +86,7 @@ namespace Siemens.Automation.Basics.Synchronizer
             m_Thread.Start();
         }
 
-        public void PreDetach()
-        {
-        }
-
-        public void Detach()
+        public override void Detach()
         {
             lock (m_Queue)
             {

@@ -14,17 +14,9 @@ namespace Siemens.Automation.CommonServices.ClipboardService
     }
 
     /// <summary>The clipboard DLC ("Siemens.Automation.CommonServices.ClipboardService.Clipboard").</summary>
-    public partial class Clipboard : IClipboardService, IDlc
+    public partial class Clipboard : StandInDlc, IClipboardService
     {
         private static IDataObject s_Data = new DataObject();
-
-        public IWorkingContext WorkingContext { get; private set; }
-        public PreDetachResults CanUnload { get { return PreDetachResults.Ok; } }
-        public IDlc Clone(IWorkingContext workingContext) { return new Clipboard(); }
-        public bool Attach(IWorkingContext workingContext) { WorkingContext = workingContext; return true; }
-        public void PostAttach() { }
-        public void PreDetach() { }
-        public void Detach() { }
 
         public IDataObject CreateDataObject()
         {

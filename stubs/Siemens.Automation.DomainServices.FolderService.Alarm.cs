@@ -34,16 +34,8 @@ namespace Siemens.Automation.DomainServices.FolderService
     /// The folder service DLC: the virtual folders of an object are its children whose type ends in "VirtualFolder";
     /// a folder's attribute "ElementType" names the type of the elements it shows.
     /// </summary>
-    public partial class FolderServiceDlc : IDlc, IFolderService, IFolderServiceMeta
+    public partial class FolderServiceDlc : StandInDlc, IFolderService, IFolderServiceMeta
     {
-        public IWorkingContext WorkingContext { get; private set; }
-        public IDlc Clone(IWorkingContext workingContext) { return new FolderServiceDlc(); }
-        public bool Attach(IWorkingContext workingContext) { WorkingContext = workingContext; return true; }
-        public void PostAttach() { }
-        public PreDetachResults CanUnload { get { return PreDetachResults.Ok; } }
-        public void PreDetach() { }
-        public void Detach() { }
-
         public IFolderServiceMeta FolderServiceMeta { get { return this; } }
 
         public IBrowsable[] GetVirtualFolders(IBrowsable parent)

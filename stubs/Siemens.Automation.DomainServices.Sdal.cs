@@ -87,41 +87,19 @@ namespace Siemens.Automation.DomainServices
     /// The online service (a DLC). The objects of a station with a stand-in device are their own online objects;
     /// their target's state is the device's; a device going online or offline raises OnlineStateChanged.
     /// </summary>
-    public class OnlineService : IOnlineService, IDlc
+    public class OnlineService : StandInDlc, IOnlineService
     {
-        private IWorkingContext m_WorkingContext;
         private OnlineDevices m_Devices;
 
         public event EventHandler<OnlineStateChangedEventArgs> OnlineStateChanged;
 
-        public IWorkingContext WorkingContext { get { return m_WorkingContext; } }
-        public PreDetachResults CanUnload { get { return PreDetachResults.CanBeUnloaded; } }
-
-        public IDlc Clone(IWorkingContext workingContext)
+        public override void PostAttach()
         {
-            OnlineService clone = new OnlineService();
-            clone.Attach(workingContext);
-            clone.PostAttach();
-            return clone;
-        }
-
-        public bool Attach(IWorkingContext workingContext)
-        {
-            m_WorkingContext = workingContext;
-            return true;
-        }
-
-        public void PostAttach()
-        {
-            m_Devices = (OnlineDevices)m_WorkingContext.GetService(typeof(OnlineDevices)) ?? new OnlineDevices();
+            m_Devices = (OnlineDevices)WorkingContext.GetService(typeof(OnlineDevices)) ?? new OnlineDevices();
             m_Devices.TargetStateChanged += OnTargetStateChanged;
         }
 
-        public void PreDetach()
-        {
-        }
-
-        public void Detach()
+        public override void Detach()
         {
             m_Devices.TargetStateChanged -= OnTargetStateChanged;
         }
@@ -180,38 +158,8 @@ namespace Siemens.Automation.DomainServices
     /// The connection service (a DLC): the connection type and address of a station's target are its
     /// "ConnectionType" and "Address" attributes in the project file.
     /// </summary>
-    public class ConnectionService : IConnectionService, IDlc
+    public class ConnectionService : StandInDlc, IConnectionService
     {
-        private IWorkingContext m_WorkingContext;
-
-        public IWorkingContext WorkingContext { get { return m_WorkingContext; } }
-        public PreDetachResults CanUnload { get { return PreDetachResults.CanBeUnloaded; } }
-
-        public IDlc Clone(IWorkingContext workingContext)
-        {
-            ConnectionService clone = new ConnectionService();
-            clone.Attach(workingContext);
-            return clone;
-        }
-
-        public bool Attach(IWorkingContext workingContext)
-        {
-            m_WorkingContext = workingContext;
-            return true;
-        }
-
-        public void PostAttach()
-        {
-        }
-
-        public void PreDetach()
-        {
-        }
-
-        public void Detach()
-        {
-        }
-
         public string GetDefaultConnectionType(ICoreObject obj)
         {
             ICoreObject target = Target(obj);
@@ -235,7 +183,7 @@ namespace Siemens.Automation.DomainServices
 
         private ICoreObject Target(ICoreObject obj)
         {
-            OnlineDevices devices = (OnlineDevices)m_WorkingContext.GetService(typeof(OnlineDevices));
+            OnlineDevices devices = (OnlineDevices)WorkingContext.GetService(typeof(OnlineDevices));
             OnlineDevice device = devices == null ? null : devices.FindDevice(obj);
             return device == null ? null : device.Target;
         }
@@ -259,40 +207,10 @@ namespace Siemens.Automation.DomainServices
     }
 
     /// <summary>The sequencing service (a DLC); no part of the stand-in platform opens sequences.</summary>
-    public class ExpensiveCallsSequencingService : IExpensiveCallsSequencingService, IDlc
+    public class ExpensiveCallsSequencingService : StandInDlc, IExpensiveCallsSequencingService
     {
-        private IWorkingContext m_WorkingContext;
-
         public event EventHandler<OnlineSequenceStateChangeEventArgs> OnlineSequenceBeginEvent;
         public event EventHandler<OnlineSequenceStateChangeEventArgs> OnlineSequenceEndEvent;
-
-        public IWorkingContext WorkingContext { get { return m_WorkingContext; } }
-        public PreDetachResults CanUnload { get { return PreDetachResults.CanBeUnloaded; } }
-
-        public IDlc Clone(IWorkingContext workingContext)
-        {
-            ExpensiveCallsSequencingService clone = new ExpensiveCallsSequencingService();
-            clone.Attach(workingContext);
-            return clone;
-        }
-
-        public bool Attach(IWorkingContext workingContext)
-        {
-            m_WorkingContext = workingContext;
-            return true;
-        }
-
-        public void PostAttach()
-        {
-        }
-
-        public void PreDetach()
-        {
-        }
-
-        public void Detach()
-        {
-        }
     }
 
     /// <summary>The life list (accessible devices without a project).</summary>

@@ -28,37 +28,10 @@ namespace Siemens.Welrator.AlarmServices
     /// (types ending in "ControllerAlarmData" and "AlarmClassData"); their business objects read their attributes.
     /// Registered with the DLC manager under the name "Siemens.Welrator.AlarmServices".
     /// </summary>
-    public partial class AlarmServicesDlc : IDlc, IAlarmServices, IPlcAlarmClassManager, IPlcAlarmManager, IAlarmDataConverter
+    public partial class AlarmServicesDlc : StandInDlc, IAlarmServices, IPlcAlarmClassManager, IPlcAlarmManager, IAlarmDataConverter
     {
         public const string AlarmClassType = "Siemens.Welrator.AlarmServices.ObjectFrame.AlarmClassData";
         public const string ControllerAlarmType = "Siemens.Welrator.AlarmServices.ObjectFrame.Private.SimpleControllerAlarmData";
-
-        public IWorkingContext WorkingContext { get; private set; }
-
-        public IDlc Clone(IWorkingContext workingContext)
-        {
-            return null;
-        }
-
-        public bool Attach(IWorkingContext workingContext)
-        {
-            WorkingContext = workingContext;
-            return true;
-        }
-
-        public void PostAttach()
-        {
-        }
-
-        public PreDetachResults CanUnload { get { return PreDetachResults.Ok; } }
-
-        public void PreDetach()
-        {
-        }
-
-        public void Detach()
-        {
-        }
 
         public IPlcAlarmClassManager AlarmClassManager { get { return this; } }
         public IAlarmDataConverter AlarmDataConverter { get { return this; } }

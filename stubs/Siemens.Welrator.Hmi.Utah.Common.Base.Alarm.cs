@@ -1289,16 +1289,8 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
     }
 
     /// <summary>Creates the HMI objects of a project (the platform's object factory, loaded as a DLC).</summary>
-    public partial class HmiObjectFactory : IDlc
+    public partial class HmiObjectFactory : StandInDlc
     {
-        public IWorkingContext WorkingContext { get; private set; }
-        public IDlc Clone(IWorkingContext workingContext) { return new HmiObjectFactory(); }
-        public bool Attach(IWorkingContext workingContext) { WorkingContext = workingContext; return true; }
-        public void PostAttach() { }
-        public PreDetachResults CanUnload { get { return PreDetachResults.Ok; } }
-        public void PreDetach() { }
-        public void Detach() { }
-
         public IHmiObject GetHmiObject(ICoreObject coreObject)
         {
             return HmiObjectConstants.GetHmiBaseObjectFromCoreObject(coreObject);

@@ -91,30 +91,11 @@ namespace Siemens.Welrator.Hmi.Utah.Common.UI.HmiSnapIn
     using Siemens.Welrator.Hmi.Utah.Common.Base;
 
     /// <summary>The HMI snap-in DLC: gives the snap-in context (the IContext that the working context serves).</summary>
-    public partial class HmiSnapIn : IDlc, IHmiSnapIn
+    public partial class HmiSnapIn : StandInDlc, IHmiSnapIn
     {
-        private IWorkingContext m_WorkingContext;
-
-        public IWorkingContext WorkingContext
-        {
-            get { return m_WorkingContext; }
-        }
-
         public IContext SnapinContext
         {
-            get { return m_WorkingContext != null ? m_WorkingContext.GetService(typeof(IContext)) as IContext : null; }
+            get { return WorkingContext != null ? WorkingContext.GetService(typeof(IContext)) as IContext : null; }
         }
-
-        public bool Attach(IWorkingContext workingContext)
-        {
-            m_WorkingContext = workingContext;
-            return true;
-        }
-
-        public void PostAttach() { }
-        public PreDetachResults CanUnload { get { return PreDetachResults.Ok; } }
-        public void PreDetach() { }
-        public void Detach() { }
-        public IDlc Clone(IWorkingContext workingContext) { return new HmiSnapIn(); }
     }
 }

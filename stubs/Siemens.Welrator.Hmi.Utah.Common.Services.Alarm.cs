@@ -10,15 +10,8 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Services
     using Siemens.Automation.Basics;
 
     /// <summary>The data of the HMI business logic of a project (loaded as a DLC).</summary>
-    public partial class HmiBusinessLogicDataService : IDlc
+    public partial class HmiBusinessLogicDataService : StandInDlc
     {
-        public IWorkingContext WorkingContext { get; private set; }
-        public IDlc Clone(IWorkingContext workingContext) { return new HmiBusinessLogicDataService(); }
-        public bool Attach(IWorkingContext workingContext) { WorkingContext = workingContext; return true; }
-        public void PostAttach() { }
-        public PreDetachResults CanUnload { get { return PreDetachResults.Ok; } }
-        public void PreDetach() { }
-        public void Detach() { }
     }
 
     /// <summary>Merges objects into a project (copy and paste between projects).</summary>

@@ -99,16 +99,8 @@ namespace Siemens.Welrator.Hmi.Utah.Communication
     /// The PLC service DLC: the normalization DLLs of a PLC driver (objects of type "...PlcNormDll" with the attributes
     /// PlcId, DisplayName, RtNormDll) and the drivers of a device's connections that support an alarm type.
     /// </summary>
-    public partial class PlcService : IDlc, IPlcService
+    public partial class PlcService : StandInDlc, IPlcService
     {
-        public IWorkingContext WorkingContext { get; private set; }
-        public IDlc Clone(IWorkingContext workingContext) { return new PlcService(); }
-        public bool Attach(IWorkingContext workingContext) { WorkingContext = workingContext; return true; }
-        public void PostAttach() { }
-        public PreDetachResults CanUnload { get { return PreDetachResults.Ok; } }
-        public void PreDetach() { }
-        public void Detach() { }
-
         private ProjectStore Store
         {
             get { return WorkingContext != null ? WorkingContext.GetService(typeof(ProjectStore)) as ProjectStore : null; }

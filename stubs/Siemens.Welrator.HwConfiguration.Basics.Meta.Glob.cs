@@ -48,17 +48,9 @@ namespace Siemens.Welrator.HwConfiguration.Basics.Meta
     }
 
     /// <summary>The hardware meta service DLC ("Siemens.Welrator.HwConfiguration.Basics.Meta.HwcnMetaService").</summary>
-    public partial class HwcnMetaService : IHwcnMetaService, IDlc
+    public partial class HwcnMetaService : StandInDlc, IHwcnMetaService
     {
         public const string CatalogEntryTypeName = "Siemens.Welrator.HwConfiguration.Basics.Meta.CatalogEntry";
-
-        public IWorkingContext WorkingContext { get; private set; }
-        public PreDetachResults CanUnload { get { return PreDetachResults.Ok; } }
-        public IDlc Clone(IWorkingContext workingContext) { return new HwcnMetaService(); }
-        public bool Attach(IWorkingContext workingContext) { WorkingContext = workingContext; return true; }
-        public void PostAttach() { }
-        public void PreDetach() { }
-        public void Detach() { }
 
         /// <summary>The root entries of the catalogue whose name starts with one of the filter's texts (all for no filter).</summary>
         public IList<ICatalogTreeEntryInfo> GetFilteredCatalogRoots(string[] filter)
@@ -181,16 +173,8 @@ namespace Siemens.Welrator.HwConfiguration.Application.UserInterface.Basics.Comm
     }
 
     /// <summary>The image provider DLC: a catalogue entry's image file (no image when it has none).</summary>
-    public partial class ImageProvider : IImageProvider, IDlc
+    public partial class ImageProvider : StandInDlc, IImageProvider
     {
-        public IWorkingContext WorkingContext { get; private set; }
-        public PreDetachResults CanUnload { get { return PreDetachResults.Ok; } }
-        public IDlc Clone(IWorkingContext workingContext) { return new ImageProvider(); }
-        public bool Attach(IWorkingContext workingContext) { WorkingContext = workingContext; return true; }
-        public void PostAttach() { }
-        public void PreDetach() { }
-        public void Detach() { }
-
         public object GetConfigObjectImage(IConfigObjectTypeInfo typeInfo, string imageKind)
         {
             CatalogEntry entry = typeInfo as CatalogEntry;

@@ -102,39 +102,13 @@ namespace Siemens.Welrator.HwConfiguration.Basics.Basics
     /// The facade of the hardware configuration (a DLC): one config object per core object. Config objects are
     /// in the PE mode, and online as well when the working context reaches devices (OnlineDevices).
     /// </summary>
-    public class HwcnBasicsFacade : IHwcnBasicsFacade, IDlc
+    public class HwcnBasicsFacade : StandInDlc, IHwcnBasicsFacade
     {
         private readonly Dictionary<ICoreObject, ConfigObject> m_ConfigObjects = new Dictionary<ICoreObject, ConfigObject>();
-        private IWorkingContext m_WorkingContext;
 
-        public IWorkingContext WorkingContext { get { return m_WorkingContext; } }
-        public PreDetachResults CanUnload { get { return PreDetachResults.CanBeUnloaded; } }
-
-        public IDlc Clone(IWorkingContext workingContext)
-        {
-            HwcnBasicsFacade clone = new HwcnBasicsFacade();
-            clone.Attach(workingContext);
-            clone.PostAttach();
-            return clone;
-        }
-
-        public bool Attach(IWorkingContext workingContext)
-        {
-            m_WorkingContext = workingContext;
-            return true;
-        }
-
-        public void PostAttach()
+        public override void PostAttach()
         {
             HardwareModel.Register();
-        }
-
-        public void PreDetach()
-        {
-        }
-
-        public void Detach()
-        {
         }
 
         public IConfigBase GetConfigObject(ICoreObject coreObject)
@@ -148,7 +122,7 @@ namespace Siemens.Welrator.HwConfiguration.Basics.Basics
                 ConfigObject config;
                 if (!m_ConfigObjects.TryGetValue(coreObject, out config))
                 {
-                    OnlineDevices devices = m_WorkingContext.GetService(typeof(OnlineDevices)) as OnlineDevices;
+                    OnlineDevices devices = WorkingContext.GetService(typeof(OnlineDevices)) as OnlineDevices;
                     OperationalModes mode = (devices != null && devices.FindDevice(coreObject) != null)
                         ? OperationalModes.PE | OperationalModes.Online
                         : OperationalModes.PE;

@@ -18,45 +18,23 @@ namespace Siemens.Welrator.SystemDiagnosis.Comm.ClassicPE
     /// module's data are sent to the synchronizer after the device's response time: now, on each change of the
     /// module, and when the device goes offline (a communication error) or online again.
     /// </summary>
-    public class ClassicCommunicationPE : IClassicCommunication, IDlc
+    public class ClassicCommunicationPE : StandInDlc, IClassicCommunication
     {
         private const uint ModuleStatusSslId = 0x91;
         private readonly List<Observation> m_Observations = new List<Observation>();
-        private IWorkingContext m_WorkingContext;
         private OnlineDevices m_Devices;
         private ISdalSynchronizeInvoke m_Synchronizer;
         private IHostOnlineStateService m_HostOnlineStates;
         private int m_OamCounter;
 
-        public IWorkingContext WorkingContext { get { return m_WorkingContext; } }
-        public PreDetachResults CanUnload { get { return PreDetachResults.CanBeUnloaded; } }
-
-        public IDlc Clone(IWorkingContext workingContext)
+        public override void PostAttach()
         {
-            ClassicCommunicationPE clone = new ClassicCommunicationPE();
-            clone.Attach(workingContext);
-            clone.PostAttach();
-            return clone;
-        }
-
-        public bool Attach(IWorkingContext workingContext)
-        {
-            m_WorkingContext = workingContext;
-            return true;
-        }
-
-        public void PostAttach()
-        {
-            m_Devices = (OnlineDevices)m_WorkingContext.GetService(typeof(OnlineDevices)) ?? new OnlineDevices();
+            m_Devices = (OnlineDevices)WorkingContext.GetService(typeof(OnlineDevices)) ?? new OnlineDevices();
             m_Devices.ModuleChanged += OnModuleChanged;
             m_Devices.TargetStateChanged += OnTargetStateChanged;
         }
 
-        public void PreDetach()
-        {
-        }
-
-        public void Detach()
+        public override void Detach()
         {
             m_Devices.ModuleChanged -= OnModuleChanged;
             m_Devices.TargetStateChanged -= OnTargetStateChanged;

@@ -14,38 +14,8 @@ namespace Siemens.Welrator.SystemDiagnosis.Sdel
     /// carrier's station (the objects below the station's root, dnn ids 1, 2, ... in the order of the project file);
     /// a node's parent is the node of its parent object.
     /// </summary>
-    public class SdelSite : IHostDescriptionProvider, IDlc
+    public class SdelSite : StandInDlc, IHostDescriptionProvider
     {
-        private IWorkingContext m_WorkingContext;
-
-        public IWorkingContext WorkingContext { get { return m_WorkingContext; } }
-        public PreDetachResults CanUnload { get { return PreDetachResults.CanBeUnloaded; } }
-
-        public IDlc Clone(IWorkingContext workingContext)
-        {
-            SdelSite clone = new SdelSite();
-            clone.Attach(workingContext);
-            return clone;
-        }
-
-        public bool Attach(IWorkingContext workingContext)
-        {
-            m_WorkingContext = workingContext;
-            return true;
-        }
-
-        public void PostAttach()
-        {
-        }
-
-        public void PreDetach()
-        {
-        }
-
-        public void Detach()
-        {
-        }
-
         public byte[] GetHostDescription(ICoreObject host, TargetPlattform plattform, object options)
         {
             return RdfSerializer.Serialize(GetGraph(host));
