@@ -163,13 +163,6 @@ namespace Siemens.Welrator.Hmi.Utah.Common.UI.UITypeConverterLibrary
     }
 }
 
-namespace Siemens.Welrator.Hmi.Utah.Common.Utils.Globalization
-{
-    internal static class NamespaceMarker
-    {
-    }
-}
-
 namespace Siemens.Welrator.Hmi.Utah.Common.Wokflow
 {
     internal static class NamespaceMarker

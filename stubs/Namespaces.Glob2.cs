@@ -58,13 +58,6 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Workspace
     }
 }
 
-namespace Siemens.Welrator.Hmi.Utah.Common.Workspace.Attributes
-{
-    internal static class Glob2NamespaceMarker
-    {
-    }
-}
-
 namespace Siemens.Automation.CommonServices.HMI
 {
     internal static class Glob2NamespaceMarker
@@ -72,9 +65,3 @@ namespace Siemens.Automation.CommonServices.HMI
     }
 }
 
-namespace Siemens.Automation.CommonServices.FormattedText
-{
-    internal static class Glob2NamespaceMarker
-    {
-    }
-}
