@@ -33,15 +33,16 @@ namespace Siemens.Automation.DomainModel
         NotAnalysed
     }
 
+    // Numbered as the SDAL core's operating states (OperatingState) number the same states.
     public enum OnlineOperatingMode
     {
-        Undefined,
-        Run,
-        Startup,
-        Hold,
-        Stop,
-        Defect,
-        NotDefined
+        Undefined = 0,
+        Run = 1,
+        Startup = 9,
+        Hold = 17,
+        Stop = 14,
+        Defect = 19,
+        NotDefined = 18
     }
 
     public enum OnlineProtectionLevel

@@ -161,6 +161,11 @@ namespace Tests
             Assert.Null(value);
             Assert.Equal(OnlineErrorState.Good, result.ResultCode);
 
+            SdalSession twoCpus = SdalSession.Open(Data("two-cpus.xml"));
+            ICoreObject station = twoCpus.Find("H_Station");
+            twoCpus.Acf(station, AcfNames.c_AcfDiagManager).GetAttribute(station, "OperatingMode", out value);
+            Assert.Equal(OperatingState.Stop, value);
+
             Assert.True(AttributeHelper.OwnStatePriority(OwnState.Error) > AttributeHelper.OwnStatePriority(OwnState.Defect));
             Assert.True(AttributeHelper.CompareStatePriority(CompareState.NoMatch) > AttributeHelper.CompareStatePriority(CompareState.MatchOfflineType));
         }
