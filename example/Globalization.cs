@@ -281,14 +281,15 @@ namespace Example
         /// G2: opens the graphics editor of the project's images (a row per image; the default image and a column per
         /// project language) and runs the user's edits in order: "create &lt;file&gt;" (the image service; an image of
         /// the same content is found by its hash), "paste &lt;file&gt; [&lt;image&gt; &lt;column&gt;]" (into the default row: a new
-        /// image; into a cell: that language's image), "delete &lt;image&gt;", "hide-languages", "preview-device".
+        /// image; into a cell: that language's image), "delete &lt;image&gt; [&lt;column&gt;]" (the row, or the language's own image
+        /// of one cell), "hide-languages", "preview-device".
         /// </summary>
         [Verb("glob-graphics")]
         public static int GlobGraphics(string[] args)
         {
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: glob-graphics <project.xml> [create <file> | paste <file> [<image> <column>] | delete <image> | hide-languages | preview-device ...] [--show [--close-after <ms>]]");
+                Console.Error.WriteLine("usage: glob-graphics <project.xml> [create <file> | paste <file> [<image> <column>] | delete <image> [<column>] | hide-languages | preview-device ...] [--show [--close-after <ms>]]");
                 return 2;
             }
             GlobSession session = GlobSession.Open(args[0]);
@@ -319,12 +320,14 @@ namespace Example
                         i += toCell ? 2 : 0;
                         break;
                     case "delete":
+                        bool oneCell = i + 2 < args.Length && !args[i + 2].StartsWith("-", StringComparison.Ordinal) && !IsGraphicsVerb(args[i + 2]);
                         Selection rows = new AreaCollection();
-                        ((AreaCollection)rows.SelectedAreas).Add(new AreaDescription(new object[] { session.Images.GetHmiObject(args[++i]).Handle }, viewData.ColumnIdentifiers));
+                        ((AreaCollection)rows.SelectedAreas).Add(new AreaDescription(new object[] { session.Images.GetHmiObject(args[++i]).Handle }, oneCell ? new string[] { args[i + 1] } : viewData.ColumnIdentifiers));
                         CommandArgs deleteArgs = new CommandArgs("Edit.Delete");
-                        bool deleted = support.DoEditDelete(grid.OwnedRowHeader, grid.OwnedRowHeader, rows, deleteArgs);
+                        bool deleted = oneCell ? support.DoEditDelete(grid, grid, rows, deleteArgs) : support.DoEditDelete(grid.OwnedRowHeader, grid.OwnedRowHeader, rows, deleteArgs);
                         undo = deleteArgs.SimpleDescription;
-                        Console.WriteLine("delete " + args[i] + ": " + (deleted ? "done" : "refused"));
+                        Console.WriteLine("delete " + args[i] + (oneCell ? "/" + args[i + 1] : string.Empty) + ": " + (deleted ? "done" : "refused"));
+                        i += oneCell ? 1 : 0;
                         break;
                     case "hide-languages":
                         editor.OnCommand(editor, new CommandArgs("Image.ShowHideLanguageColumns"));
@@ -539,14 +542,15 @@ namespace Example
         /// <summary>
         /// G1: opens the language and font editor of the project's device ("Project.OpenView" with the font
         /// list's resource id) and prints its rows; each "language=font" argument types the font into the
-        /// language's default font cell (the device takes it in a transaction).
+        /// language's default font cell (the device takes it in a transaction); "dialog:language=family, size"
+        /// presses the cell's button and chooses in the font dialog; "runtime:language=True|False" sets the runtime box.
         /// </summary>
         [Verb("glob-fonts")]
         public static int GlobFonts(string[] args)
         {
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: glob-fonts <project.xml> [<culture>=<font> | runtime:<culture>=True|False ...] [--show [--close-after <ms>]]");
+                Console.Error.WriteLine("usage: glob-fonts <project.xml> [<culture>=<font> | dialog:<culture>=<family>,<size> | runtime:<culture>=True|False ...] [--show [--close-after <ms>]]");
                 return 2;
             }
             GlobSession session = GlobSession.Open(args[0]);
@@ -562,9 +566,15 @@ namespace Example
                     continue;
                 }
                 bool runtime = pair[0].StartsWith("runtime:", StringComparison.Ordinal);
-                string language = CultureInfo.GetCultureInfo(runtime ? pair[0].Substring(8) : pair[0]).DisplayName;
-                object result = grid.EditCell(runtime ? "Activate" : "DefaultFont", GlobSession.RowOf(grid, "Language", language), pair[1]);
-                Console.WriteLine(language + ": " + (runtime ? "runtime language " : "default font ") + pair[1] + " -> " + (result ?? "refused"));
+                bool dialog = pair[0].StartsWith("dialog:", StringComparison.Ordinal);
+                string language = CultureInfo.GetCultureInfo(pair[0].Substring(pair[0].IndexOf(':') + 1)).DisplayName;
+                if (dialog)
+                {
+                    ChooseInFontDialog(pair[1]);
+                }
+                object result = dialog ? grid.OpenCellEditor("DefaultFont", GlobSession.RowOf(grid, "Language", language)) : grid.EditCell(runtime ? "Activate" : "DefaultFont", GlobSession.RowOf(grid, "Language", language), pair[1]);
+                result = runtime ? grid.CellAt("Activate", GlobSession.RowOf(grid, "Language", language)).CellData.Content.ReadAttribute() : result;
+                Console.WriteLine(language + ": " + (runtime ? "runtime language " : (dialog ? "font dialog " : "default font ")) + pair[1] + " -> " + (result ?? "refused"));
             }
             if (args.Length > 1)
             {
@@ -577,6 +587,30 @@ namespace Example
                 ViewHost.Run(editor, "Languages and fonts", CloseAfter(args));
             }
             return 0;
+        }
+
+        /// <summary>The user's part in the font dialog that a cell's button opens: chooses the family and size ("family, size") and presses OK.</summary>
+        public static void ChooseInFontDialog(string font)
+        {
+            string[] parts = font.Split(',');
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form is Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorLibrary.FontDialog && form.Visible)
+                    {
+                        timer.Dispose();
+                        GlobSession.Find<ListBox>(form).SelectedItem = parts[0].Trim();
+                        GlobSession.Find<NumericUpDown>(form).Value = decimal.Parse(parts[1].Trim().TrimEnd('p', 't'), CultureInfo.InvariantCulture);
+                        Console.WriteLine(form.GetType().Name + ": " + GlobSession.Find<ListBox>(form).SelectedItem + ", " + GlobSession.Find<NumericUpDown>(form).Value + ", OK");
+                        ((Button)form.AcceptButton).PerformClick();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
         }
     }
 }

@@ -656,8 +656,9 @@ namespace Siemens.Automation.UI.Controls.Grid
     /// <summary>
     /// The grid: a DataGridView that shows the rows of its view data. The hierarchy column is indented
     /// by the row's level and marked "+" (collapsed, has children) or "-" (expanded); an image cell shows
-    /// its image's name. A mouse click on a cell selects it and raises GridMouseDown; a right click opens
-    /// the context menu that ContextMenuItemsEdit fills; a double click raises GridMouseDoubleClick.
+    /// its image's name; a column whose painter overrides OnPaint has its cells painted by that painter. A
+    /// mouse click on a cell selects it and raises GridMouseDown; a right click opens the context menu that
+    /// ContextMenuItemsEdit fills; a double click raises GridMouseDoubleClick.
     /// </summary>
     public partial class Grid : IGrid
     {
@@ -707,6 +708,21 @@ namespace Siemens.Automation.UI.Controls.Grid
                 if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
                 {
                     e.ToolTipText = m_ToolTipManager.RequestToolTip(this, new GridCellInfo(RowAt(e.RowIndex), m_View.Columns[e.ColumnIndex].Name));
+                }
+            };
+            m_View.CellPainting += delegate(object sender, DataGridViewCellPaintingEventArgs e)
+            {
+                CellPainter painter = e.RowIndex >= 0 && e.ColumnIndex >= 0 ? m_Columns[m_View.Columns[e.ColumnIndex].Name].Painter : null;
+                if (painter != null && painter.GetType().GetMethod("OnPaint").DeclaringType != typeof(CellPainter))
+                {
+                    e.PaintBackground(e.CellBounds, false);
+                    painter.AssociatedCell = CellAt(m_View.Columns[e.ColumnIndex].Name, RowAt(e.RowIndex));
+                    System.Drawing.Drawing2D.GraphicsState state = e.Graphics.Save();
+                    e.Graphics.SetClip(e.CellBounds);
+                    e.Graphics.TranslateTransform(e.CellBounds.X, e.CellBounds.Y);
+                    painter.OnPaint(this, new CellPaintEventArgs(e.Graphics, new System.Drawing.Rectangle(System.Drawing.Point.Empty, e.CellBounds.Size)));
+                    e.Graphics.Restore(state);
+                    e.Handled = true;
                 }
             };
         }

@@ -759,7 +759,8 @@ namespace Siemens.Automation.UI.Controls.Grid
         /// <summary>
         /// The user edits a cell: its column's editor takes the text and gives the cell's new value (null: refused),
         /// which the grid writes into the cell (converted to the cell's type); a check box or combo box column
-        /// then tells its change (ButtonClicked, ComboItemChanged).
+        /// then tells its change (ButtonClicked, ComboItemChanged); a check box is clicked only when its state
+        /// differs from the text ("True", "False").
         /// </summary>
         public object EditCell(string columnIdentifier, object rowIdentifier, string text)
         {
@@ -781,12 +782,27 @@ namespace Siemens.Automation.UI.Controls.Grid
                 cell.CellData.Content.WriteAttribute(value);
             }
             EditorEventHandler handler = editor is CheckBoxCellEditor ? ButtonClicked : (editor is ComboBoxCellEditor ? ComboItemChanged : null);
-            if (handler != null && value != null)
+            bool sameState = editor is CheckBoxCellEditor && string.Equals(Convert.ToString(cell.CellData.Content.ReadAttribute(), System.Globalization.CultureInfo.InvariantCulture), value as string, StringComparison.OrdinalIgnoreCase);
+            if (handler != null && value != null && !sameState)
             {
                 handler(this, new EditorEventArgs(columnIdentifier, rowIdentifier, editor.EditorControl));
             }
             Rebuild();
             return value;
+        }
+
+        /// <summary>
+        /// The user presses a cell's button: the column's UI type editor edits the cell's value (the instance of its
+        /// context is the object the row shows); a value it gives other than the cell's ends the edit as typed text
+        /// (EditCell). Null: the editor gave no other value (or the column has no UI type editor).
+        /// </summary>
+        public object OpenCellEditor(string columnIdentifier, object rowIdentifier)
+        {
+            Cell cell = CellAt(columnIdentifier, rowIdentifier);
+            System.Drawing.Design.UITypeEditor typeEditor = cell.Editor != null ? cell.Editor.CustomUITypeEditor : null;
+            object current = cell.CellData.Content.ReadAttribute();
+            object value = typeEditor != null ? typeEditor.EditValue(new Siemens.Welrator.Hmi.Utah.Common.Base.HmiTypeDescriptorContext(cell.CellData.Content.ReferringObject, null), null, current) : null;
+            return value == null || Equals(value, current) ? null : EditCell(columnIdentifier, rowIdentifier, Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture));
         }
     }
 }

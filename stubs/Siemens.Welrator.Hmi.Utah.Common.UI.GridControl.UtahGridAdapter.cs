@@ -10,6 +10,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.UI.GridControl.UtahGridAdapter
     using System.Windows.Forms;
     using Siemens.Automation.Basics;
     using Siemens.Automation.CommonServices.ClipboardService;
+    using Siemens.Automation.ObjectFrame;
     using Siemens.Automation.UI.Controls.Grid;
     using Siemens.Welrator.Hmi.Utah.Common.Base;
 
@@ -231,11 +232,11 @@ namespace Siemens.Welrator.Hmi.Utah.Common.UI.GridControl.UtahGridAdapter
             return area.RowIdentifiers.Length > 0 ? Siemens.Welrator.Hmi.Utah.Common.UI.GridControl.DataBinding.UtahDependencies.ViewDataRowIdentifierHelper.ConvertToIHmiObject(area.RowIdentifiers[0]) : null;
         }
 
-        /// <summary>The property of the area's column.</summary>
+        /// <summary>The property of the area's column (for a column named after a culture, the object's part of that culture).</summary>
         protected PropertyDescriptor GetPropertyDescriptor(IGrid grid, AreaDescription area)
         {
             object referringObject = GetReferringObject(grid, area);
-            return referringObject == null ? null : TypeDescriptor.GetProperties(referringObject)[area.ColumnIdentifiers[0]];
+            return referringObject == null ? null : TypeDescriptor.GetProperties(referringObject)[area.ColumnIdentifiers[0]] ?? CulturePartDescriptor.Of(referringObject as IHmiObject, area.ColumnIdentifiers[0]);
         }
 
         protected IDataObject GetDataObjectFromCommandArgs(CommandArgs args)
@@ -276,5 +277,41 @@ namespace Siemens.Welrator.Hmi.Utah.Common.UI.GridControl.UtahGridAdapter
         {
             return DoEditDelete(grid, grid, targetSelection, new CommandArgs("Edit.Delete"));
         }
+    }
+
+    /// <summary>The part of a culture of a multi-culture object (the child named after the culture): its value is the part's handle; resetting it deletes the part.</summary>
+    internal sealed class CulturePartDescriptor : PropertyDescriptor
+    {
+        private readonly ICoreObject m_Part;
+
+        private CulturePartDescriptor(string culture, ICoreObject part)
+            : base(culture, null)
+        {
+            m_Part = part;
+        }
+
+        /// <summary>The descriptor of the object's part of that culture (null when the object has none or the name is no culture).</summary>
+        public static PropertyDescriptor Of(IHmiObject hmiObject, string culture)
+        {
+            ICoreMultiCultureObject multiCulture = hmiObject != null ? hmiObject.CoreObject as ICoreMultiCultureObject : null;
+            try
+            {
+                ICoreObject part = multiCulture != null ? multiCulture[System.Globalization.CultureInfo.GetCultureInfo(culture)] : null;
+                return part != null ? new CulturePartDescriptor(culture, part) : null;
+            }
+            catch (ArgumentException)
+            {
+                return null;
+            }
+        }
+
+        public override Type ComponentType { get { return typeof(IHmiObject); } }
+        public override bool IsReadOnly { get { return true; } }
+        public override Type PropertyType { get { return typeof(HmiObjectHandle); } }
+        public override bool CanResetValue(object component) { return true; }
+        public override object GetValue(object component) { return new HmiObjectHandle(m_Part); }
+        public override void ResetValue(object component) { m_Part.Delete(); }
+        public override void SetValue(object component, object value) { throw new NotSupportedException(); }
+        public override bool ShouldSerializeValue(object component) { return true; }
     }
 }

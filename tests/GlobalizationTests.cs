@@ -76,6 +76,22 @@ namespace Tests
             Assert.Equal(new[] { "Change default font" }, session.Context.UndoTexts);
         }
 
+        // The default font cell's button opens the font dialog of the language; the family and size chosen there
+        // (OK) become the language's default font in a transaction.
+        [Fact]
+        public void G1_FontDialogOfADefaultFontCellWritesTheChosenFont()
+        {
+            GlobSession session = GlobSession.Open(Data("project.xml"));
+            Grid grid = GlobSession.Find<Grid>(session.OpenFontEditor());
+
+            Program.ChooseInFontDialog("DejaVu Serif, 16");
+            Assert.NotNull(grid.OpenCellEditor("DefaultFont", GlobSession.RowOf(grid, "Language", "French (France)")));
+
+            Assert.StartsWith("DejaVu Serif, 16", Row(grid, "fr-FR", "DefaultFont"));
+            Assert.Equal("DejaVu Serif", session.Devices.Device.GetDefaultFont(CultureInfo.GetCultureInfo("fr-FR")).FontFamily.Name);
+            Assert.Equal(new[] { "Change default font" }, session.Context.UndoTexts);
+        }
+
         // Checking a project language's runtime box appends it to the device's runtime languages with the next
         // order number; unchecking a runtime language removes it.
         [Fact]
@@ -91,11 +107,16 @@ namespace Tests
             grid.EditCell("Activate", GlobSession.RowOf(grid, "Language", "German (Germany)"), "False");
             Assert.Equal("en-US;fr-FR", session.Devices.Device.OnlineLanguageOrder);
             Assert.Equal(string.Empty, Row(grid, "de-DE", "Order"));
+
+            // A box already in the given state stays as it is.
+            grid.EditCell("Activate", GlobSession.RowOf(grid, "Language", "German (Germany)"), "False");
+            grid.EditCell("Activate", GlobSession.RowOf(grid, "Language", "English (United States)"), "True");
+            Assert.Equal("en-US;fr-FR", session.Devices.Device.OnlineLanguageOrder);
         }
 
         // G2: the graphics editor shows an image per row and its image per language; a file pasted into a cell
-        // becomes that language's image, a file pasted into the default row a new image; deleting rows deletes
-        // the images with the undo text of the change.
+        // becomes that language's image, a file pasted into the default row a new image; deleting a language's
+        // cell removes its own image, deleting rows deletes the images, each with the undo text of the change.
         [Fact]
         public void G2_GraphicsEditorPastesAndDeletesImages()
         {
@@ -109,6 +130,10 @@ namespace Tests
 
             Assert.True(support.Paste(grid, Area(ObjectRow(session, "Valve"), "fr-FR"), FileData(Data("logo.png"))));
             Assert.True(support.Paste(grid, Area(AreaDescription.DefaultRow, "Name"), FileData(Data("pump.png"))));
+            CommandArgs deleteCell = new CommandArgs("Edit.Delete");
+            Assert.True(support.DoEditDelete(grid, grid, Area(ObjectRow(session, "Logo"), "de-DE"), deleteCell));
+            Assert.Equal("(default)", Cell(grid, ObjectRow(session, "Logo"), "de-DE"));
+            Assert.Equal("Change graphic Logo(German (Germany))", deleteCell.SimpleDescription.ToString());
             CommandArgs delete = new CommandArgs("Edit.Delete");
             Assert.True(support.DoEditDelete(grid.OwnedRowHeader, grid.OwnedRowHeader, Area(ObjectRow(session, "Logo"), "Name"), delete));
             ((ImageViewData)grid.GridData).Refresh();
@@ -116,6 +141,25 @@ namespace Tests
             Assert.Equal("48x32", Cell(grid, ObjectRow(session, "Valve"), "fr-FR"));
             Assert.Equal(new[] { "Valve", "pump" }, GlobSession.Rows(grid, "Name").ConvertAll(delegate(string[] row) { return row[0]; }));
             Assert.Equal("Delete graphics", delete.SimpleDescription.ToString());
+        }
+
+        // The picture columns' cells are painted by the editor's image cell painter: the window shows each picture.
+        [Fact]
+        public void G2_GraphicsEditorPaintsThePictures()
+        {
+            GlobSession session = GlobSession.Open(Data("project.xml"));
+            ImageEditor editor = session.OpenGraphicsEditor();
+            using (Form window = ViewHost.Host(editor, "Graphics"))
+            {
+                DataGridView view = (DataGridView)editor.Grid.BaseControl;
+                System.Drawing.Rectangle cell = view.GetCellDisplayRectangle(view.Columns["de-DE"].Index, 0, false);
+                using (System.Drawing.Bitmap shown = new System.Drawing.Bitmap(view.Width, view.Height))
+                using (System.Drawing.Bitmap picture = new System.Drawing.Bitmap(Data("logo_de.png")))
+                {
+                    view.DrawToBitmap(shown, new System.Drawing.Rectangle(0, 0, view.Width, view.Height));
+                    Assert.Equal(picture.GetPixel(picture.Width / 2, picture.Height / 2).ToArgb(), shown.GetPixel(cell.X + cell.Width / 2, cell.Y + cell.Height / 2).ToArgb());
+                }
+            }
         }
 
         // The image service finds an image of the same content by its hash instead of creating it again.
