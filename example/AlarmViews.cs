@@ -21,7 +21,7 @@ namespace Example
         /// <summary>The complex properties a screen item documents as localized text.</summary>
         public static readonly string[] DocumentedProperties =
         {
-            "Columns", "AlarmClasses", "AlarmBlockConfigCollection", "AlarmColumnConfigCollection", "HitListColumnConfigCollection", "OperatorAlarmConfigCollection"
+            "Columns", "AlarmClasses", "AlarmBlockConfigCollection", "AlarmColumnConfigCollection", "HitListColumnConfigCollection", "OperatorAlarmConfigCollection", "VisibleColumns", "ShowAlarmClass"
         };
 
         /// <summary>Opens the project as the alarm jobs do (the alarm part's, the device framework's and the screen editor's managers).</summary>
@@ -41,13 +41,13 @@ namespace Example
             return session.Bind(session.Context.GetHmiObject(coreObject));
         }
 
-        /// <summary>The documentation of a complex property: its title and one line per row ("row: value; value...").</summary>
+        /// <summary>The documentation of a complex property: its title and one line per row ("row: value; value..."); a text: its lines.</summary>
         public static IList<string> Documentation(string documentationXml)
         {
             List<string> lines = new List<string>();
             if (string.IsNullOrEmpty(documentationXml) || !documentationXml.StartsWith("<", StringComparison.Ordinal))
             {
-                lines.Add(documentationXml ?? string.Empty);
+                lines.AddRange((documentationXml ?? string.Empty).Split(new[] { "\r\n" }, StringSplitOptions.None));
                 return lines;
             }
             XmlDocument document = new XmlDocument();

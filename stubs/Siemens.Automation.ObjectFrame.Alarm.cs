@@ -93,9 +93,10 @@ namespace Siemens.Automation.ObjectFrame
             return CoreTypes.IsTypeOf(TypeName, typeName);
         }
 
+        /// <summary>The object's core type; a screen item (type "&lt;item class&gt;Data" in the project file) has the screen items' one core type, whose subtype is the item class.</summary>
         public IObjectTypeInfo GetObjectType()
         {
-            return new ObjectTypeInfo(TypeName);
+            return new ObjectTypeInfo(Siemens.Welrator.Hmi.Utah.GraphX.ScreenItemManager.BusinessType(this) != null ? Siemens.Welrator.Hmi.Utah.GraphX.ScreenItemManager.CoreTypeName : TypeName);
         }
 
         public ICoreObject GetParent()

@@ -2534,13 +2534,21 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
             return GetHmiObjectCollection(memberSelector);
         }
 
-        /// <summary>A static property of the object's device proxy class (e.g. AllowedDataTypes_TriggerTag); false when it has none of that type.</summary>
+        /// <summary>
+        /// A static property of the object's device proxy class (e.g. AllowedDataTypes_TriggerTag); false when it has none of
+        /// that type. A list of the device's tag data types (InternalDataTypes) asked for as another list of data types is
+        /// handed over as the data types of that list that it stands for.
+        /// </summary>
         public bool GetStaticPropertyValue<T>(IHmiObject hmiObject, string subType, string propertyName, out T value)
         {
             value = default(T);
             object proxy = hmiObject != null ? hmiObject.Proxy : null;
             PropertyInfo property = proxy != null ? proxy.GetType().GetProperty(propertyName, BindingFlags.Public | BindingFlags.Static) : null;
             object found = property != null ? property.GetValue(null, null) : null;
+            if (found != null && found.GetType() == typeof(Siemens.Welrator.Hmi.Utah.Tag.InternalDataTypes[]) && typeof(T) != found.GetType() && typeof(T).IsArray && typeof(T).GetElementType().IsEnum)
+            {
+                found = Siemens.Welrator.Hmi.Utah.Tag.DataTypeHelper.ToDataTypes((Siemens.Welrator.Hmi.Utah.Tag.InternalDataTypes[])found, typeof(T).GetElementType());
+            }
             if (found is T)
             {
                 value = (T)found;

@@ -273,7 +273,7 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
                 message = (ex.InnerException ?? ex).Message;
                 return false;
             }
-            if (!CheckText(property, value as string, out message) || !CheckLimits(hmiObject, property, value, out message))
+            if (!CheckText(property, value as string, out message) || !CheckLimits(hmiObject, property, value, out message) || !CheckRange(property, value, out message))
             {
                 return false;
             }
@@ -339,6 +339,19 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
         {
             PropertyInfo property = attribute.GetType().GetProperty(name);
             return property != null ? property.GetValue(attribute, null) : null;
+        }
+
+        /// <summary>An enum value must be one of those the device offers (the Range of the property, of the device proxy where the object has one).</summary>
+        private static bool CheckRange(PropertyDescriptor property, object value, out string message)
+        {
+            message = null;
+            RangeAttribute range = (RangeAttribute)property.Attributes[typeof(RangeAttribute)];
+            if (!(value is Enum) || range == null || range.ValidObjects == null || Array.IndexOf(range.ValidObjects, value) >= 0)
+            {
+                return true;
+            }
+            message = "The value " + value + " is not in the device's range: " + string.Join(", ", range.ValidObjects) + ".";
+            return false;
         }
 
         /// <summary>A number must lie within the limits that the object's limits service gives for the property.</summary>

@@ -14,6 +14,7 @@ namespace Siemens.Welrator.Hmi.Utah.Framework
         private readonly List<object> m_Managers = new List<object>();
         private readonly List<object> m_SnapIns = new List<object>();
         private readonly List<object> m_Services = new List<object>();
+        private static Assembly s_GlobalResources;
 
         public UtahFramework(IWorkingContext workingContext)
         {
@@ -25,9 +26,17 @@ namespace Siemens.Welrator.Hmi.Utah.Framework
         public IList<object> SnapIns { get { return m_SnapIns; } }
         public IList<object> Services { get { return m_Services; } }
 
-        /// <summary>Creates the Utah classes of the given plug-in assembly.</summary>
+        /// <summary>
+        /// Creates the Utah classes of the given plug-in assembly. The HMI's global resource assembly, which plug-ins load by
+        /// its name "Siemens.Welrator.Hmi.Global", is here the first plug-in assembly started (its resources are built into it).
+        /// </summary>
         public void Start(Assembly plugIn)
         {
+            if (s_GlobalResources == null)
+            {
+                s_GlobalResources = plugIn;
+                AppDomain.CurrentDomain.AssemblyResolve += (sender, e) => new AssemblyName(e.Name).Name == "Siemens.Welrator.Hmi.Global" ? s_GlobalResources : null;
+            }
             foreach (Type type in plugIn.GetTypes())
             {
                 if (type.IsAbstract)

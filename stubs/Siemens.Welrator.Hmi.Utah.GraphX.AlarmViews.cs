@@ -35,8 +35,11 @@ namespace Siemens.Welrator.Hmi.Utah.GraphX
             return item;
         }
 
+        /// <summary>The core type of all screen items (the primary core type of HmiScreenItem).</summary>
+        internal static readonly string CoreTypeName = typeof(HmiScreenItem).FullName + "Data";
+
         /// <summary>The screen-item class named by the core object's type (without "Data"), or null.</summary>
-        private static Type BusinessType(ICoreObject coreObject)
+        internal static Type BusinessType(ICoreObject coreObject)
         {
             string typeName = coreObject.TypeName;
             if (typeName == null || !typeName.EndsWith("Data", StringComparison.Ordinal))
@@ -62,6 +65,9 @@ namespace Siemens.Welrator.Hmi.Utah.GraphX
             { "Mode", "Siemens.Welrator.Hmi.Utah.Alarm.AlarmViewModes" },
             { "Columns", "System.Int16[]" },
             { "AlarmClasses", "System.Int32[]" },
+            { "VisibleColumns", "System.Int16[]" },
+            { "ShowAcknowledgedAlarmClass", "System.Int32[]" },
+            { "ShowPendingAlarmClass", "System.Int32[]" },
             { "FitToSize", "System.Boolean" },
             { "ShowColumnHeaders", "System.Boolean" },
             { "VerticalScrollingEnabled", "System.Boolean" },

@@ -340,6 +340,7 @@ namespace Siemens.Welrator.Hmi.Utah.Tag
 namespace Siemens.Welrator.Hmi.Utah.Tag
 {
     using System;
+    using System.Collections.Generic;
     using Siemens.Welrator.Hmi.Utah.Common.Base;
 
     /// <summary>The kinds of tags a tag picker offers (bits of a selection mask).</summary>
@@ -382,6 +383,37 @@ namespace Siemens.Welrator.Hmi.Utah.Tag
                 }
             }
             return false;
+        }
+
+        /// <summary>
+        /// The device's tag data types as members of another data-type enum (e.g. the alarm's): the members that name them
+        /// (a tag type "TagInt16" as "Int16"); a PLC bit string (BYTE, WORD, DWORD) stands for every integer type of its width.
+        /// </summary>
+        internal static Array ToDataTypes(InternalDataTypes[] dataTypes, Type enumType)
+        {
+            List<object> values = new List<object>();
+            foreach (InternalDataTypes dataType in dataTypes)
+            {
+                string name = dataType.ToString();
+                string[] names = dataType == InternalDataTypes.BYTE ? new[] { "Byte", "SInt", "USInt" }
+                    : dataType == InternalDataTypes.WORD ? new[] { "Word", "Int", "UInt" }
+                    : dataType == InternalDataTypes.DWORD ? new[] { "DWord", "DInt", "UDInt" }
+                    : new[] { name, PlcName(dataType), name.StartsWith("Tag", StringComparison.Ordinal) ? name.Substring(3) : name };
+                foreach (string member in Enum.GetNames(enumType))
+                {
+                    object value = Enum.Parse(enumType, member);
+                    if (Array.FindIndex(names, n => string.Equals(n, member, StringComparison.OrdinalIgnoreCase)) >= 0 && !values.Contains(value))
+                    {
+                        values.Add(value);
+                    }
+                }
+            }
+            Array result = Array.CreateInstance(enumType, values.Count);
+            for (int i = 0; i < values.Count; i++)
+            {
+                result.SetValue(values[i], i);
+            }
+            return result;
         }
 
         private static string PlcName(InternalDataTypes dataType)

@@ -57,6 +57,13 @@ namespace Tests
             Assert.Equal("The value must lie between 0 and 15.", message);
             Assert.False(HmiPropertyGrid.SetValue(session.Find("Maintenance"), "Name", "", out message));
             Assert.Equal("Maintenance", session.Find("Maintenance").Name);
+            Assert.True(HmiPropertyGrid.SetValue(alarm, "TriggerTag", "Fan_Status", out message), message);
+            Assert.Equal("Fan_Status", alarm.CoreObject.GetLinkedObject("TriggerTag").Name);
+            Assert.False(HmiPropertyGrid.SetValue(alarm, "TriggerTag", "Tank_Temperature", out message));
+            HmiObject analogAlarm = session.Find("Tank_High");
+            Assert.False(HmiPropertyGrid.SetValue(analogAlarm, "DelayTimeUnit", "Hour", out message));
+            Assert.Equal("Second", analogAlarm.CoreObject.GetAttributeValue("DelayTimeUnit"));
+            Assert.True(HmiPropertyGrid.SetValue(analogAlarm, "DelayTimeUnit", "Cycles", out message), message);
         }
     
         [Fact]

@@ -52,6 +52,17 @@ namespace Tests
         }
 
         [Fact]
+        public void A5_ThePrintAlarmAndTheIndicatorShowTheirColumnsAndAlarmClassesAsText()
+        {
+            AlarmSession session = AlarmViewSession.Open(Data("views.xml"));
+            ISupportLocalizedPropertyValues printAlarm = (ISupportLocalizedPropertyValues)AlarmViewSession.Find(session, "PrintAlarm_1");
+            ISupportLocalizedPropertyValues indicator = (ISupportLocalizedPropertyValues)AlarmViewSession.Find(session, "AlarmIndicator_1");
+
+            Assert.Equal("State, Alarm text", printAlarm.GetLocalizedPropertyValue("VisibleColumns"));
+            Assert.Equal(new[] { "Acknowledged alarm classes : ", "Errors", "Pending alarm classes : ", "Errors, Warnings" }, AlarmViewSession.Documentation(indicator.GetLocalizedPropertyValue("ShowAlarmClass")));
+        }
+
+        [Fact]
         public void A5_TheColumnConfigurationKeepsOnlyColumnsOfVisibleBlocksAndFallsBackOnBadXml()
         {
             HmiObject item = AlarmControl();
@@ -126,7 +137,7 @@ namespace Tests
         }
 
         [Fact]
-        public void A7_TheBrowsingExtensionGivesTheParentGroupOrClassOrTheVirtualFolder()
+        public void A7_TheBrowsingExtensionGivesTheParentGroupClassOrScreenItemOrTheVirtualFolder()
         {
             AlarmSession session = AlarmViewSession.Open(Data("texts.xml"));
             IGenericBrowserBrowsingExtension extension = (IGenericBrowserBrowsingExtension)session.WorkingContext.DlcManager.Load("Siemens.Welrator.Hmi.Utah.Alarm.AlarmBrowsingExtension");
@@ -136,6 +147,7 @@ namespace Tests
             Assert.Equal(new[] { "Errors" }, children("Errors_Name"));
             Assert.Equal(new[] { "Group_1" }, children("Group_1_Name"));
             Assert.Equal(new[] { "HMI alarms" }, children("Motor_Fault"));
+            Assert.Equal(new[] { "AlarmView_1" }, children("AlarmView_1_Caption"));
             Assert.Empty(children("Motor_Fault_Text"));
             Assert.Empty(children("HMI_1"));
         }
