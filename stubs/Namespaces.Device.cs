@@ -191,13 +191,6 @@ namespace Siemens.Welrator.Hmi.Utah.GraphX.Base
     }
 }
 
-namespace Siemens.Welrator.Hmi.Utah.GraphX.Group
-{
-    internal static class NamespaceMarker
-    {
-    }
-}
-
 namespace Siemens.Welrator.Hmi.Utah.GraphX.ItemComplexTypes.Design
 {
     internal static class NamespaceMarker

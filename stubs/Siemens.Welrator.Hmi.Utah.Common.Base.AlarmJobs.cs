@@ -39,13 +39,14 @@ namespace Siemens.Welrator.Hmi.Utah.Common.Base
     /// <summary>
     /// A typed name becomes the handle of the object of that name (of the converter's business type, on the edited
     /// object's device when it has one); an object of another kind (e.g. a PLC object) is offered to the converter
-    /// plug-ins of the loaded assemblies, and the first that is responsible converts it. An empty text is the empty handle.
+    /// plug-ins of the loaded assemblies, and the first that is responsible converts it. An empty text is the empty handle;
+    /// without a context (no edited object, no project to look in) it takes no text.
     /// </summary>
     public partial class HmiObjectHandleTypeConverter
     {
         public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
         {
-            return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
+            return (sourceType == typeof(string) && context != null) || base.CanConvertFrom(context, sourceType);
         }
 
         public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)

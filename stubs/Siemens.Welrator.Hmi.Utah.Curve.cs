@@ -22,6 +22,11 @@ namespace Siemens.Welrator.Hmi.Utah.Curve
         public int SortIndex { get { return GetAttribute<int>("SortIndex"); } set { SetAttribute("SortIndex", value); } }
     }
 
+    /// <summary>The business object HmiTableViewColumn: a column of a table view, a curve shown as values (its properties are the attributes of its core object).</summary>
+    public partial class HmiTableViewColumn : HmiCurve
+    {
+    }
+
     public partial class AxisSegmentCustomRangesTypeConverter : TypeConverter
     {
     }

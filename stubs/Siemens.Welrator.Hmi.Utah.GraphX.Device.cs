@@ -16,8 +16,14 @@ namespace Siemens.Welrator.Hmi.Utah.GraphX
     using Siemens.Welrator.Hmi.Utah.Common.Base;
     using Siemens.Welrator.Hmi.Utah.Common.Base.Collections;
 
-    public abstract partial class HmiScreenItem : IPropertyTable
+    public abstract partial class HmiScreenItem : IPropertyTable, IPropertyAccess
     {
+        /// <summary>By name, a position or size that the core object does not hold is unset (null): its device proxy shows the device's default.</summary>
+        object IPropertyAccess.this[string propertyName]
+        {
+            get { return Array.IndexOf(new[] { "Left", "Top", "Width", "Height" }, propertyName) >= 0 && GetScreenItemProperty(propertyName, false) == null ? null : base[propertyName]; }
+            set { base[propertyName] = value; }
+        }
     }
 
     public partial class HmiScreen : IPropertyTable
@@ -76,6 +82,20 @@ namespace Siemens.Welrator.Hmi.Utah.GraphX
 
     /// <summary>The screen item Line (its properties are the attributes of its core object).</summary>
     public partial class Line : HmiScreenItem
+    {
+    }
+
+    // Rectangle and Group: the device proxies know them by name only (TypeResolver), as their home is an assembly
+    // that the device package does not reference; internal here, so that they clash neither with System.Drawing's
+    // Rectangle nor with RegularExpressions' Group in the files that import both namespaces.
+
+    /// <summary>The screen item Rectangle (its properties are the attributes of its core object).</summary>
+    internal partial class Rectangle : HmiScreenItem
+    {
+    }
+
+    /// <summary>The screen item Group: screen items grouped as one (its properties are the attributes of its core object).</summary>
+    internal partial class Group : HmiScreenItem
     {
     }
 

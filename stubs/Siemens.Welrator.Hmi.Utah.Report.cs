@@ -16,7 +16,8 @@ namespace Siemens.Welrator.Hmi.Utah.Report
     using Siemens.Welrator.Hmi.Utah.Common.Base;
     using Siemens.Welrator.Hmi.Utah.Common.Base.Collections;
 
-    public partial class ReportView
+    /// <summary>A report's section, edited like a screen (its properties are the attributes of its core object).</summary>
+    public partial class ReportView : Siemens.Welrator.Hmi.Utah.GraphX.HmiScreen
     {
     }
 

@@ -13,7 +13,6 @@ namespace Siemens.Welrator.Hmi.Utah.Device {
     using Siemens.Welrator.Hmi.Utah.Common.Localize;
     using Siemens.Welrator.Hmi.Utah.GraphX;
     using Siemens.Welrator.Hmi.Utah.GraphX.Design;
-    using Siemens.Welrator.Hmi.Utah.GraphX.Group;
 
     [TypeConverter(typeof(LocalizableTypeConverter))]
     [Designer(typeof(GlobalElementsViewRootDesigner), typeof(IRootDesigner))]
