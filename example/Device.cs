@@ -172,7 +172,7 @@ namespace Example
                     result == PropertyResults.OK ? Show(property, defaultValue) : string.Empty, DeviceSession.RangeText(proxy, property.Name));
                 object raw = stored[property.Name];
                 bool? rawValid = raw != null ? DeviceSession.IsValid(proxy, property.Name, raw) : null;
-                if (rawValid == false)
+                if (rawValid == false && !Equals(raw is string && property.PropertyType != typeof(string) ? TypeDescriptor.GetConverter(property.PropertyType).ConvertFromInvariantString((string)raw) : raw, value))
                 {
                     line += "   (stored " + raw + ": out of the device's range, shown as the default)";
                 }

@@ -22,6 +22,22 @@ namespace Tests
             return (DeviceProxy)((HmiObject)session.Find(name)).Proxy;
         }
 
+        private static string DeviceView(params string[] args)
+        {
+            StringWriter output = new StringWriter();
+            TextWriter console = Console.Out;
+            Console.SetOut(output);
+            try
+            {
+                Assert.Equal(0, Program.DeviceView(args));
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            return output.ToString().Replace("\r", string.Empty);
+        }
+
         // D1: the circle on the Lean15pnColor_PE0604 through its proxy: stored values, ranges, defaults, checks.
         [Fact]
         public void D1_ObjectShownThroughItsDeviceProxy()
@@ -34,6 +50,33 @@ namespace Tests
             Assert.Equal("[0..5000]", DeviceSession.RangeText(circle, "Width"));
             Assert.False(DeviceSession.IsValid(circle, "Width", "6000"));
             Assert.True(DeviceSession.IsValid(circle, "EdgeStyle", "Dot"));
+        }
+
+        // D1 on the alarm settings: the default text of a handle stays the text; BufferOverflow's range, limits and check.
+        [Fact]
+        public void D1_AlarmSettingsShowTheirDefaultsAndLimits()
+        {
+            string output = DeviceView(Data("alarms.xml"), "Alarm_Settings", "BufferOverflow=101");
+            Assert.Matches(@"\nAcknowledgementGroupText +QGR\n", output);
+            Assert.Matches(@"\nBufferOverflow +20 +10 +\[0\.\.100\]\n", output);
+            Assert.Contains("Limits of BufferOverflow (the object's limits service, through its proxy): [0..100]\n", output);
+            Assert.Contains("BufferOverflow = 101: refused by BufferOverflow_IsValid\n", output);
+        }
+
+        // D1 on the types that the proxies name by text only: each shows through its proxy and checks its range; an unset
+        // size is the device's default; the note on a stored value out of range only where the default is shown instead.
+        [Fact]
+        public void D1_EveryProxiedTypeShowsThroughItsProxy()
+        {
+            string rectangle = DeviceView(Data("items.xml"), "Frame_Rect", "BorderWidth=31");
+            Assert.Contains("through DeviceProxy_Siemens_Welrator_Hmi_Utah_GraphX_Rectangle\n", rectangle);
+            Assert.Contains("(stored Dashed: out of the device's range, shown as the default)", rectangle);
+            Assert.Contains("BorderWidth = 31: refused by BorderWidth_IsValid\n", rectangle);
+            Assert.Contains("Height = 6000: refused by Height_IsValid\n", DeviceView(Data("items.xml"), "Group_1", "Height=6000"));
+            Assert.Contains("ValueColumnPrecision = 17: refused by ValueColumnPrecision_IsValid\n", DeviceView(Data("items.xml"), "Column_1", "ValueColumnPrecision=17"));
+            Assert.Contains("through DeviceProxy_Siemens_Welrator_Hmi_Utah_Report_ReportView\n", DeviceView(Data("items.xml"), "Report_1"));
+            Assert.Matches(@"\nWidth +60 +60 ", DeviceView(Data("items.xml"), "Ellipse_1"));
+            Assert.Matches(@"\nUserVersion +300 +0 +\[0\.\.255\]\n", DeviceView(Data("items.xml"), "HMI_2"));
         }
 
         // D2: the device's allowed system messages and functions with the add-in files of the folder.
