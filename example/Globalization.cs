@@ -811,6 +811,7 @@ namespace Example
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Globalization;
+    using System.Text.RegularExpressions;
     using Siemens.Automation.Basics;
     using Siemens.Automation.Basics.DataBinding;
     using Siemens.Automation.ObjectFrame;
@@ -822,10 +823,12 @@ namespace Example
     /// <summary>
     /// The property editor's adapter of a text property of an object (an HMI text in the first project language, or a
     /// string of its property table): it serves the text category of the text (the attributes FieldInfos, FontStyles, CapitalLetters,
-    /// Multiline and MaxLength of the text object in the project file) and the working context.
+    /// Multiline and MaxLength of the text object in the project file), the ids of its fields as its properties, the
+    /// check of a value against the property's input constraints, and the working context.
     /// </summary>
-    public sealed class TextPropertyAdapter : IPropertyAdapter, IServiceProvider, ITextCategoryInfo
+    public sealed class TextPropertyAdapter : IPropertyAdapter, IServiceProvider, ITextCategoryInfo, IPropertyContainer, IPropertyValidateValue
     {
+        private static readonly Regex s_FieldId = new Regex("<SpecFTI\\b[^>]*\\bid=\"(\\d+)\"");
         private readonly HmiObject m_Owner;
         private readonly string m_PropertyName;
         private readonly IHmiText m_Text;
@@ -882,7 +885,7 @@ namespace Example
 
         public object GetService(Type serviceType)
         {
-            if (serviceType == typeof(ITextCategoryInfo))
+            if (serviceType == typeof(ITextCategoryInfo) || serviceType == typeof(IPropertyContainer) || serviceType == typeof(IPropertyValidateValue))
             {
                 return this;
             }
@@ -891,6 +894,33 @@ namespace Example
                 return m_WorkingContext;
             }
             return null;
+        }
+
+        /// <summary>The ids of the fields in the text.</summary>
+        public IList<string> Properties
+        {
+            get
+            {
+                List<string> ids = new List<string>();
+                foreach (Match match in s_FieldId.Matches(PropertyValue as string ?? string.Empty))
+                {
+                    ids.Add(match.Groups[1].Value);
+                }
+                return ids;
+            }
+        }
+
+        public IPropertyAdapter this[string name]
+        {
+            get { return null; }
+        }
+
+        /// <summary>Whether the value meets the property's input constraints (those of the object).</summary>
+        public bool ValidateValue(object inputValue, IErrorInfo errorInfo)
+        {
+            IUserInputConstraints constraints = m_Owner.GetUserInputConstraints(m_PropertyName);
+            MultiLanguageString reason;
+            return constraints == null || constraints.MatchConstraints(PropertyValue as string, inputValue as string, out reason);
         }
 
         private string Category(string name)

@@ -204,10 +204,11 @@ namespace Siemens.Automation.CommonServices.Rtf.FieldInfo
         /// <summary>The id of the field in its text (0: none yet).</summary>
         public int Id { get; set; }
 
-        /// <summary>The field as it is stored in the text: its data with its kind and id.</summary>
+        /// <summary>The field as it is stored in the text: its data (up to &lt;/SpecFTI&gt;: the form for showing appends a caption) with its kind and id.</summary>
         public string Serialize()
         {
             string data = SerializeFieldInfo(true);
+            data = data.Substring(0, data.IndexOf("</SpecFTI>", StringComparison.Ordinal) + "</SpecFTI>".Length);
             string attributes = string.Format(" domain=\"{0}\"", FieldInfoDomainType);
             if (Id != 0)
             {

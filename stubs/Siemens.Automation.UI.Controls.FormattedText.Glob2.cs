@@ -293,10 +293,11 @@ namespace Siemens.Automation.UI.Controls
             }
         }
 
-        /// <summary>Writes the box's text to the property; false when the property refuses it.</summary>
+        /// <summary>Writes the box's text to the property; false when the property refuses it (a facade that requires validation asks the adapter first).</summary>
         protected bool ValidateSaveValue(string value)
         {
-            if (m_Adapter == null)
+            IPropertyValidateValue validator = RequiresValidation ? m_Adapter.GetService(typeof(IPropertyValidateValue)) as IPropertyValidateValue : null;
+            if (m_Adapter == null || (validator != null && !validator.ValidateValue(value, null)))
             {
                 return false;
             }

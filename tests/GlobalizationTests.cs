@@ -239,8 +239,22 @@ namespace Tests
             Assert.StartsWith("Speed " + editing.PlaceHolder.Written + ", shown as", editing.Text[editing.Culture]);
         }
 
+        // G5: a system parameter field is written back as it is stored, without the parameter's name that the showing form appends.
+        [Fact]
+        public void FieldDialogWritesASystemParameterFieldWithoutItsCaption()
+        {
+            AlarmSession session = AlarmSession.Open(Data("fields.xml"));
+            FieldEditing editing = new FieldEditing(session, AlarmViewSession.Find(session, "Motor_Fault"), FieldEditing.Kind("system-parameter"));
+            editing.Form.DropDownShown += delegate { editing.PressOk(); };
+            editing.Edit();
+
+            Assert.EndsWith("</SpecFTI>", editing.PlaceHolder.Written);
+            Assert.Contains("station " + editing.PlaceHolder.Written + ", limit", editing.Text[editing.Culture]);
+        }
+
         // G6: the context menu of the formatted text box inserts a field of the kinds that the text's category allows
-        // into the alarm text; typing into the alarm view's filter text beyond its 8 characters shows the constraint's tip.
+        // into the alarm text, each with a new id; typing into the alarm view's filter text beyond its 8 characters shows
+        // the constraint's tip and is not stored.
         [Fact]
         public void FormattedTextBoxInsertsFieldsAndChecksTypedInput()
         {
@@ -254,6 +268,9 @@ namespace Tests
                 string written = (string)text.Adapter.PropertyValue;
                 Assert.Contains("</SpecFTI><SpecFTI domain=\"TextListValue\" id=\"1\"><SpecFT>Siemens.Welrator.Hmi.Utah.Alarm.TextListFieldInfo</SpecFT>", written);
                 Assert.Equal(8, written.Split(new[] { "<SpecFTI" }, StringSplitOptions.None).Length - 1);
+                Assert.True(text.InsertField("SystemParameter"));
+                Assert.Equal("2", text.TextBox.OpenedFieldInfoEditor);
+                Assert.EndsWith("<SpecFTI domain=\"SystemParameter\" id=\"2\"><SpecFT>Siemens.Welrator.Hmi.Utah.Alarm.SystemParameterFieldInfo</SpecFT><Format systemParameter=\"None\" formatTypeInfo=\"Siemens.Welrator.Hmi.Utah.Alarm.RtSystemParameterFieldFormat\" /></SpecFTI>", (string)text.Adapter.PropertyValue);
                 Assert.Equal(string.Empty, text.Type(" ok"));
                 Assert.Null(Siemens.Automation.UI.Controls.RolloutTip.ShownAt(text.TextBox));
             }
@@ -269,6 +286,7 @@ namespace Tests
                 Assert.Null(Siemens.Automation.UI.Controls.RolloutTip.ShownAt(filter.TextBox));
                 filter.Type("3");
                 Assert.Equal("The text is longer than 8 characters.", Siemens.Automation.UI.Controls.RolloutTip.ShownAt(filter.TextBox));
+                Assert.Equal("Motor_12", filter.Adapter.PropertyValue);
             }
             finally
             {
