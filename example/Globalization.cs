@@ -426,80 +426,262 @@ namespace Example
             ViewHost.Finish(window, Array.IndexOf(args, "--show") >= 0, CloseAfter(args));
             return 0;
         }
+    }
 
+    /// <summary>G4: the image browser as the user works it: Start builds its list and button bar before its window shows.</summary>
+    public sealed class ImageBrowsing
+    {
+        public ImageBrowsing(GlobSession session)
+        {
+            Session = session;
+            Browser = new ImageBrowserControl(ImageBrowserControl.ImageBrowserType.InPlace);
+            Browser.Start(null, session.Context, HmiObjectHandle.Empty);
+            Window = ViewHost.Host(Browser, "Image");
+            Picker = GlobSession.Find<Siemens.Automation.FrameApplication.ObjectPicker.ObjectPickerControl>(Browser);
+        }
+
+        public GlobSession Session { get; private set; }
+        public ImageBrowserControl Browser { get; private set; }
+        public Form Window { get; private set; }
+        public Siemens.Automation.FrameApplication.ObjectPicker.ObjectPickerControl Picker { get; private set; }
+
+        /// <summary>The names the picker's list shows.</summary>
+        public IList<string> Names
+        {
+            get
+            {
+                List<string> names = new List<string>();
+                foreach (object item in GlobSession.Find<ListBox>(Picker).Items)
+                {
+                    names.Add(Convert.ToString(item, CultureInfo.InvariantCulture));
+                }
+                return names;
+            }
+        }
+
+        /// <summary>The browser's button of that name (m_BtOk, m_BtAddImage, m_BtAddOleObject, m_BtDelete).</summary>
+        public System.Windows.Forms.Button ButtonNamed(string name)
+        {
+            return (System.Windows.Forms.Button)Browser.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>Selects the image in the list (null when the project has no such image).</summary>
+        private HmiImage Select(string name)
+        {
+            HmiImage image = Session.Images.GetHmiObject(name) as HmiImage;
+            if (image != null)
+            {
+                Picker.SelectBrowsableInList((Siemens.Automation.Basics.Browsing.IBrowsable)image.CoreObject);
+            }
+            return image;
+        }
+
+        /// <summary>Chooses the image (a double click in the list): the browser's value (null when there is no such image).</summary>
+        public HmiObjectHandle Choose(string name)
+        {
+            if (Select(name) == null)
+            {
+                return null;
+            }
+            Picker.ChooseSelected();
+            return Browser.Value as HmiObjectHandle;
+        }
+
+        /// <summary>Clicks Add from file and answers its file dialog as the user does (types the file's path, opens it): the new image's handle (null: none).</summary>
+        public HmiObjectHandle Add(string file)
+        {
+            Timer answer = new Timer();
+            answer.Interval = 100;
+            answer.Tick += delegate
+            {
+                foreach (Form dialog in Application.OpenForms)
+                {
+                    if (dialog.Modal)
+                    {
+                        answer.Stop();
+                        foreach (Control control in dialog.Controls)
+                        {
+                            ComboBox fileName = control as ComboBox;
+                            if (fileName != null && fileName.DropDownStyle == ComboBoxStyle.DropDown)
+                            {
+                                fileName.Text = Path.GetFullPath(file);
+                                break;
+                            }
+                        }
+                        ((IButtonControl)dialog.AcceptButton).PerformClick();
+                        return;
+                    }
+                }
+            };
+            object before = Browser.Value;
+            answer.Start();
+            ButtonNamed("m_BtAddImage").PerformClick();
+            answer.Stop();
+            return Browser.Value != before ? Browser.Value as HmiObjectHandle : null;
+        }
+
+        /// <summary>Selects the image and clicks Delete: whether the image is gone.</summary>
+        public bool Delete(string name)
+        {
+            if (Select(name) == null)
+            {
+                return false;
+            }
+            ButtonNamed("m_BtDelete").PerformClick();
+            return Session.Images.GetHmiObject(name) == null;
+        }
+    }
+
+    /// <summary>
+    /// G4: the graphics editor's preview device, chosen as the property grid chooses it: the tool bar's preview-device
+    /// property (the editor's answer to Image.PreviewDevice.UpdateCommandUI) is edited by its type editor in the
+    /// drop-down form; a new value is written to the property, and the editor stores it.
+    /// </summary>
+    public sealed class PreviewDeviceChoosing
+    {
+        public PreviewDeviceChoosing(GlobSession session)
+        {
+            Session = session;
+            Editor = session.OpenGraphicsEditor();
+            Form = new Siemens.Automation.UI.Controls.DropDownDialogForm();
+            Form.Text = "Preview device";
+        }
+
+        public GlobSession Session { get; private set; }
+        public ImageEditor Editor { get; private set; }
+        public Siemens.Automation.UI.Controls.DropDownDialogForm Form { get; private set; }
+
+        /// <summary>The device tree of the type editor's control (once the form shows it).</summary>
+        public TreeView Tree
+        {
+            get { return GlobSession.Find<TreeView>(Form); }
+        }
+
+        /// <summary>The preview-device property of the editor's tool bar, as the editor gives it now.</summary>
+        public PreviewDevicePropertyWrapper Property()
+        {
+            CommandArgs update = new CommandArgs("Image.PreviewDevice.UpdateCommandUI");
+            CommandUIUpdateData data = new CommandUIUpdateData();
+            update.PECommandUIUpdate = data;
+            Editor.OnCommand(new Siemens.Welrator.Hmi.Utah.Framework.Resources.Resource(update.CommandID), update);
+            return (PreviewDevicePropertyWrapper)data.PropertyContainer;
+        }
+
+        /// <summary>The preview device as the editor's tool bar shows it (its type converter).</summary>
+        public string Shown()
+        {
+            PreviewDevicePropertyWrapper wrapper = Property();
+            return Convert.ToString(wrapper.TypeConverter.ConvertTo(new Siemens.Automation.Basics.DataBinding.PETypeDescriptorContext(wrapper), CultureInfo.CurrentCulture, wrapper.PropertyValue, typeof(string)), CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>The property grid's part: the property's type editor edits the value in the drop-down form; a new value is written to the property.</summary>
+        public object Edit()
+        {
+            PreviewDevicePropertyWrapper wrapper = Property();
+            object value = ((System.Drawing.Design.UITypeEditor)wrapper.TypeEditor).EditValue(new Siemens.Automation.Basics.DataBinding.PETypeDescriptorContext(wrapper), new FieldEditorServices(Session.Context.PeWorkingContext, Form), wrapper.PropertyValue);
+            if (!object.Equals(value, wrapper.PropertyValue))
+            {
+                wrapper.PropertyValue = value;
+            }
+            return value;
+        }
+
+        /// <summary>Selects the catalogue entry in the device tree and presses OK as the user does (false when the tree has no such entry).</summary>
+        public bool Choose(string entry)
+        {
+            foreach (TreeNode node in Program.FindByText(Tree.Nodes, entry))
+            {
+                Tree.SelectedNode = node;
+                ((System.Windows.Forms.Button)Form.Controls.Find("m_OkButton", true)[0]).PerformClick();
+                return true;
+            }
+            return false;
+        }
+    }
+
+    public static partial class Program
+    {
         /// <summary>
-        /// G4: the pickers. "image [&lt;name&gt;]": the image browser lists the project's images and chooses one (its handle is
-        /// the value); "device [&lt;catalogue entry&gt;]": the preview device picker shows the catalogue's HMI devices and
-        /// chooses one (its device type name is the value, shown by the preview device converter).
+        /// G4: the pickers. "image [add &lt;picture file&gt; | delete &lt;image&gt; | &lt;image&gt;]...": the image browser lists the
+        /// project's images; "add" clicks its Add from file (its file dialog answered with the file), "delete" selects the
+        /// image and clicks its Delete (each prints the images afterwards), an image name chooses that image (its handle is
+        /// the value); "device [&lt;catalogue entry&gt;]": the graphics editor's preview-device property is edited through its
+        /// type editor in the drop-down form (the catalogue's HMI devices); the choice is stored by the editor and shown
+        /// as the editor then shows it.
         /// </summary>
         [Verb("glob-pickers")]
         public static int GlobPickers(string[] args)
         {
             if (args.Length < 2)
             {
-                Console.Error.WriteLine("usage: glob-pickers <project.xml> image [<image>] | device [<catalogue entry>] [--show [--close-after <ms>]]");
+                Console.Error.WriteLine("usage: glob-pickers <project.xml> image [add <picture file> | delete <image> | <image>]... | device [<catalogue entry>] [--show [--close-after <ms>]]");
                 return 2;
             }
             GlobSession session = GlobSession.Open(args[0]);
-            string choice = args.Length > 2 && !args[2].StartsWith("--", StringComparison.Ordinal) ? args[2] : null;
-            Form window;
+            bool show = Array.IndexOf(args, "--show") >= 0;
             if (args[1] == "image")
             {
-                ImageBrowserControl browser = new ImageBrowserControl(ImageBrowserControl.ImageBrowserType.InPlace);
-                window = ViewHost.Host(browser, "Image");
-                browser.Start(null, session.Context, HmiObjectHandle.Empty);
-                Siemens.Automation.FrameApplication.ObjectPicker.ObjectPickerControl picker = GlobSession.Find<Siemens.Automation.FrameApplication.ObjectPicker.ObjectPickerControl>(browser);
-                List<string> names = new List<string>();
-                foreach (Siemens.Automation.Basics.Browsing.IBrowsable item in picker.Items)
+                ImageBrowsing browsing = new ImageBrowsing(session);
+                Console.WriteLine("Images: " + string.Join(", ", new List<string>(browsing.Names).ToArray()));
+                for (int i = 2; i < args.Length && !args[i].StartsWith("--", StringComparison.Ordinal); i++)
                 {
-                    names.Add(((ICoreObject)item).Name);
+                    string step = args[i] == "add" || args[i] == "delete" ? args[i++] : null;
+                    if (step != "add" && session.Images.GetHmiObject(args[i]) == null)
+                    {
+                        Console.Error.WriteLine("The project has no image " + args[i] + ".");
+                        ViewHost.Finish(browsing.Window, false, 0);
+                        return 1;
+                    }
+                    if (step == "add")
+                    {
+                        HmiObjectHandle added = browsing.Add(args[i]);
+                        Console.WriteLine("add " + args[i] + ": " + (HmiObjectHandle.IsNullOrEmpty(added) ? "refused" : added.GetHmiObject().Name));
+                    }
+                    else if (step == "delete")
+                    {
+                        Console.WriteLine("delete " + args[i] + ": " + (browsing.Delete(args[i]) ? "done" : "refused"));
+                    }
+                    else
+                    {
+                        HmiObjectHandle value = browsing.Choose(args[i]);
+                        Console.WriteLine("Chosen: " + (HmiObjectHandle.IsNullOrEmpty(value) ? "none" : value.GetHmiObject().Name));
+                        continue;
+                    }
+                    Console.WriteLine("Images: " + string.Join(", ", new List<string>(browsing.Names).ToArray()));
                 }
-                Console.WriteLine("Images: " + string.Join(", ", names.ToArray()));
-                if (choice != null)
-                {
-                    picker.SelectBrowsableInList((Siemens.Automation.Basics.Browsing.IBrowsable)session.Images.GetHmiObject(choice).CoreObject);
-                    picker.ChooseSelected();
-                    HmiObjectHandle value = browser.Value as HmiObjectHandle;
-                    Console.WriteLine("Chosen: " + (HmiObjectHandle.IsNullOrEmpty(value) ? "none" : value.GetHmiObject().Name));
-                }
+                ViewHost.Finish(browsing.Window, show, CloseAfter(args));
             }
             else
             {
-                PreviewDevicePropertyWrapper wrapper = new PreviewDevicePropertyWrapper(session.Context, ImageHelperService_PreviewDevice(session));
-                Console.WriteLine("Preview device: " + PreviewDeviceText(wrapper));
-                PreviewDeviceSelectionControl picker = new PreviewDeviceSelectionControl();
-                window = ViewHost.Host(picker, "Preview device");
-                picker.Start(null, session.Context, wrapper.PropertyValue);
-                System.Windows.Forms.TreeView tree = GlobSession.Find<System.Windows.Forms.TreeView>(picker);
-                PrintNodes(tree.Nodes, "  ");
-                if (choice != null)
+                PreviewDeviceChoosing choosing = new PreviewDeviceChoosing(session);
+                Console.WriteLine("Preview device: " + choosing.Shown());
+                string choice = args.Length > 2 && !args[2].StartsWith("--", StringComparison.Ordinal) ? args[2] : null;
+                choosing.Form.DropDownShown += delegate
                 {
-                    foreach (System.Windows.Forms.TreeNode node in FindByText(tree.Nodes, choice))
+                    PrintNodes(choosing.Tree.Nodes, "  ");
+                    if (!show || CloseAfter(args) > 0)
                     {
-                        tree.SelectedNode = node;
+                        Timer answer = new Timer();
+                        answer.Interval = show ? CloseAfter(args) : 1;
+                        answer.Tick += delegate
+                        {
+                            answer.Stop();
+                            if (choice == null || !choosing.Choose(choice))
+                            {
+                                choosing.Form.CloseDropDown();
+                            }
+                        };
+                        answer.Start();
                     }
-                    Control ok = picker.Controls.Find("m_OkButton", true)[0];
-                    ((System.Windows.Forms.Button)ok).PerformClick();
-                    wrapper.PropertyValue = picker.Value;
-                    Console.WriteLine("Chosen: " + PreviewDeviceText(wrapper) + " (" + picker.Value + ")");
-                }
+                };
+                object chosen = choosing.Edit();
+                Console.WriteLine("Chosen: " + (chosen ?? "none"));
+                Console.WriteLine("Preview device: " + choosing.Shown());
             }
-            ViewHost.Finish(window, Array.IndexOf(args, "--show") >= 0, CloseAfter(args));
             return 0;
         }
 
-        private static string ImageHelperService_PreviewDevice(GlobSession session)
-        {
-            Siemens.Automation.CommonServices.SettingsService.SettingsService settings = new Siemens.Automation.CommonServices.SettingsService.SettingsService();
-            return settings.GetValue<string>("Welrator-Hmi-Utah/Globalization/DeviceType");
-        }
-
-        private static string PreviewDeviceText(PreviewDevicePropertyWrapper wrapper)
-        {
-            return Convert.ToString(wrapper.TypeConverter.ConvertTo(new Siemens.Automation.Basics.DataBinding.PETypeDescriptorContext(wrapper), CultureInfo.CurrentCulture, wrapper.PropertyValue, typeof(string)), CultureInfo.InvariantCulture);
-        }
-
-        private static IEnumerable<System.Windows.Forms.TreeNode> FindByText(System.Windows.Forms.TreeNodeCollection nodes, string text)
+        internal static IEnumerable<System.Windows.Forms.TreeNode> FindByText(System.Windows.Forms.TreeNodeCollection nodes, string text)
         {
             foreach (System.Windows.Forms.TreeNode node in nodes)
             {

@@ -1,5 +1,5 @@
 // Stand-in for the engineering platform (Siemens.Automation.FrameApplication.ObjectPicker): not part of this product.
-// The object picker: a list of the objects its context offers; a click selects one, a double click or the
+// The object picker: a list of the objects its context offers (by name); a click selects one, a double click or the
 // enter key chooses it.
 namespace Siemens.Automation.FrameApplication.ObjectPicker
 {
@@ -96,7 +96,7 @@ namespace Siemens.Automation.FrameApplication.ObjectPicker
                 m_List.Items.Clear();
                 foreach (IBrowsable item in m_Items)
                 {
-                    m_List.Items.Add(item.ToString());
+                    m_List.Items.Add(item is Siemens.Automation.ObjectFrame.ICoreObject ? ((Siemens.Automation.ObjectFrame.ICoreObject)item).Name : item.ToString());
                 }
             }
         }

@@ -213,6 +213,16 @@ namespace Siemens.Automation.UI.Controls
     {
         private MultiLanguageString m_MultiLanguageText;
 
+        /// <summary>The platform's button shows its caption on its whole face (Mono's leaves it out on a face less than 8 px taller than the font).</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (ClientSize.Height < Font.Height + 8)
+            {
+                TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText);
+            }
+        }
+
         public MultiLanguageString MultiLanguageText
         {
             get { return m_MultiLanguageText; }

@@ -175,44 +175,42 @@ namespace Tests
             return null;
         }
 
-        // G4: the image browser lists the project's images and chooses one; the preview device picker shows the
-        // catalogue's HMI devices and gives the chosen device's type, which the converter shows by its name.
+        // G4: the image browser lists the project's images by name above its button bar (OK captioned), adds a picture
+        // through its file dialog, deletes an image and chooses one; the verb refuses an image the project lacks; the
+        // graphics editor's preview-device property, edited by its type editor in the drop-down form, stores the device.
         [Fact]
         public void G4_PickersChooseAnImageAndAPreviewDevice()
         {
             GlobSession session = GlobSession.Open(Data("project.xml"));
-            ImageBrowserControl browser = new ImageBrowserControl(ImageBrowserControl.ImageBrowserType.InPlace);
-            Form window = ViewHost.Host(browser, "Image");
+            ImageBrowsing browsing = new ImageBrowsing(session);
             try
             {
-                browser.Start(null, session.Context, HmiObjectHandle.Empty);
-                ObjectPickerControl picker = GlobSession.Find<ObjectPickerControl>(browser);
-                Assert.Equal(new[] { "Logo", "Valve" }, new List<IBrowsable>(picker.Items).ConvertAll(delegate(IBrowsable item) { return ((ICoreObject)item).Name; }));
-                picker.SelectBrowsableInList((IBrowsable)session.Images.GetHmiObject("Valve").CoreObject);
-                picker.ChooseSelected();
-                Assert.Equal("Valve", ((HmiObjectHandle)browser.Value).GetHmiObject().Name);
+                Assert.Equal(new[] { "Logo", "Valve" }, browsing.Names);
+                Button ok = browsing.ButtonNamed("m_BtOk");
+                Assert.Equal("OK", ok.Text);
+                Assert.Equal(browsing.Browser.ClientSize.Height, ok.Parent.Bottom);
+                Assert.True(ok.Parent.Top > 0);
+                Assert.Equal("pump", browsing.Add(Data("pump.png")).GetHmiObject().Name);
+                Assert.True(browsing.Delete("Logo"));
+                Assert.Equal(new[] { "Valve", "pump" }, browsing.Names);
+                Assert.Equal("Valve", browsing.Choose("Valve").GetHmiObject().Name);
             }
             finally
             {
-                ViewHost.Finish(window, false, 0);
+                ViewHost.Finish(browsing.Window, false, 0);
             }
+            Assert.Equal(1, Program.GlobPickers(new[] { Data("project.xml"), "image", "No_Such_Image" }));
 
-            PreviewDeviceSelectionControl devices = new PreviewDeviceSelectionControl();
-            window = ViewHost.Host(devices, "Preview device");
-            try
+            PreviewDeviceChoosing choosing = new PreviewDeviceChoosing(session);
+            choosing.Form.DropDownShown += delegate
             {
-                devices.Start(null, session.Context, null);
-                TreeView tree = GlobSession.Find<TreeView>(devices);
-                tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0];
-                ((Button)devices.Controls.Find("m_OkButton", true)[0]).PerformClick();
-                PreviewDevicePropertyWrapper wrapper = new PreviewDevicePropertyWrapper(session.Context, (string)devices.Value);
-                Assert.Equal("Siemens.Welrator.Hmi.Utah.Device.Lean15pnColor_PE0604", wrapper.PropertyValue);
-                Assert.Equal("Lean15pnColor_PE0604", wrapper.TypeConverter.ConvertTo(new Siemens.Automation.Basics.DataBinding.PETypeDescriptorContext(wrapper), CultureInfo.InvariantCulture, wrapper.PropertyValue, typeof(string)));
-            }
-            finally
-            {
-                ViewHost.Finish(window, false, 0);
-            }
+                if (!choosing.Choose("KTP700 Basic"))
+                {
+                    choosing.Form.CloseDropDown();
+                }
+            };
+            Assert.Equal("Siemens.Welrator.Hmi.Utah.Device.Lean15pnColor_PE0604", choosing.Edit());
+            Assert.Equal("Lean15pnColor_PE0604", choosing.Shown());
         }
 
         // G5: the field info type editor opens the dialog of the alarm text's tag field in the property editor's
