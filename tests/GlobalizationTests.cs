@@ -219,44 +219,42 @@ namespace Tests
             return null;
         }
 
-        // G4: the image browser lists the project's images and chooses one; the preview device picker shows the
-        // catalogue's HMI devices and gives the chosen device's type, which the converter shows by its name.
+        // G4: the image browser lists the project's images by name above its button bar (OK captioned), adds a picture
+        // through its file dialog, deletes an image and chooses one; the verb refuses an image the project lacks; the
+        // graphics editor's preview-device property, edited by its type editor in the drop-down form, stores the device.
         [Fact]
         public void G4_PickersChooseAnImageAndAPreviewDevice()
         {
             GlobSession session = GlobSession.Open(Data("project.xml"));
-            ImageBrowserControl browser = new ImageBrowserControl(ImageBrowserControl.ImageBrowserType.InPlace);
-            Form window = ViewHost.Host(browser, "Image");
+            ImageBrowsing browsing = new ImageBrowsing(session);
             try
             {
-                browser.Start(null, session.Context, HmiObjectHandle.Empty);
-                ObjectPickerControl picker = GlobSession.Find<ObjectPickerControl>(browser);
-                Assert.Equal(new[] { "Logo", "Valve" }, new List<IBrowsable>(picker.Items).ConvertAll(delegate(IBrowsable item) { return ((ICoreObject)item).Name; }));
-                picker.SelectBrowsableInList((IBrowsable)session.Images.GetHmiObject("Valve").CoreObject);
-                picker.ChooseSelected();
-                Assert.Equal("Valve", ((HmiObjectHandle)browser.Value).GetHmiObject().Name);
+                Assert.Equal(new[] { "Logo", "Valve" }, browsing.Names);
+                Button ok = browsing.ButtonNamed("m_BtOk");
+                Assert.Equal("OK", ok.Text);
+                Assert.Equal(browsing.Browser.ClientSize.Height, ok.Parent.Bottom);
+                Assert.True(ok.Parent.Top > 0);
+                Assert.Equal("pump", browsing.Add(Data("pump.png")).GetHmiObject().Name);
+                Assert.True(browsing.Delete("Logo"));
+                Assert.Equal(new[] { "Valve", "pump" }, browsing.Names);
+                Assert.Equal("Valve", browsing.Choose("Valve").GetHmiObject().Name);
             }
             finally
             {
-                ViewHost.Finish(window, false, 0);
+                ViewHost.Finish(browsing.Window, false, 0);
             }
+            Assert.Equal(1, Program.GlobPickers(new[] { Data("project.xml"), "image", "No_Such_Image" }));
 
-            PreviewDeviceSelectionControl devices = new PreviewDeviceSelectionControl();
-            window = ViewHost.Host(devices, "Preview device");
-            try
+            PreviewDeviceChoosing choosing = new PreviewDeviceChoosing(session);
+            choosing.Form.DropDownShown += delegate
             {
-                devices.Start(null, session.Context, null);
-                TreeView tree = GlobSession.Find<TreeView>(devices);
-                tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0];
-                ((Button)devices.Controls.Find("m_OkButton", true)[0]).PerformClick();
-                PreviewDevicePropertyWrapper wrapper = new PreviewDevicePropertyWrapper(session.Context, (string)devices.Value);
-                Assert.Equal("Siemens.Welrator.Hmi.Utah.Device.Lean15pnColor_PE0604", wrapper.PropertyValue);
-                Assert.Equal("Lean15pnColor_PE0604", wrapper.TypeConverter.ConvertTo(new Siemens.Automation.Basics.DataBinding.PETypeDescriptorContext(wrapper), CultureInfo.InvariantCulture, wrapper.PropertyValue, typeof(string)));
-            }
-            finally
-            {
-                ViewHost.Finish(window, false, 0);
-            }
+                if (!choosing.Choose("KTP700 Basic"))
+                {
+                    choosing.Form.CloseDropDown();
+                }
+            };
+            Assert.Equal("Siemens.Welrator.Hmi.Utah.Device.Lean15pnColor_PE0604", choosing.Edit());
+            Assert.Equal("Lean15pnColor_PE0604", choosing.Shown());
         }
 
         // G5: the field info type editor opens the dialog of the alarm text's tag field in the property editor's
@@ -283,8 +281,22 @@ namespace Tests
             Assert.StartsWith("Speed " + editing.PlaceHolder.Written + ", shown as", editing.Text[editing.Culture]);
         }
 
+        // G5: a system parameter field is written back as it is stored, without the parameter's name that the showing form appends.
+        [Fact]
+        public void FieldDialogWritesASystemParameterFieldWithoutItsCaption()
+        {
+            AlarmSession session = AlarmSession.Open(Data("fields.xml"));
+            FieldEditing editing = new FieldEditing(session, AlarmViewSession.Find(session, "Motor_Fault"), FieldEditing.Kind("system-parameter"));
+            editing.Form.DropDownShown += delegate { editing.PressOk(); };
+            editing.Edit();
+
+            Assert.EndsWith("</SpecFTI>", editing.PlaceHolder.Written);
+            Assert.Contains("station " + editing.PlaceHolder.Written + ", limit", editing.Text[editing.Culture]);
+        }
+
         // G6: the context menu of the formatted text box inserts a field of the kinds that the text's category allows
-        // into the alarm text; typing into the alarm view's filter text beyond its 8 characters shows the constraint's tip.
+        // into the alarm text, each with a new id; typing into the alarm view's filter text beyond its 8 characters shows
+        // the constraint's tip and is not stored.
         [Fact]
         public void FormattedTextBoxInsertsFieldsAndChecksTypedInput()
         {
@@ -298,6 +310,9 @@ namespace Tests
                 string written = (string)text.Adapter.PropertyValue;
                 Assert.Contains("</SpecFTI><SpecFTI domain=\"TextListValue\" id=\"1\"><SpecFT>Siemens.Welrator.Hmi.Utah.Alarm.TextListFieldInfo</SpecFT>", written);
                 Assert.Equal(8, written.Split(new[] { "<SpecFTI" }, StringSplitOptions.None).Length - 1);
+                Assert.True(text.InsertField("SystemParameter"));
+                Assert.Equal("2", text.TextBox.OpenedFieldInfoEditor);
+                Assert.EndsWith("<SpecFTI domain=\"SystemParameter\" id=\"2\"><SpecFT>Siemens.Welrator.Hmi.Utah.Alarm.SystemParameterFieldInfo</SpecFT><Format systemParameter=\"None\" formatTypeInfo=\"Siemens.Welrator.Hmi.Utah.Alarm.RtSystemParameterFieldFormat\" /></SpecFTI>", (string)text.Adapter.PropertyValue);
                 Assert.Equal(string.Empty, text.Type(" ok"));
                 Assert.Null(Siemens.Automation.UI.Controls.RolloutTip.ShownAt(text.TextBox));
             }
@@ -313,6 +328,7 @@ namespace Tests
                 Assert.Null(Siemens.Automation.UI.Controls.RolloutTip.ShownAt(filter.TextBox));
                 filter.Type("3");
                 Assert.Equal("The text is longer than 8 characters.", Siemens.Automation.UI.Controls.RolloutTip.ShownAt(filter.TextBox));
+                Assert.Equal("Motor_12", filter.Adapter.PropertyValue);
             }
             finally
             {
