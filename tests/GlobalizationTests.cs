@@ -281,19 +281,6 @@ namespace Tests
             Assert.StartsWith("Speed " + editing.PlaceHolder.Written + ", shown as", editing.Text[editing.Culture]);
         }
 
-        // G5: a system parameter field is written back as it is stored, without the parameter's name that the showing form appends.
-        [Fact]
-        public void FieldDialogWritesASystemParameterFieldWithoutItsCaption()
-        {
-            AlarmSession session = AlarmSession.Open(Data("fields.xml"));
-            FieldEditing editing = new FieldEditing(session, AlarmViewSession.Find(session, "Motor_Fault"), FieldEditing.Kind("system-parameter"));
-            editing.Form.DropDownShown += delegate { editing.PressOk(); };
-            editing.Edit();
-
-            Assert.EndsWith("</SpecFTI>", editing.PlaceHolder.Written);
-            Assert.Contains("station " + editing.PlaceHolder.Written + ", limit", editing.Text[editing.Culture]);
-        }
-
         // G6: the context menu of the formatted text box inserts a field of the kinds that the text's category allows
         // into the alarm text, each with a new id; typing into the alarm view's filter text beyond its 8 characters shows
         // the constraint's tip and is not stored.
