@@ -589,13 +589,21 @@ namespace Example
             return value;
         }
 
-        /// <summary>Selects the catalogue entry in the device tree and presses OK as the user does (false when the tree has no such entry).</summary>
+        /// <summary>True when OK was not enabled for the chosen entry (a catalogue folder) and the drop-down was left with Cancel.</summary>
+        public bool OkRefused { get; private set; }
+
+        /// <summary>Selects the catalogue entry in the device tree and presses OK as the user does, or Cancel where OK is not enabled (false when the tree has no such entry).</summary>
         public bool Choose(string entry)
         {
             foreach (TreeNode node in Program.FindByText(Tree.Nodes, entry))
             {
                 Tree.SelectedNode = node;
-                ((System.Windows.Forms.Button)Form.Controls.Find("m_OkButton", true)[0]).PerformClick();
+                OkRefused = !Form.Controls.Find("m_OkButton", true)[0].Enabled;
+                if (OkRefused)
+                {
+                    Console.WriteLine("OK is not enabled");
+                }
+                ((System.Windows.Forms.Button)Form.Controls.Find(OkRefused ? "m_CancelButton" : "m_OkButton", true)[0]).PerformClick();
                 return true;
             }
             return false;
@@ -680,6 +688,7 @@ namespace Example
                 object chosen = choosing.Edit();
                 Console.WriteLine("Chosen: " + (chosen ?? "none"));
                 Console.WriteLine("Preview device: " + choosing.Shown());
+                return choosing.OkRefused ? 1 : 0;
             }
             return 0;
         }

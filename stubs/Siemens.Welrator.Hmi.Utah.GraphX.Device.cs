@@ -18,10 +18,10 @@ namespace Siemens.Welrator.Hmi.Utah.GraphX
 
     public abstract partial class HmiScreenItem : IPropertyTable, IPropertyAccess
     {
-        /// <summary>By name, a position or size that the core object does not hold is unset (null): its device proxy shows the device's default.</summary>
+        /// <summary>By name, a position or size that the core object does not hold is unset (null): its device proxy shows the device's default (Size while Width or Height is unset).</summary>
         object IPropertyAccess.this[string propertyName]
         {
-            get { return Array.IndexOf(new[] { "Left", "Top", "Width", "Height" }, propertyName) >= 0 && GetScreenItemProperty(propertyName, false) == null ? null : base[propertyName]; }
+            get { return Array.IndexOf(new[] { "Left", "Top", "Width", "Height" }, propertyName) >= 0 && GetScreenItemProperty(propertyName, false) == null || propertyName == "Size" && (GetScreenItemProperty("Width", false) == null || GetScreenItemProperty("Height", false) == null) ? null : base[propertyName]; }
             set { base[propertyName] = value; }
         }
     }

@@ -76,6 +76,8 @@ namespace Tests
             Assert.Contains("ValueColumnPrecision = 17: refused by ValueColumnPrecision_IsValid\n", DeviceView(Data("items.xml"), "Column_1", "ValueColumnPrecision=17"));
             Assert.Contains("through DeviceProxy_Siemens_Welrator_Hmi_Utah_Report_ReportView\n", DeviceView(Data("items.xml"), "Report_1"));
             Assert.Matches(@"\nWidth +60 +60 ", DeviceView(Data("items.xml"), "Ellipse_1"));
+            Assert.Matches(@"\nSize +60, 30 +60, 30 *\n", DeviceView(Data("items.xml"), "Group_1"));
+            Assert.Matches(@"\nSize +120, 80 +60, 30 *\n", DeviceView(Data("items.xml"), "Group_2"));
             Assert.Matches(@"\nUserVersion +300 +0 +\[0\.\.255\]\n", DeviceView(Data("items.xml"), "HMI_2"));
         }
 

@@ -245,6 +245,13 @@ namespace Tests
             }
             Assert.Equal(1, Program.GlobPickers(new[] { Data("project.xml"), "image", "No_Such_Image" }));
 
+            // A catalogue folder leaves OK disabled: the drop-down is left with Cancel and the value kept.
+            PreviewDeviceChoosing folder = new PreviewDeviceChoosing(session);
+            folder.Form.DropDownShown += delegate { folder.Choose("Basic Panels"); };
+            Assert.Null(folder.Edit());
+            Assert.True(folder.OkRefused);
+            Assert.Equal("<no preview device>", folder.Shown());
+
             PreviewDeviceChoosing choosing = new PreviewDeviceChoosing(session);
             choosing.Form.DropDownShown += delegate
             {
