@@ -79,6 +79,7 @@ namespace Siemens.Automation.CompareService
             this.compareIcon1.Size = new System.Drawing.Size(36, 36);
             this.compareIcon1.TabIndex = 0;
             this.compareIcon1.UseVisualStyleBackColor = false;
+            this.compareIcon1.Click += new System.EventHandler(this.compareIcon1_Click);
             // 
             // compareIcon2
             // 
@@ -92,6 +93,7 @@ namespace Siemens.Automation.CompareService
             this.compareIcon2.Size = new System.Drawing.Size(36, 36);
             this.compareIcon2.TabIndex = 1;
             this.compareIcon2.UseVisualStyleBackColor = false;
+            this.compareIcon2.Click += new System.EventHandler(this.compareIcon2_Click);
             // 
             // compareIcon3
             // 
@@ -105,6 +107,7 @@ namespace Siemens.Automation.CompareService
             this.compareIcon3.Size = new System.Drawing.Size(36, 36);
             this.compareIcon3.TabIndex = 2;
             this.compareIcon3.UseVisualStyleBackColor = false;
+            this.compareIcon3.Click += new System.EventHandler(this.compareIcon3_Click);
             // 
             // label1
             // 
@@ -212,6 +215,7 @@ namespace Siemens.Automation.CompareService
             this.cancelBtn.TabIndex = 8;
             this.cancelBtn.Text = "Cancel";
             this.cancelBtn.UseVisualStyleBackColor = true;
+            this.cancelBtn.Click += new System.EventHandler(this.cancelBtn_Click);
             // 
             // pathLbl
             // 
