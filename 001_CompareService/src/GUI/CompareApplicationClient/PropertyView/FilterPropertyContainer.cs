@@ -90,6 +90,10 @@ namespace Siemens.Automation.CompareService.CompareEditor
         {
             get
             {
+                if (m_PropertyAdapterList == null)
+                {
+                    m_PropertyAdapterList = CreatePropertyAdapterList();
+                }
                 return m_PropertyList;
             }
         }
