@@ -163,9 +163,9 @@ namespace Siemens.Automation.CompareService.CompareEditor
         /// <returns></returns>
         public override int GetHashCode()
         {
-            char[] strValue = m_Data.ToCharArray();
+            char[] strValue = m_Data == null ? new char[0] : m_Data.ToCharArray();
 
-            return strValue[0];
+            return strValue.Length > 0 ? strValue[0] : 0;
         }        
 
         /// <summary>
