@@ -210,7 +210,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
                     }
 
                     //set the height automatically
-                    int height = screen.Height - Top - 1;
+                    int height = screen.Height - location.Y - 1;
 
                     //do not perform the action if there are no changes
                     if (Height != height)
