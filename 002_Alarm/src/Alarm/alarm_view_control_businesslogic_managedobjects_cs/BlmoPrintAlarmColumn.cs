@@ -51,6 +51,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
                ( ((Siemens.Welrator.Hmi.Utah.Common.Base.IPropertyTable)(HmiPrintAlarm)m_Parent)["VisibleColumns"] as System.Collections.IList ).Contains( (short)this.m_ID ) == false )
           {
             short[] tmpColumns = (short[])((Siemens.Welrator.Hmi.Utah.Common.Base.IPropertyTable)(HmiPrintAlarm)m_Parent)["VisibleColumns"];
+            if ( tmpColumns == null ) tmpColumns = new short[0];
             short[] newVisibleColumns = new short[ tmpColumns.GetUpperBound(0) + 2 ];
             for ( int cnt = 0; cnt <= tmpColumns.GetUpperBound(0); cnt++ )
             {
