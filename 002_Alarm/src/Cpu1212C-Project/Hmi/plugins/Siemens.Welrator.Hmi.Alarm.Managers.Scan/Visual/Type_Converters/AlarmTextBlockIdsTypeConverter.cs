@@ -42,7 +42,14 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
         {
             object retVal = null;
 
-            retVal = base.ConvertFrom(context, culture, value);
+            if (value is string)
+            {
+                retVal = Enum.Parse(typeof(AlarmTextBlockIds), (string)value);
+            }
+            else
+            {
+                retVal = base.ConvertFrom(context, culture, value);
+            }
 
             return retVal;
         }
