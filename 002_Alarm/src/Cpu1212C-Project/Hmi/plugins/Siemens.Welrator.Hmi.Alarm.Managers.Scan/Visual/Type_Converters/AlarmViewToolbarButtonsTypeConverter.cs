@@ -76,16 +76,17 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
         {
             if (value is int)
             {
-                int numVal = (int)value;
+                long numVal = (uint)(int)value;
 
                 Array toolbarButtonValues = Enum.GetValues(typeof(AlarmViewButtons));
                 ToolbarButtonCollection<AlarmViewButtons> list = new ToolbarButtonCollection<AlarmViewButtons>();
-                for (int i = toolbarButtonValues.GetLowerBound(0); i < toolbarButtonValues.GetUpperBound(0); i++)
+                for (int i = toolbarButtonValues.GetLowerBound(0); i <= toolbarButtonValues.GetUpperBound(0); i++)
                 {
-                    if ((int)toolbarButtonValues.GetValue(i) >= numVal)
+                    long buttonValue = Convert.ToInt64(toolbarButtonValues.GetValue(i));
+                    if (buttonValue != 0 && (buttonValue & numVal) == buttonValue)
                     {
                         list.Add(new ToolbarButton<AlarmViewButtons>((AlarmViewButtons)toolbarButtonValues.GetValue(i)));
-                        numVal -= (int)toolbarButtonValues.GetValue(i);
+                        numVal -= buttonValue;
                     }
                 }
 
