@@ -56,7 +56,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
         {
             if (value is ButtonBarStyle || value is Int32 || value is Int16)
             {
-                ButtonBarStyle _value = (ButtonBarStyle)value;
+                ButtonBarStyle _value = value is ButtonBarStyle ? (ButtonBarStyle)value : (ButtonBarStyle)Convert.ToInt32(value);
                 if (destinationType == typeof(Int16))
                     return (Int16)_value;
                 if (destinationType == typeof(Int32))
