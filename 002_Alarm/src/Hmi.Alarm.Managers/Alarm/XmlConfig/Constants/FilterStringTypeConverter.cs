@@ -67,8 +67,8 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm {
                     if (startLowerValue > 0 && endLowerValue > 0 && startHigherValue > 0) {
                         int lowerValue = -1;
                         int higherValue = -1;
-                        int.TryParse(valuestr.Substring(startLowerValue, endLowerValue - startLowerValue), out lowerValue);
-                        int.TryParse(valuestr.Substring(startHigherValue, endHigherValue - startHigherValue), out higherValue);
+                        int.TryParse(valuestr.Substring(startLowerValue, endLowerValue - startLowerValue).Trim().Trim('\''), out lowerValue);
+                        int.TryParse(valuestr.Substring(startHigherValue, endHigherValue - startHigherValue).Trim().Trim('\''), out higherValue);
 
                         if (lowerValue >= 0 && higherValue >= 0 && higherValue - lowerValue >= 0) {
                             String betweenStr = rm.GetObject("Between") as String;
