@@ -65,7 +65,9 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm.XmlConfig {
         public IProcessValue this[int index] {
             get { return this.m_list[index]; }
             set {
+                this.m_list[index].StateChanged -= new StateChangedEventHandler(item_StateChanged);
                 this.m_list[index] = value;
+                value.StateChanged += new StateChangedEventHandler(item_StateChanged);
                 if (this.SuppressStateChangeEvent == false && this.StateChanged != null) {
                     this.StateChanged("ProcessValue_SetItemAt", index);
                 }
