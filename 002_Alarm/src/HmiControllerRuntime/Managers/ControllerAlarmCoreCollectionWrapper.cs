@@ -152,6 +152,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
                 if (hmiConnection != null &&
                     !hmiConnection.IsPrototype &&
                     hmiConnection.Device != null &&
+                    Device != null &&
                     ((ICachedObject)hmiConnection.Device).Handle == ((ICachedObject)Device).Handle)
                 {
                     // the HMI connection relates to this device
@@ -172,6 +173,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
                 if (hmiConnection != null &&
                     !hmiConnection.IsPrototype &&
                     hmiConnection.Device != null &&
+                    Device != null &&
                     ((ICachedObject)hmiConnection.Device).Handle == ((ICachedObject)Device).Handle)
                 {
                     // the HMI connection relates to this device
@@ -248,9 +250,20 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
         private void ResetDeviceDependingProperties()
         {
             UnHookEvents();
+            bool wasInitialized = m_ControllerAlarmCollection_Initialized;
+            foreach (ICoreObject controllerTarget in new List<ICoreObject>(m_ControllerAlarmCollectionLookUpTable.Keys))
+            {
+                RemoveOldCollection(controllerTarget);
+            }
+            ControllerTargetConnectionLookUpTable.Clear();
+            m_ControllerAlarmCollection_Initialized = false;
             m_Device = null;
             m_HmiConnectionManager = null;
             HookEvents();
+            if (wasInitialized)
+            {
+                GetPeControllerAlarmCollections();
+            }
         }
 
         protected override void CreateCoreCollection()
