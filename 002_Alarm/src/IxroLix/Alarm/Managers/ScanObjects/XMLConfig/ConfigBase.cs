@@ -272,6 +272,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm.XmlConfig
             }
 
             string workString = encodeThis;
+            workString = workString.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
             workString = workString.Replace("\"", "'");
 
             return workString;
@@ -315,7 +316,15 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm.XmlConfig
             }
             set
             {
+                if (m_list[index] != null)
+                {
+                    m_list[index].StateChanged -= new StateChangedEventHandler(item_StateChanged);
+                }
                 m_list[index] = value;
+                if (value != null)
+                {
+                    value.StateChanged += new StateChangedEventHandler(item_StateChanged);
+                }
                 m_IsDirty = true;
             }
         }
@@ -572,7 +581,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm.XmlConfig
                             AggregateStringBuilder.Append("<P N=\"");
                             AggregateStringBuilder.Append(Format);
                             AggregateStringBuilder.Append("\" V=\"");
-                            AggregateStringBuilder.Append(currentItem.FormatString);
+                            AggregateStringBuilder.Append(EncodeForXml(currentItem.FormatString));
                             AggregateStringBuilder.Append("\" />");
 
                             AggregateStringBuilder.Append("</Row>");
