@@ -876,9 +876,15 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
         /// </summary>
         protected override void DoClearAllAttributeSets()
         {
+            bool eventsHooked = this.m_EventsHooked;
+            this.UnHookEvents();
             this.m_PeControllerAlarmAdapter = null;
             this.m_ControllerAlarmHmiPropertiesAdapter = null;
             base.DoClearAllAttributeSets();
+            if (eventsHooked)
+            {
+                this.HookEvents();
+            }
         }
 
         /// <summary>
