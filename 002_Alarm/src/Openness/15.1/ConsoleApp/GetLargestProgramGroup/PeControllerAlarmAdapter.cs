@@ -488,6 +488,10 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
         {
             get
             {
+                if (m_ReturnDefaults)
+                {
+                    return false;
+                }
                 return !(PeIAlarm.IsInvalid);
             }
         }
@@ -500,6 +504,10 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
         /// <returns>Whether text is valid.</returns>
         public bool IsAlarmTextValid(int index, CultureInfo cultureInfo)
         {
+            if (m_ReturnDefaults)
+            {
+                return false;
+            }
             return PeIAlarm.TextCollection.GetTextIsValid(index, cultureInfo);
         }
 
