@@ -255,7 +255,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
 		private void UpdateLimitValueForAllAnalogAlarmLimits(bool duringDelete)
 		{
 			//Update LimitValue property for all AnalogAlarmLimits
-			using (IHmiObjectCollection limits = this.Limits)
+			IHmiObjectCollection limits = this.Limits;
 			{
 				foreach (IHmiObject obj in limits)
 				{
@@ -688,7 +688,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
 			Limits delayPropertyLimits = base.DoGetLimitsServiceLimits(DelayString);
 			if (!delayPropertyLimits.Equals(default(Limits)))
 			{
-				returnLimits = new Limits(delayPropertyLimits.Minimum, GetDelayTimeUnitDependent(delayPropertyLimits.Maximum, this.DelayTimeUnit));
+				returnLimits = new Limits(GetDelayTimeUnitDependent(delayPropertyLimits.Minimum, this.DelayTimeUnit), GetDelayTimeUnitDependent(delayPropertyLimits.Maximum, this.DelayTimeUnit));
 			}
 			return returnLimits;
 		}
