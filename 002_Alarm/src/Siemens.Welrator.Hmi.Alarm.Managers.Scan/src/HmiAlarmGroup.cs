@@ -816,6 +816,10 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm {
 
                     case "LockBitNumber":
                         result = !IsInvalidFlagSet(HmiAlarmGroupInvalidFlags.LockBit, reason);
+                        if (result)
+                        {
+                            result = ValidateBitNumberOfTag(propertyName, valueToValidate);
+                        }
                         break;
                    default:
                         break;
