@@ -63,10 +63,10 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
       if (propertyName.Equals("SortString") && !string.IsNullOrEmpty((string)valueToValidate))
       {
         string sort = ((string)valueToValidate).Replace("-", ""); 
-        string[] sortStrings = sort.Split(';');
+        string[] sortStrings = sort.TrimEnd(';').Split(';');
         bool foundBlock = false;
         MessageBlockConfig msgCfg = GetMessageBlockConfigFromExpandoReferences();
-        for (int i = sortStrings.GetLowerBound(0); i < sortStrings.GetUpperBound(0); i++)
+        for (int i = sortStrings.GetLowerBound(0); i <= sortStrings.GetUpperBound(0); i++)
         {
           foreach (MessageBlock block in msgCfg)
           {
@@ -89,7 +89,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
           int cu = Convert.ToInt32(GetScreenItemProperty("LCIDInfoByLastSortStringModification", false));
           if (cu != System.Threading.Thread.CurrentThread.CurrentCulture.LCID && cu != 0)
           {
-            for (int i = sortStrings.GetLowerBound(0); i < sortStrings.GetUpperBound(0); i++)
+            for (int i = sortStrings.GetLowerBound(0); i <= sortStrings.GetUpperBound(0); i++)
             {
               foundBlock = false;
               foreach (MessageBlock block in msgCfg)
@@ -272,6 +272,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
         {
           intHotkeys[intIndex] = 0;
         }
+        if (m_ToolbarElements != null)
         foreach (ToolbarButton<AlarmViewButtons> button in m_ToolbarElements)
         {
           intHotkeys[(int)Constraints.HotKeyIndexEsRTMatrix[button.ButtonId]] = (Int32)button.Hotkey; ;
