@@ -263,7 +263,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm.XmlConfig
 			}
 			foreach (AlarmColumn column in this)
 			{
-				if (ParentMessageBlockConfig != null)
+				if (ParentMessageBlockConfig != null && ParentMessageBlockConfig.GetByID((AlarmBlockID)column.BlockID) != null)
 				{
 					// Sets the hmiObject reference to the column of the messageblock it is linked to
 					column.HmiObject = ParentMessageBlockConfig.GetByID((AlarmBlockID)column.BlockID).HmiObject;
