@@ -97,16 +97,18 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
                     {
                         // Behold, the textIndexMap has to be synchronized with the indexes in the IndexCollection
                         string keyOfOldIndexOfNewElement = null;
+                        string[] keysOfOldIndexes = new string[originalIndexes.Length];
+                        foreach (DictionaryEntry item in coreMap)
+                        {
+                            int oldIndex = (int)item.Value;
+                            if (oldIndex >= 0 && oldIndex < keysOfOldIndexes.Length && keysOfOldIndexes[oldIndex] == null)
+                            {
+                                keysOfOldIndexes[oldIndex] = (string)item.Key;
+                            }
+                        }
                         for (int i = 0; i < originalIndexes.Length; i++)
                         {
-                            foreach (DictionaryEntry item in coreMap)
-                            {
-                                if ((int)item.Value == i)
-                                {
-                                    keyOfOldIndexOfNewElement = (string)item.Key;
-                                    break;
-                                }
-                            }
+                            keyOfOldIndexOfNewElement = keysOfOldIndexes[i];
                             if (!string.IsNullOrEmpty(keyOfOldIndexOfNewElement))
                             {
                                 coreMap[keyOfOldIndexOfNewElement] = originalIndexes[i];
