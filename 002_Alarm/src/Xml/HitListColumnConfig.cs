@@ -154,7 +154,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm.XmlConfig
 
                 // format string
                 newXML.Append("<FormatString VARTYPE=\"8\">");
-                newXML.Append(col.FormatString);
+                newXML.Append(System.Security.SecurityElement.Escape(col.FormatString));
                 newXML.Append("</FormatString>");
 
                 // use char width
@@ -172,7 +172,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm.XmlConfig
 
                 // column name
                 newXML.Append("<Name VARTYPE=\"8\">");
-                newXML.Append(col.Name);
+                newXML.Append(System.Security.SecurityElement.Escape(col.Name));
                 newXML.Append("</Name>");
 
                 newXML.Append("</Column>");
@@ -316,7 +316,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm.XmlConfig
                     {
                         tId = columns[index].BlockID;
                         // Проверяем, есть ли статические столбцы по их ID в коллекции
-                        if (((HitListColumn)this.GetByBlockID(tId)).IsStatic)
+                        if (this.GetByBlockID(tId) is HitListColumn && ((HitListColumn)this.GetByBlockID(tId)).IsStatic)
                         {
                             // Устанавливаем формат по умолчанию для соответвтсвующего статического столбца
                             columns[index].FormatString = Constraints.StatictHitListItemsFormats[tId];
@@ -567,6 +567,8 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm.XmlConfig
             
                 this.IsDirty = true;
             }
+            else
+                this.SuppressStateChangeEvent = false;
         }
 
         /// <summary>
