@@ -26,9 +26,9 @@ namespace Siemens.Welrator.Hmi.Utah.Device
 	// generated from meta
 	[ScriptEventGroup("OCX")]
 	[DefaultMember("Item")]
-	[AnimationAppearanceBackColor("TableForeColor")]
+	[AnimationAppearanceBackColor("TableBackColor")]
 	[AnimationAppearanceFlashing("Flashing")]
-	[AnimationAppearanceForeColor("TableBackColor")]
+	[AnimationAppearanceForeColor("TableForeColor")]
 	[ColorPropertyNames(Pipette_BackColor="BackColor",Pipette_TextColor="ForeColor")]
 	[Designer(typeof(ScreenItemViewDesignerAlarmView))]
 	[ToolboxBitmap(typeof(HmiAlarmView),"AlarmView.SmallImage")]
