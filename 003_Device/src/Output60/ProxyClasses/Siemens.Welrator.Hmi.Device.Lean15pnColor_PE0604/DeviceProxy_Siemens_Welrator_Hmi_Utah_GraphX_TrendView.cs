@@ -522,7 +522,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
         [Siemens.Welrator.Hmi.Utah.GraphX.MapPropertyAttribute("ColumnsMoveable")]
         [RangeAttribute(new object[] {
                 false})]
-        [System.ComponentModel.DefaultValue(true)]
+        [System.ComponentModel.DefaultValue(false)]
         [System.ComponentModel.Browsable(false)]
         [System.ComponentModel.Category("UTAH_Table")]
         [System.ComponentModel.Description("Columns move enable")]
@@ -531,7 +531,7 @@ namespace Siemens.Welrator.Hmi.Utah.Device
         {
             get
             {
-                return true;
+                return false;
             }
         }
         
