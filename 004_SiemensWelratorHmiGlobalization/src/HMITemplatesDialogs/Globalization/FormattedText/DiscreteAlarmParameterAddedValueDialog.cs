@@ -391,7 +391,10 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
                 }
             }
 
-            m_ProcessValueCombo.SelectedIndex = selectionIndex;
+            if (selectionIndex < m_ProcessValueCombo.Items.Count)
+            {
+                m_ProcessValueCombo.SelectedIndex = selectionIndex;
+            }
         }
 
         protected override void RedistributeControls()
