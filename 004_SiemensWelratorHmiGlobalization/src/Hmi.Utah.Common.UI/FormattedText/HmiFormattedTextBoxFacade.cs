@@ -219,6 +219,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
         {
             ushort rolloutTipCount = m_RolloutTipCounter;
             MultiLanguageString message = null;
+            bool isKeyValid = true;
             if (UiInputConstraints == null)
             {
                 UiInputConstraints = GetUserInputConstraints();
@@ -228,11 +229,11 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
             {
                 if (e.KeyChar == '\r' || !char.IsControl(e.KeyChar))
                 {
-                    m_IsValid = CheckCharAgainstInputConstraints(e.KeyChar, out message);
+                    isKeyValid = m_IsValid = CheckCharAgainstInputConstraints(e.KeyChar, out message);
                 }
             }
 
-            if(m_IsValid)
+            if(isKeyValid)
             {
                 if (rolloutTipCount == m_RolloutTipCounter)
                 {
