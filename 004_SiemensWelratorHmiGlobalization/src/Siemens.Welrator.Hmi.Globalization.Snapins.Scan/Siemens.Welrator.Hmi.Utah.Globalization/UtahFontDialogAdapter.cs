@@ -39,6 +39,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
             Fontcharset = FontAPI.GetCultureFontScript(Cultureinfo);
 
             m_device = null;
+            m_enabledStyles = null;
             object instance = typecontext.Instance;
 
             //If we have an UtahObject, this is preferred because only this approach gets the font from acc.
