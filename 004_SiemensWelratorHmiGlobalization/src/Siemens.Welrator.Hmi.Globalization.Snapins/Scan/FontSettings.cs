@@ -2323,7 +2323,13 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
             int dropRowNumber = m_ViewData.IndexFromRow(cell.AssociatedRow.Identifier);
 
             // fetch the row number of the selected row.
-            int sourceRowNumber = (int)args.Data.GetData(typeof(int));
+            object sourceData = args.Data.GetData(typeof(int));
+            if (!(sourceData is int))
+            {
+                m_EventHandling = false;
+                return;
+            }
+            int sourceRowNumber = (int)sourceData;
             int dropRow = dropRowNumber;
 
             // if the target culture is after the source language, the row number must be adjusted because swapping
