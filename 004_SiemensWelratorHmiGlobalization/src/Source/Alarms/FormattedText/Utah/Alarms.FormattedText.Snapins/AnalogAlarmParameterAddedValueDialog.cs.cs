@@ -194,7 +194,10 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
                     selectedProcessValue1IndexInCombo = i;
                 }
             }
-            m_ProcessValueCombo.SelectedIndex = selectedProcessValue1IndexInCombo;
+            if (m_ProcessValueCombo.Items.Count > 0)
+            {
+                m_ProcessValueCombo.SelectedIndex = selectedProcessValue1IndexInCombo;
+            }
         }
         #endregion CreateReferenceLinkListControls
 
