@@ -1046,6 +1046,8 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
 				m_Process.StartInfo.Arguments = arguments;
 				m_Process.EnableRaisingEvents = true;
 				m_Process.Exited += new EventHandler(Process_Exited);
+				// Window handle must exist before the exit event can be marshalled to the dialog
+				IntPtr handle = Handle;
 				m_Process.Start();
 			}
 
