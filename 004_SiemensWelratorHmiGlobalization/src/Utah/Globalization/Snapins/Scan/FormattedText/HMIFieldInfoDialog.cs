@@ -324,7 +324,8 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
             {
                 if (typeof(IContext) == serviceType)
                 {
-                    return ((IHmiObject)this.PropertyOwner).Context;
+                    IHmiObject hmiObject = this.HmiObject;
+                    return hmiObject != null ? hmiObject.Context : m_FieldInfoDialog.Context;
                 }
                 return null;
             }
@@ -475,7 +476,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
                 {
                     if (propertyName == "TagObject")
                     {
-                        if (m_FieldInfoDialog.DisplayFormatControl != null)
+                        if (m_FieldInfoDialog.DisplayFormatControl != null && TagManager != null)
                         {
                             DisplayType displayTypeToken = m_FieldInfoDialog.GetCurrentDisplayFormat();
                             IDataTypeGroup dataTypeGroup = FormattedTextTagDataTypeHelper.GetTagDataTypesForDisplayType
@@ -1192,6 +1193,10 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
                 else if (origValue is int)
                 {
                     returnValue = Convert.ToInt32(templateControl.Text);
+                }
+                else if (origValue is long)
+                {
+                    returnValue = Convert.ToInt64(templateControl.Text);
                 }
                 else
                 {
