@@ -238,7 +238,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
                     if (selectedNode == null)
                     {
                         ITypeAttributeInfo attr  = entry.ConfigObjectType.GetTypeAttribute("DeviceTypeProxy");
-                        if (attr != null && value != ImageUtils.EmptyType && attr.Value == value.FullName)
+                        if (attr != null && value != null && value != ImageUtils.EmptyType && attr.Value == value.FullName)
                         {
                             selectedNode = treeNode;
                         }
