@@ -95,7 +95,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
                         result = true;
 
                         ICoreMultiCultureObject core = coreObject as ICoreMultiCultureObject;
-                        if (core != null)
+                        if (core != null && projectCultures != null)
                         {
                             foreach (System.Globalization.CultureInfo ci in projectCultures)
                             {
