@@ -525,7 +525,7 @@ namespace Siemens.Welrator.SystemDiagnosis.Sdal.SdalPE
             {
               Lookup.GetIdsFromOfflineObject(co,
                               out hwcnId, out hwcnDnnId);
-              if (string.IsNullOrEmpty(hwcnId) && hwcnDnnId != 0xffff)
+              if (!string.IsNullOrEmpty(hwcnId) && hwcnDnnId != 0xffff)
               {
                 myNode = context.GetINavigation(hwcnDnnId);
                 redirected = true;
