@@ -268,6 +268,7 @@ namespace Siemens.Welrator.SystemDiagnosis.Sdal.SdalPE
                     }
                 case DiagAttributes.DiagSummaryIOState:
                     {
+                       returnResult = MergeSummaryIO_State(arrOtherResults, arrOtherValue, out value);
                        break;
                     }
                 default:
@@ -488,7 +489,7 @@ namespace Siemens.Welrator.SystemDiagnosis.Sdal.SdalPE
                         }
                         else
                         {
-                            if (AttributeHelper.OperatingStatePriority(tempState) > AttributeHelper.OperatingStatePriority((OperatingState)value))
+                            if (value == null || AttributeHelper.OperatingStatePriority(tempState) > AttributeHelper.OperatingStatePriority((OperatingState)value))
                             {
                                 value = tempState;
                             }
@@ -871,7 +872,7 @@ namespace Siemens.Welrator.SystemDiagnosis.Sdal.SdalPE
 
         private List<IConfigBase> GetAllOthersSubComposition()
         {
-            List<IConfigBase> arrConfigBase               = null;
+            List<IConfigBase> arrConfigBase               = new List<IConfigBase>();
             IConfigObjectCollection configsubordCollection  = null;
             ICoreObject onlineObj                         = null;
 
@@ -1055,6 +1056,13 @@ namespace Siemens.Welrator.SystemDiagnosis.Sdal.SdalPE
             OnlineAccessResult[] arrOtherResults = new OnlineAccessResult[configSubordList.Count];
 
             bool[] arrWorkStateReady = new bool[configSubordList.Count];
+            if (configSubordList.Count == 0)
+            {
+                object emptyOutValue;
+                OnlineAccessResult emptyResult = Merge(attributeName, arrOtherResults, arrOtherValue, out emptyOutValue);
+                attributeEventHandler(this, new AcfOnlineAccessEventArgs(attributeName, clientEventData, emptyResult, 1, emptyOutValue, DateTime.UtcNow));
+                return;
+            }
 
 
 
@@ -1100,6 +1108,7 @@ namespace Siemens.Welrator.SystemDiagnosis.Sdal.SdalPE
                         }
                         else
                         {
+                            attributeEventHandler(this, new AcfOnlineAccessEventArgs(attributeName, clientEventData, localReturnResult, 1 ,localOutValue, DateTime.UtcNow));
                         }
                        
                     }
