@@ -64,6 +64,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm.XmlConfig
 				// This call will fail. Otherwise consistency is guaranted.
 				if (null != m_Parent &&
 					null != m_Parent.ParentMessageBlockConfig &&
+					null != m_Parent.ParentMessageBlockConfig.GetByID((AlarmBlockID)BlockID) &&
 					m_Parent.ParentMessageBlockConfig.GetByID((AlarmBlockID)BlockID).Visible == true)
 				{
 					base.BlockConfig = value;
