@@ -636,7 +636,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
             IHmiAnalogAlarm analogAlarm = this.Parent.GetHmiBaseObject() as IHmiAnalogAlarm;
             if (analogAlarm != null)
             {
-                using (IHmiObjectCollection limits = analogAlarm.Limits)
+                IHmiObjectCollection limits = analogAlarm.Limits;
                 {
                     foreach (IHmiObject hmiObject in limits)
                     {
