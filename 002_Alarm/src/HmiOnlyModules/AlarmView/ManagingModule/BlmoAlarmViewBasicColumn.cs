@@ -134,9 +134,9 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
                 m_Selected = value;
                 if (value == true)
                 {
-                    if (((short[])((HmiAlarmView)m_Parent)["Columns"]).Contains((short)m_ID) == false)
+                    if ((((short[])((HmiAlarmView)m_Parent)["Columns"]) ?? new short[0]).Contains((short)m_ID) == false)
                     {
-                        short[] columns = (short[])((HmiAlarmView)m_Parent)["Columns"];
+                        short[] columns = (short[])((HmiAlarmView)m_Parent)["Columns"] ?? new short[0];
 
                         short[] newcolumns = new short[columns.GetUpperBound(0) + 2];
 
@@ -150,7 +150,7 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm
                 }
                 else
                 {
-                    if (((short[])((HmiAlarmView)m_Parent)["Columns"]).Contains((short)m_ID) == true)
+                    if ((((short[])((HmiAlarmView)m_Parent)["Columns"]) ?? new short[0]).Contains((short)m_ID) == true)
                     {
                         short[] columns = (short[])((HmiAlarmView)m_Parent)["Columns"];
                         if (columns != null && columns.Length > 1)
