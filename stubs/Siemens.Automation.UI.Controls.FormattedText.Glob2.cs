@@ -157,6 +157,14 @@ namespace Siemens.Automation.UI.Controls
                 return false;
             }
             int caret = SelectionStart;
+            if (keyChar == '\b')
+            {
+                // Backspace removes the selection, else the character before the caret.
+                int start = SelectionLength > 0 ? caret : Math.Max(caret - 1, 0);
+                Text = Text.Substring(0, start) + Text.Substring(caret + SelectionLength);
+                SelectionStart = start;
+                return true;
+            }
             Text = Text.Substring(0, caret) + keyChar + Text.Substring(caret + SelectionLength);
             SelectionStart = caret + 1;
             return true;

@@ -49,6 +49,10 @@ namespace Tests
 
             Assert.DoesNotContain(">65538<", (string)item.CoreObject.GetAttributeValue("AlarmColumnConfig"));
             Assert.Equal(new[] { "Date", "Number", "State", "Class", "Alarm text 1" }, AlarmViewSession.ColumnConfig(item).Select(c => c.DisplayName).ToArray());
+
+            // A tool bar value that is no button collection clears the hot keys.
+            ((IPropertyTable)item)["ToolbarElementCollection"] = null;
+            Assert.Equal(new int[30], (int[])((IPropertyTable)item)["ToolbarHotKeys"]);
         }
 
         [Fact]
@@ -98,6 +102,12 @@ namespace Tests
             Assert.Contains("<SortIndex VARTYPE=\"3\">-2</SortIndex>", written);
             hitList.SetXmlString(written);
             Assert.Equal(HitListSortDirection.Descending, hitList.Cast<HitListColumn>().Single(c => c.BlockID == (int)StaticHitListBlockID.AverageDuration).SortDirection);
+
+            // A name with an ampersand or angle brackets is written as XML text and read back.
+            hitList.Cast<HitListColumn>().Single(c => c.BlockID == (int)StaticHitListBlockID.AverageDuration).Name = "Mean <s> & max";
+            hitList.IsDirty = true;
+            hitList.SetXmlString(hitList.Config.OuterXml);
+            Assert.Equal("Mean <s> & max", hitList.Cast<HitListColumn>().Single(c => c.BlockID == (int)StaticHitListBlockID.AverageDuration).Name);
         }
 
         [Fact]
@@ -108,6 +118,7 @@ namespace Tests
             Assert.Equal("Equal \"4\".", Filter(item, "PRIORITY = '4'"));
             Assert.Equal("Contains \"%Motor%\" text.", Filter(item, "TEXT1 LIKE '%Motor%'"));
             Assert.Equal("Between 3 and 7.", Filter(item, "MSGNR >= 3 AND MSGNR <= 7"));
+            Assert.Equal("Between 3 and 7.", Filter(item, "MSGNR >= '3' AND MSGNR <= '7'"));
             Assert.Equal("Between " + new DateTime(2024, 1, 2).ToShortDateString() + " and " + new DateTime(2024, 2, 3).ToShortDateString() + ".",
                 Filter(item, "DATETIME >= '2024-01-02 00:00:00.000' AND DATETIME <= '2024-02-03 23:59:59.000'"));
             Assert.Equal("Between " + new DateTime(1, 1, 1, 6, 30, 0).ToShortTimeString() + " and " + new DateTime(1, 1, 1, 18, 0, 0).ToShortTimeString() + ".",

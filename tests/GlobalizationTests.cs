@@ -286,6 +286,23 @@ namespace Tests
             Assert.Contains("<Link objId=\"PV_Speed\" index=\"0\"", editing.PlaceHolder.Written);
             Assert.Contains("length=\"7\"", editing.PlaceHolder.Written);
             Assert.StartsWith("Speed " + editing.PlaceHolder.Written + ", shown as", editing.Text[editing.Culture]);
+
+            // Without process value blocks the parameter dialogs open with an empty process value list.
+            string noBlocks = Path.Combine(Path.GetTempPath(), "fields-without-process-value-blocks.xml");
+            File.WriteAllLines(noBlocks, Array.FindAll(File.ReadAllLines(Data("fields.xml")), delegate(string line) { return !line.Contains("\"TB_PV"); }));
+            session = AlarmSession.Open(noBlocks);
+            foreach (string kind in new[] { "discrete-parameter", "analog-parameter" })
+            {
+                FieldEditing parameter = new FieldEditing(session, AlarmViewSession.Find(session, "Motor_Fault"), FieldEditing.Kind(kind));
+                dialogType = null;
+                parameter.Form.DropDownShown += delegate
+                {
+                    dialogType = parameter.Dialog.GetType().Name;
+                    parameter.PressOk();
+                };
+                parameter.Edit();
+                Assert.EndsWith("AlarmParameterAddedValueDialog", dialogType);
+            }
         }
 
         // G6: the context menu of the formatted text box inserts a field of the kinds that the text's category allows
@@ -323,6 +340,8 @@ namespace Tests
                 filter.Type("3");
                 Assert.Equal("The text is longer than 8 characters.", Siemens.Automation.UI.Controls.RolloutTip.ShownAt(filter.TextBox));
                 Assert.Equal("Motor_12", filter.Adapter.PropertyValue);
+                Assert.Equal(string.Empty, filter.Type("\b"));
+                Assert.Equal("Motor_12", filter.TextBox.Text);
             }
             finally
             {

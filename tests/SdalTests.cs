@@ -161,6 +161,13 @@ namespace Tests
             Assert.Null(value);
             Assert.Equal(OnlineErrorState.Good, result.ResultCode);
 
+            // The I/O modules have no operating mode: the asynchronous request still ends with the merged result.
+            List<AcfOnlineAccessEventArgsBase> events = new List<AcfOnlineAccessEventArgsBase>();
+            diagManager.AsyncGetAttribute(device, "OperatingMode", delegate(object sender, AcfOnlineAccessEventArgsBase e) { events.Add(e); }, null);
+            session.WaitForEvents();
+            Assert.Single(events);
+            Assert.NotEqual(OnlineErrorState.Good, events[0].ErrorResult.ResultCode);
+
             SdalSession twoCpus = SdalSession.Open(Data("two-cpus.xml"));
             ICoreObject station = twoCpus.Find("H_Station");
             twoCpus.Acf(station, AcfNames.c_AcfDiagManager).GetAttribute(station, "OperatingMode", out value);
