@@ -4,63 +4,63 @@
 
 namespace Siemens.Welrator.Hmi.Utah.Common.UI.SchemeEditor
 {
-    internal static class Glob2NamespaceMarker
+    internal static class FormattedTextNamespaceMarker
     {
     }
 }
 
 namespace Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditor
 {
-    internal static class Glob2NamespaceMarker
+    internal static class FormattedTextNamespaceMarker
     {
     }
 }
 
 namespace Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorPopup
 {
-    internal static class Glob2NamespaceMarker
+    internal static class FormattedTextNamespaceMarker
     {
     }
 }
 
 namespace Siemens.Welrator.Hmi.Utah.Common.UI.TempEditor
 {
-    internal static class Glob2NamespaceMarker
+    internal static class FormattedTextNamespaceMarker
     {
     }
 }
 
 namespace Siemens.Welrator.Hmi.Utah.Common.UI.Attributes
 {
-    internal static class Glob2NamespaceMarker
+    internal static class FormattedTextNamespaceMarker
     {
     }
 }
 
 namespace Siemens.Welrator.Hmi.Utah.Common.UI.Resources
 {
-    internal static class Glob2NamespaceMarker
+    internal static class FormattedTextNamespaceMarker
     {
     }
 }
 
 namespace Siemens.Welrator.Hmi.Utah.Common.Utilities
 {
-    internal static class Glob2NamespaceMarker
+    internal static class FormattedTextNamespaceMarker
     {
     }
 }
 
 namespace Siemens.Welrator.Hmi.Utah.Common.Workspace
 {
-    internal static class Glob2NamespaceMarker
+    internal static class FormattedTextNamespaceMarker
     {
     }
 }
 
 namespace Siemens.Automation.CommonServices.HMI
 {
-    internal static class Glob2NamespaceMarker
+    internal static class FormattedTextNamespaceMarker
     {
     }
 }
