@@ -247,12 +247,6 @@ namespace Siemens.Welrator.Hmi.Utah.Common.UI.UITypeEditorLibrary
                     editorControl.DropDownClosed += delegate { service.CloseDropDown(); };
                 }
             }
-            System.Reflection.EventInfo editorValueChanged = GetType().GetEvent("ValueChanged");
-            if (editorValueChanged != null)
-            {
-                // the drop-down form follows the editor's own ValueChanged (such an editor keeps its value only for a subscriber)
-                editorValueChanged.AddEventHandler(this, new EventHandler(delegate { changed = true; }));
-            }
             if (service != null)
             {
                 service.DropDownControl(control);

@@ -116,13 +116,13 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
         /// </summary>
         private void EditorControl_ValueChanged(object sender, EventArgs e)
         {
+            TemplateUIEditorControl control = sender as TemplateUIEditorControl;
+            if (control != null)
+            {
+                this.m_Value = control.Value;
+            }
             if (ValueChanged != null)
             {
-                TemplateUIEditorControl control = sender as TemplateUIEditorControl;
-                if (control != null)
-                {
-                    this.m_Value = control.Value;
-                }
                 ValueChanged(sender, e);
             }
         }
