@@ -108,6 +108,13 @@ namespace Tests
             hitList.IsDirty = true;
             hitList.SetXmlString(hitList.Config.OuterXml);
             Assert.Equal("Mean <s> & max", hitList.Cast<HitListColumn>().Single(c => c.BlockID == (int)StaticHitListBlockID.AverageDuration).Name);
+
+            // A filter on the time column alone is a time clause.
+            HitListColumn time = new HitListColumn(hitList);
+            time.BlockID = (int)AlarmBlockID.TimeInA;
+            hitList.Add(time);
+            time.FilterStringSql = "TIMEDATE >= '2024-01-01 06:30:00.000' AND TIMEDATE <= '2024-01-01 18:00:00.000'";
+            Assert.Equal(TimeAndDateClauseExistenz.Only_Time, hitList.TimeAndDateUsing);
         }
 
         [Fact]

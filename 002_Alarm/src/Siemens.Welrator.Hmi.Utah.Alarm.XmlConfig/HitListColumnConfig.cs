@@ -740,10 +740,10 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm.XmlConfig
                 }
 
                 if (timeClause)
-                    return TimeAndDateClauseExistenz.Only_Date;
+                    return TimeAndDateClauseExistenz.Only_Time;
 
                 if (dateClause)
-                    return TimeAndDateClauseExistenz.Only_Time;
+                    return TimeAndDateClauseExistenz.Only_Date;
 
                 return  TimeAndDateClauseExistenz.None;
             }
