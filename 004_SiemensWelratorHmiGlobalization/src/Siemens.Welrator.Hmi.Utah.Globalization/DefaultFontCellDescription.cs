@@ -62,6 +62,8 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
             {
                 CellRestriction = GetCellRestrictions();
 
+                ReferringObject.DefaultFontChangeEvent += DefaultFontChangeEvent;
+
                 m_EventAttached = true;
             }
         }
@@ -71,6 +73,8 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
         {
             if (m_EventAttached)
             {
+                ReferringObject.DefaultFontChangeEvent -= DefaultFontChangeEvent;
+
                 m_EventAttached = false;
             }
         }
