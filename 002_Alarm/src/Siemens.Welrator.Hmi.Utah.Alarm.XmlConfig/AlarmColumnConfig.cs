@@ -462,9 +462,9 @@ namespace Siemens.Welrator.Hmi.Utah.Alarm.XmlConfig
 					(pair.Key == AlarmBlockID.AlarmComment))
 				{
 					IMessageBlock item = ParentMessageBlockConfig != null ? ParentMessageBlockConfig.GetByID(pair.Key) : null;
-					if (item != null)
+					if (item != null || (ParentMessageBlockConfig == null && alarmTextBlockManager != null))
 					{
-						IHmiObject hmiObject = item.HmiObject;
+						IHmiObject hmiObject = item != null ? item.HmiObject : alarmTextBlockManager.GetAlarmTextBlockFromId(device, pair.Value).GetHmiObject();
 						AlarmColumn bc = new AlarmColumn(this);
 						bc.SuppressStateChangeEvent = true;
 						bc.BlockID = (int)pair.Key;
