@@ -28,14 +28,23 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
             return CreateHmiText(owner, propertyName, defaultText, textCategory, null);
         }
 
-        /// <summary>Creates the text of the owner's property with the default text (or the given texts in the editing language).</summary>
+        /// <summary>Creates the text of the owner's property with the given texts in each project language (the default text where they have none).</summary>
         public IHmiText CreateHmiText(HmiObjectHandle owner, string propertyName, string defaultText, string textCategory, MultiLanguageString texts)
         {
             ICoreObject ownerObject = owner.CoreObject;
             IHmiObject device = HmiObjectConstants.GetHmiDeviceFromCoreObject(ownerObject);
             ICoreObject category = HmiTextHelper.GetCategory(textCategory, Context.PeCoreContext, device != null ? ((ICachedObject)device).CoreObject : ownerObject);
-            string text = texts != null ? texts.GetString(CultureInfo.CurrentUICulture) : defaultText;
-            ICoreText coreText = HmiTextHelper.CreateInstance(ownerObject, propertyName, text, category);
+            string text = texts != null ? texts.GetString(CultureInfo.CurrentUICulture) : null;
+            ICoreText coreText = HmiTextHelper.CreateInstance(ownerObject, propertyName, string.IsNullOrEmpty(text) ? defaultText : text, category);
+            IGlobalizationService globalizationService = Context.GetService(typeof(IGlobalizationService)) as IGlobalizationService;
+            if (texts != null && globalizationService != null)
+            {
+                foreach (CultureInfo culture in globalizationService.ProjectCultureInfos)
+                {
+                    text = texts.GetString(culture);
+                    coreText[culture] = string.IsNullOrEmpty(text) ? defaultText : text;
+                }
+            }
             return (IHmiText)GetHmiObject(coreText);
         }
     }
